@@ -1,0 +1,483 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+using FileScanner;
+
+namespace BVonB6zLf2M0yGHeWb
+{
+    [DesignerGenerated()]
+    public class ResultsGridControl : System.Windows.Forms.UserControl
+    {
+        // UserControl overrides dispose to clean up the component list.
+        [DebuggerNonUserCode()]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        // Required by the Windows Form Designer
+        private System.ComponentModel.IContainer components;
+
+        // NOTE: The following procedure is required by the Windows Form Designer
+        // It can be modified using the Windows Form Designer.  
+        // Do not modify it using the code editor.
+        [DebuggerStepThrough()]
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.ResultsGrid = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.ResultsGrid)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dgv
+            // 
+            this.ResultsGrid.AllowUserToAddRows = false;
+            this.ResultsGrid.AllowUserToDeleteRows = false;
+            this.ResultsGrid.AllowUserToOrderColumns = true;
+            this.ResultsGrid.AllowUserToResizeRows = false;
+            this.ResultsGrid.BackgroundColor = System.Drawing.Color.WhiteSmoke;
+            this.ResultsGrid.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.ResultsGrid.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.GhostWhite;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.ResultsGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.ResultsGrid.ColumnHeadersHeight = 26;
+            this.ResultsGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.ResultsGrid.DefaultCellStyle = dataGridViewCellStyle2;
+            this.ResultsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ResultsGrid.EnableHeadersVisualStyles = false;
+            this.ResultsGrid.GridColor = System.Drawing.Color.LightGray;
+            this.ResultsGrid.Location = new System.Drawing.Point(0, 0);
+            this.ResultsGrid.Name = "dgv";
+            this.ResultsGrid.ReadOnly = true;
+            this.ResultsGrid.RowHeadersVisible = false;
+            this.ResultsGrid.RowHeadersWidth = 10;
+            this.ResultsGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.CornflowerBlue;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.White;
+            this.ResultsGrid.RowsDefaultCellStyle = dataGridViewCellStyle3;
+            this.ResultsGrid.RowTemplate.Height = 24;
+            this.ResultsGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.ResultsGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.ResultsGrid.ShowEditingIcon = false;
+            this.ResultsGrid.Size = new System.Drawing.Size(424, 171);
+            this.ResultsGrid.TabIndex = 0;
+            // 
+            // UserControl4
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.Controls.Add(this.ResultsGrid);
+            this.Name = "UserControl4";
+            this.Size = new System.Drawing.Size(424, 171);
+            ((System.ComponentModel.ISupportInitialize)(this.ResultsGrid)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        [AccessedThroughProperty("ResultsGrid")]
+        private System.Windows.Forms.DataGridView _dgv;
+
+        internal virtual System.Windows.Forms.DataGridView ResultsGrid
+        {
+            get
+            {
+                return this._dgv;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value1 = new EventHandler(this.dgv_DataSourceChanged);
+                EventHandler value2 = new EventHandler(this.dgv_Sorted);
+                DataGridViewRowPostPaintEventHandler value3 = new DataGridViewRowPostPaintEventHandler(this.dgv_RowPostPaint);
+                DataGridViewCellFormattingEventHandler value4 = new DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+                DataGridViewCellPaintingEventHandler value5 = new DataGridViewCellPaintingEventHandler(this.dgv_CellPainting);
+                DataGridViewCellMouseEventHandler value6 = new DataGridViewCellMouseEventHandler(this.dgv_CellMouseUp);
+                KeyEventHandler value7 = new KeyEventHandler(this.dgv_KeyUp);
+                DataGridViewCellEventHandler value8 = new DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
+                if (((_dgv != null)))
+                {
+                    this._dgv.DataSourceChanged -= value1;
+                    this._dgv.Sorted -= value2;
+                    this._dgv.RowPostPaint -= value3;
+                    this._dgv.CellFormatting -= value4;
+                    this._dgv.CellPainting -= value5;
+                    this._dgv.CellMouseUp -= value6;
+                    this._dgv.KeyUp -= value7;
+                    this._dgv.CellDoubleClick -= value8;
+                }
+
+                this._dgv = value;
+                if (((_dgv != null)))
+                {
+                    this._dgv.DataSourceChanged += value1;
+                    this._dgv.Sorted += value2;
+                    this._dgv.RowPostPaint += value3;
+                    this._dgv.CellFormatting += value4;
+                    this._dgv.CellPainting += value5;
+                    this._dgv.CellMouseUp += value6;
+                    this._dgv.KeyUp += value7;
+                    this._dgv.CellDoubleClick += value8;
+                }
+            }
+        }
+
+        public delegate void PathActivatedHandler(string Path);
+
+        public event PathActivatedHandler PathActivated;
+
+        public delegate void SummaryChangedHandler(string Value);
+
+        public event SummaryChangedHandler SummaryChanged;
+
+        public string MyFormatSize;
+
+        [AccessedThroughProperty("DoColorTimer")]
+        private System.Windows.Forms.Timer _DoColorTimer;
+
+        private System.Windows.Forms.Timer DoColorTimer
+        {
+            get
+            {
+                return this._DoColorTimer;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler tickHandler = new EventHandler(this.DoColorTimer_Tick);
+                if (this._DoColorTimer != null)
+                {
+                    this._DoColorTimer.Tick -= tickHandler;
+                }
+
+                this._DoColorTimer = value;
+                if (this._DoColorTimer != null)
+                {
+                    this._DoColorTimer.Tick += tickHandler;
+                }
+            }
+        }
+
+        public ResultsGridControl()
+        {
+            this.DoColorTimer = new System.Windows.Forms.Timer();
+            MyFormatSize = "Byte";
+            this.InitializeComponent();
+        }
+
+        private void dgv_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (this.ResultsGrid.DataSource != null)
+            {
+                this.ResultsGrid.Columns["dgvRowStatus"].Visible = false;
+                this.ResultsGrid.Columns["Mark"].Resizable = DataGridViewTriState.False;
+
+                SetColumnHeader("Mark", "", 25);
+                SetColumnHeader("dgvFilename", "Path", 250);
+                SetColumnHeader("FilenameLength", "Filename", 100);
+                SetColumnHeader("FSize", "Size", 140);
+                SetColumnHeader("dgvDir", "Last modified", 300);
+                SetColumnHeader("dgvRowGroup", "dgvRowGroup", 50);
+
+                if (AppState.Searched == "ThumbCache")
+                {
+                    SetColumnHeader("dgvFilename", "Value", 250);
+                    SetColumnHeader("Value", "Value", 50);
+                    SetColumnHeader("ThumbCache", "ThumbCache", 50);
+                    SetColumnHeader("FilenameLength", "Type", 100);
+                }
+                else
+                {
+                    this.ResultsGrid.Columns["Value"].Visible = false;
+                    this.ResultsGrid.Columns["ThumbCache"].Visible = false;
+                }
+
+                if (AppState.Searched != "Dropbox")
+                {
+                    this.ResultsGrid.Columns["Type"].Visible = false;
+                    this.ResultsGrid.Columns["rev"].Visible = false;
+                    this.ResultsGrid.Columns["ClientModified"].Visible = false;
+                    this.ResultsGrid.Columns["ServerModified"].Visible = false;
+                    this.ResultsGrid.Columns["IsDownloadable"].Visible = false;
+                    this.ResultsGrid.Columns["SymLinkInfo"].Visible = false;
+                }
+
+                this.DoColorTimer.Enabled = true;
+            }
+        }
+
+        private void SetColumnHeader(string columnName, string headerText, int width)
+        {
+            if (this.ResultsGrid.Columns.Contains(columnName))
+            {
+                this.ResultsGrid.Columns[columnName].HeaderText = headerText;
+                this.ResultsGrid.Columns[columnName].Width = width;
+            }
+        }
+
+        private void dgv_Sorted(object sender, EventArgs e)
+        {
+            if (this.ResultsGrid.DataSource != null)
+            {
+                dgvColor();
+            }
+        }
+
+        private void DoColorTimer_Tick(object sender, EventArgs e)
+        {
+            dgvColor();
+            this.DoColorTimer.Enabled = false;
+        }
+
+        private void dgvColor()
+        {
+            if (AppState.Searched != "ThumbCache")
+            {
+                int x = 0;
+                Color bc = Color.Lavender;
+                foreach (DataGridViewRow r in this.ResultsGrid.Rows)
+                {
+                    if (Operators.ConditionalCompareObjectNotEqual(x, r.Cells["dgvRowGroup"].Value, false))
+                    {
+                        x = Conversions.ToInteger(r.Cells["dgvRowGroup"].Value);
+                        if (bc == Color.White)
+                        {
+                            bc = Color.Lavender;
+                        } else {
+                            bc = Color.White;
+                        }
+                    }
+                    r.DefaultCellStyle.BackColor = bc;
+                }
+            }
+        }
+
+        private void dgv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            DataGridViewRow r = this.ResultsGrid.Rows[e.RowIndex];
+
+            if (Operators.ConditionalCompareObjectEqual(r.Cells["Mark"].Value, true, false))
+            {
+                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
+                r.DefaultCellStyle.ForeColor = Color.Gray;
+            }
+            else if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 0 | Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 1)
+            {
+                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Regular);
+                r.DefaultCellStyle.ForeColor = Color.FromArgb(64, 64, 64);
+            }
+            if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 4)
+            {
+                r.Cells["Mark"].Style.BackColor = Color.FromArgb(200, 247, 197);
+            }
+            if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 2)
+            {
+                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
+                r.DefaultCellStyle.ForeColor = Color.Red;
+            }
+            r = null;
+        }
+
+        private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if ((this.ResultsGrid.Columns[e.ColumnIndex].Name == "FilenameLength" | this.ResultsGrid.Columns[e.ColumnIndex].Name == "FSize"))
+            {
+                if (e.Value != null)
+                {
+                    switch (MyFormatSize)
+                    {
+                        case "Byte":
+                            e.Value = AppState.FormatFileSize(Conversions.ToLong(e.Value.ToString()));
+                            e.FormattingApplied = true;
+                            break;
+                        case "KB":
+                            e.Value = Strings.Format(Operators.DivideObject(e.Value, 1024), "#0.00") + " KB";
+                            e.FormattingApplied = true;
+                            break;
+                        case "MB":
+                            e.Value = Strings.Format(Operators.DivideObject(Operators.DivideObject(e.Value, 1024), 1024), "#0.00") + " MB";
+                            e.FormattingApplied = true;
+                            break;
+                        case "GB":
+                            e.Value = Strings.Format(Operators.DivideObject(Operators.DivideObject(Operators.DivideObject(e.Value, 1024), 1024), 1024), "#0.00") + " GB";
+                            e.FormattingApplied = true;
+                            break;
+                    }
+                }
+            }
+        }
+
+        private void dgv_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                byte nRowStatus = Conversions.ToByte(this.ResultsGrid.Rows[e.RowIndex].Cells["dgvRowStatus"].Value);
+                if (this.ResultsGrid.Columns["Mark"].Index == e.ColumnIndex)
+                {
+                    var backColorBrush = new SolidBrush(e.CellStyle.BackColor);
+                    var gridLineBrush = new SolidBrush(this.ResultsGrid.GridColor);
+                    var gridLinePen = new Pen(gridLineBrush);
+                    try
+                    {
+                        if (nRowStatus == 1 | nRowStatus == 2)
+                        {
+                            // draw background and borders here    
+                            e.Graphics.FillRectangle(backColorBrush, e.CellBounds);
+                            e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                            e.Graphics.DrawLine(gridLinePen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom);
+                            var checkBoxSize = CheckBoxRenderer.GetGlyphSize(e.Graphics, CheckBoxState.UncheckedDisabled);
+                            var checkBoxLocation = new Point(e.CellBounds.X, e.CellBounds.Y);
+                            checkBoxLocation.X += (e.CellBounds.Width - checkBoxSize.Width) / 2;
+                            checkBoxLocation.Y += (e.CellBounds.Height - checkBoxSize.Height) / 2;
+                            if (checkBoxSize.Width + 4 < e.CellBounds.Width)
+                            {
+                                CheckBoxRenderer.DrawCheckBox(e.Graphics, checkBoxLocation, CheckBoxState.UncheckedDisabled);
+                            }
+                            e.Handled = true;
+                        }
+                    }
+                    finally
+                    {
+                        gridLinePen.Dispose();
+                        gridLineBrush.Dispose();
+                        backColorBrush.Dispose();
+                    }
+                }
+            }
+        }
+
+        private void dgv_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (((e.Button == MouseButtons.Left) && (e.RowIndex >= 0)))
+            {
+                DataGridViewRow r = this.ResultsGrid.Rows[e.RowIndex];
+                if (this.ResultsGrid.Columns["Mark"].Index == e.ColumnIndex)
+                {
+                    if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 0) //是項目
+                    {
+                        r.Cells["Mark"].Value = !(bool)r.Cells["Mark"].Value;
+                        RefreshSummary();
+                    }
+                    else if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 4) //是項目，但和其他項目同樣的內容
+                    {
+                        if ((bool)r.Cells["Mark"].Value == false)
+                        {
+                            if ((Interaction.MsgBox("项目与其它项目属相同内容，只能保留其中一个。" + Constants.vbCrLf + "确定全部都要标记？", MsgBoxStyle.YesNo | MsgBoxStyle.DefaultButton2, "确认") == MsgBoxResult.Yes))
+                            {
+                                r.Cells["Mark"].Value = true;
+                                RefreshSummary();
+                            }
+                        }
+                        else
+                        {
+                            r.Cells["Mark"].Value = false;
+                            RefreshSummary();
+                        }
+                    }
+                }
+                PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(r.Cells["dgvDir"].Value, r.Cells["dgvFilename"].Value)));
+                r = null;
+            }
+        }
+
+        private void dgv_KeyUp(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyValue)
+            {
+                case 0x20: // 空白鍵
+                    foreach (DataGridViewRow r in this.ResultsGrid.SelectedRows)
+                    {
+                        if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 0) //是項目，可直接選取
+                        {
+                            r.Cells["Mark"].Value = !(bool)r.Cells["Mark"].Value;
+                        }
+                        else if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 4)
+                        {
+                            if (this.ResultsGrid.SelectedRows.Count == 1 && (bool)r.Cells["Mark"].Value == false)
+                            {
+                                if ((Interaction.MsgBox("项目与其它项目属相同内容，只能保留其中一个。" + Constants.vbCrLf + "确定全部都要标记？", MsgBoxStyle.YesNo | MsgBoxStyle.DefaultButton2, "确认") == MsgBoxResult.Yes))
+                                {
+                                    r.Cells["Mark"].Value = true;
+                                }
+                            }
+                            else
+                            {
+                                r.Cells["Mark"].Value = false;
+                            }
+                        }
+                    }
+                    this.RefreshSummary();
+                    break;
+
+                case 0x21:
+                case 0x22:
+                case 0x26:
+                case 0x28:
+                    if (this.ResultsGrid.SelectedRows.Count > 0)
+                    {
+                        PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value, this.ResultsGrid.SelectedRows[0].Cells["dgvFilename"].Value)));
+                    }
+                    break;
+            }
+        }
+
+        public void RefreshSummary()
+        {
+            var query1 = from r in AppState.DupesList where r.Mark select r;
+            var query2 = new { Sum = query1.Sum(r => r.FileSize), Count = query1.Count() };
+            SummaryChanged?.Invoke(string.Format(AppState.Lang.GetLanguageText("165", ""), query2.Count, AppState.FormatFileSize(query2.Sum)));
+            this.ResultsGrid.Refresh();
+        }
+        
+        private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                string path;
+                if (AppState.Searched == "ThumbCache") path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value);
+                else
+                {
+                    path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value);
+                    path = Conversions.ToString((path + this.ResultsGrid.SelectedRows[0].Cells["dgvFilename"].Value));
+                }
+                Process.Start(path);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

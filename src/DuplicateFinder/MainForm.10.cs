@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.Devices;
+using Microsoft.VisualBasic.CompilerServices;
+using Binding;
+using DupeModels;
+using static AppSupport.StringTable;
+
+namespace DuplicateFinder
+{
+    public partial class MainForm : Forms2.FormBase
+    {
+        private void RemoveDuplicates(object e, EventArgs g)
+        {
+            try
+            {
+                var ds = FileScanner.AppState.DupesList;
+                // ToArray takes a snapshot of the marked entries first, so removing from DupesList
+                // doesn't change the sequence being enumerated.
+                foreach (var item in ds.Where(c => c.Mark).ToArray())
+                    FileScanner.AppState.DupesList.Remove(item);
+                // After marked entries are dropped, a Label1 group left with one entry no longer
+                // holds a duplicate and is removed too. Example: a group of 3 with 2 marked ends
+                // with 1 entry, so that entry goes as well.
+                var res = FileScanner.AppState.DupesList.GroupBy(n => n.Label1, (key, group) => new { GroupId = key, Group = group }).Where(n => n.Group.Count() == 1);
+                foreach (var iGroup in res)
+                {
+                    foreach (var zInfo in iGroup.Group)
+                        FileScanner.AppState.DupesList.Remove(zInfo);
+                }
+
+                // The grid is rebound to a new collection wrapping the updated list so it shows
+                // the removals.
+                Grid1.dgv.DataSource = new BindableCollection<FileEntry>(FileScanner.AppState.DupesList);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void HandleActionClick(object e, EventArgs g)
+        {
+            // Uses the non-short-circuit |, so the version is read even when ChkLicense is false.
+            // Conversion.Val reads only a leading number and gives 0 for non-numeric text.
+            bool y = !FileScanner.AppState.ChkLicense | Conversion.Val(FileScanner.AppState.License.GetVersion()) < Conversion.Val(GetString(372));
+            if (y)
+            {
+                using (var q = new LicenseDialog())
+                    q.ShowDialog(this);
+                // Without a valid license, only the license dialog is shown and no file action
+                // runs.
+                return;
+            }
+
+            string @string = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2244), ""));
+            string string2 = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2248), ""));
+            string string3 = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2252), ""));
+            // The stored value must equal the MD5 of the license name, two stored settings and the
+            // license code joined by one separator, in this order.
+            string string4 = ComputeMd5Hash(EmptyIfNull((FileScanner.AppState.License.GetLicenseName() + GetString(156) + string2 + GetString(156) + FileScanner.AppState.License.GetLicenseCode() + GetString(156) + string3)));
+            // The comparison is case-sensitive. On a mismatch nothing happens and no message is
+            // shown.
+            bool bw = Operators.CompareString(@string, string4, TextCompare: false) == 0;
+            if (bw)
+            {
+                // The sender's property is read by late binding, so any sender exposing it can
+                // route here. Two values lead to the same action.
+                bool by = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(616), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3408), TextCompare: false)));
+                if (by)
+                {
+                    // A false result from ReviewGroups means the review was cancelled, and no
+                    // action form opens.
+                    bool cb = Operators.ConditionalCompareObjectEqual(ReviewGroups(), false, TextCompare: false);
+                    if (cb)
+                        return;
+                    using (var c = new DuplicateCleaner.DuplicateActionForm())
+                    {
+                        c.WhatAction = GetString(2232);
+                        c.ShowDialog(this);
+                    }
+                }
+                else
+                {
+                    bool cy = Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3396), TextCompare: false);
+                    if (cy)
+                    {
+                        using (var h = new InfoDialog())
+                            h.ShowDialog(this);
+                    }
+                    else
+                    {
+                        bool dx = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
+                        if (dx)
+                        {
+                            // The review result is ignored here, so the folder prompt follows even
+                            // after a cancel.
+                            ReviewGroups();
+                        }
+
+                        using (var d = new FolderBrowserDialog())
+                        {
+                            d.ShowNewFolderButton = true;
+                            d.Description = GetString(3796);
+                            bool fb = d.ShowDialog() == DialogResult.OK;
+                            if (fb)
+                            {
+                                using (var rzzz = new DuplicateCleaner.DuplicateActionForm())
+                                {
+                                    // A separator is appended to the chosen folder before it is
+                                    // passed on.
+                                    rzzz.ActionPath = d.SelectedPath + GetString(2264);
+                                    var iii = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3384), false)));
+                                    // The same two sender values tested above pick the first
+                                    // action. Every other value picks the second.
+                                    if (iii)
+                                        rzzz.WhatAction = GetString(2236);
+                                    else
+                                        rzzz.WhatAction = GetString(2240);
+                                    rzzz.ShowDialog(this);
+                                }
+                            }
+                        }
+                    }
+                }
+                // Runs after every branch under a valid key, including a cancelled review or
+                // folder prompt.
+                Grid1.RefreshGrid();
+            }
+        }
+
+        private object ReviewGroups()
+        {
+            bool result;
+            // For one search mode the review is skipped and the caller may proceed.
+            if (Operators.CompareString(FileScanner.AppState.Searched, GetString(2096), false) == 0)
+            {
+                result = true;
+            }
+            else
+            {
+                var ds = FileScanner.AppState.DupesList;
+                // Groups are built only from marked entries, so every group here has at least one
+                // mark.
+                var res = ds.Where(c => c.Mark).GroupBy(n => n.Label1, (key, group) => new { GroupId = key, Group = group });
+                bool @bool = true;
+                foreach (var iGroup in res)
+                {
+                    int num = 0;
+                    foreach (var zInfo in (iGroup.Group))
+                        if (zInfo.Mark)
+                            num = checked(num + 1);
+                    bool gg = ((num == iGroup.Group.Count()) | ((num == 1) & (iGroup.Group.Count() == 1)));
+                    if (gg)
+                    {
+                        using (var vvv = new GroupReviewDialog())
+                        {
+                            vvv.Grid1.dgv.DataSource = iGroup.Group;
+                            vvv.ShowDialog(this);
+                            // This reply aborts the whole review and makes the caller stop.
+                            bool bb = Operators.CompareString(vvv.returnVal, GetString(1036), false) == 0;
+                            if (bb)
+                            {
+                                @bool = false;
+                                break;
+                            }
+
+                            // This reply ends the review early but still lets the caller proceed.
+                            // Any other reply moves on to the next group.
+                            bool cc = Operators.CompareString(vvv.returnVal, GetString(1500), false) == 0;
+                            if (cc)
+                            {
+                                @bool = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+
+                Grid1.RefreshGrid();
+                result = @bool;
+            }
+
+            return result;
+        }
+    }
+}

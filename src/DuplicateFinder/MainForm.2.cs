@@ -1,0 +1,28 @@
+namespace DuplicateFinder
+{
+    public partial class MainForm : Forms2.FormBase
+    {
+
+        // UserForm overrides dispose to clean up the component list.
+        [System.Diagnostics.DebuggerNonUserCode()]
+        protected override void Dispose(bool e)
+        {
+            try
+            {
+                // Components are only released on an explicit Dispose call, never from the
+                // finalizer.
+                if (e && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                // Runs in finally so the base form still releases its handle even if disposing the
+                // components throws.
+                base.Dispose(e);
+            }
+        }
+    }
+
+}

@@ -1,0 +1,917 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.FileIO;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using H6QtQqcwX5FGwwaI1m8;
+using HtOkyWDsjxHqR9lfY3;
+using mBvlj0QKVfiCq9RIh9;
+using mnWUclcQliXFqci2P4J;
+using QRl1XAi8U6u1QpLHLP;
+
+namespace FileTaskDialogs
+{
+	[DesignerGenerated]
+	public class FileOperationDialog : BaseDialogForm
+	{
+		private IContainer components;
+
+		[AccessedThroughProperty("Panel1")]
+		private Panel _Panel1;
+
+		[AccessedThroughProperty("lblWarning")]
+		private Label _lblWarning;
+
+		[AccessedThroughProperty("tblFilter")]
+		private TableLayoutPanel _tblFilter;
+
+		[AccessedThroughProperty("chk2")]
+		private CheckBox _chk2;
+
+		[AccessedThroughProperty("chk1")]
+		private CheckBox _chk1;
+
+		[AccessedThroughProperty("lblPercent")]
+		private Label _lblPercent;
+
+		[AccessedThroughProperty("border2")]
+		private Panel _border2;
+
+		[AccessedThroughProperty("btn1")]
+		private Button _btn1;
+
+		[AccessedThroughProperty("btnCancel")]
+		private Button _btnCancel;
+
+		[AccessedThroughProperty("lblMsg")]
+		private Label _lblMsg;
+
+		[AccessedThroughProperty("pic1")]
+		private PictureBox _pic1;
+
+		[AccessedThroughProperty("ImageList1")]
+		private ImageList _ImageList1;
+
+		public string operationMode;
+
+		public string targetFolder;
+
+		public int totalCount;
+
+		[AccessedThroughProperty("xTimer")]
+		private Timer _xTimer;
+
+		[AccessedThroughProperty("bwWorker")]
+		private BackgroundWorker _bwWorker;
+
+		[AccessedThroughProperty("bwWorker2")]
+		private BackgroundWorker _bwWorker2;
+
+		private string progressText;
+
+		private bool cancelRequested;
+
+		private object selectedRows;
+
+		public FileOperationDialog()
+		{
+			base.Load += new EventHandler(this.FileOperationDialog_Load);
+			this.xTimer = new Timer();
+			this.bwWorker = new BackgroundWorker();
+			this.bwWorker2 = new BackgroundWorker();
+			this.InitializeComponent();
+		}
+
+		[DebuggerNonUserCode]
+		protected override void Dispose(bool disposing)
+		{
+			try {
+				if (disposing && this.components != null) {
+					this.components.Dispose();
+				}
+			} finally {
+				base.Dispose(disposing);
+			}
+		}
+
+		[DebuggerStepThrough]
+		private void InitializeComponent()
+		{
+			this.components = new Container();
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(FileOperationDialog));
+			this.Panel1 = new Panel();
+			this.pic1 = new PictureBox();
+			this.lblMsg = new Label();
+			this.border2 = new Panel();
+			this.btn1 = new Button();
+			this.btnCancel = new Button();
+			this.lblPercent = new Label();
+			this.lblWarning = new Label();
+			this.tblFilter = new TableLayoutPanel();
+			this.chk2 = new CheckBox();
+			this.chk1 = new CheckBox();
+			this.ImageList1 = new ImageList(this.components);
+			this.Panel1.SuspendLayout();
+			((ISupportInitialize)this.pic1).BeginInit();
+			this.border2.SuspendLayout();
+			this.tblFilter.SuspendLayout();
+			this.SuspendLayout();
+			this.Panel1.BackColor = Color.White;
+			this.Panel1.Controls.Add(this.pic1);
+			this.Panel1.Controls.Add(this.lblMsg);
+			this.Panel1.Controls.Add(this.border2);
+			this.Panel1.Controls.Add(this.lblWarning);
+			this.Panel1.Controls.Add(this.tblFilter);
+			this.Panel1.Dock = DockStyle.Fill;
+			this.Panel1.Location = new Point(3, 30);
+			this.Panel1.Name = AppStrings.Get(280);
+			this.Panel1.Size = new Size(524, 237);
+			this.Panel1.TabIndex = 2;
+			this.pic1.Location = new Point(9, 55);
+			this.pic1.Name = AppStrings.Get(1808);
+			this.pic1.Size = new Size(48, 48);
+			this.pic1.TabIndex = 207;
+			this.pic1.TabStop = false;
+			this.lblMsg.AutoEllipsis = true;
+			this.lblMsg.ForeColor = Color.Black;
+			this.lblMsg.Location = new Point(62, 55);
+			this.lblMsg.Name = AppStrings.Get(972);
+			this.lblMsg.Padding = new Padding(0, 5, 0, 0);
+			this.lblMsg.Size = new Size(446, 89);
+			this.lblMsg.TabIndex = 206;
+			this.lblMsg.Text = AppStrings.Get(1812);
+			this.border2.BackColor = Color.WhiteSmoke;
+			this.border2.Controls.Add(this.btn1);
+			this.border2.Controls.Add(this.btnCancel);
+			this.border2.Controls.Add(this.lblPercent);
+			this.border2.Dock = DockStyle.Bottom;
+			this.border2.Location = new Point(0, 187);
+			this.border2.Name = AppStrings.Get(648);
+			this.border2.Size = new Size(524, 50);
+			this.border2.TabIndex = 205;
+			this.btn1.BackColor = Color.SteelBlue;
+			this.btn1.FlatAppearance.BorderSize = 0;
+			this.btn1.FlatStyle = FlatStyle.Flat;
+			this.btn1.ForeColor = Color.White;
+			this.btn1.Location = new Point(322, 11);
+			this.btn1.Name = AppStrings.Get(660);
+			this.btn1.Size = new Size(90, 28);
+			this.btn1.TabIndex = 26;
+			this.btn1.Text = AppStrings.Get(956);
+			this.btn1.UseVisualStyleBackColor = false;
+			this.btnCancel.BackColor = Color.SteelBlue;
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.FlatAppearance.BorderSize = 0;
+			this.btnCancel.FlatStyle = FlatStyle.Flat;
+			this.btnCancel.ForeColor = Color.White;
+			this.btnCancel.Location = new Point(418, 11);
+			this.btnCancel.Name = AppStrings.Get(668);
+			this.btnCancel.Size = new Size(90, 28);
+			this.btnCancel.TabIndex = 25;
+			this.btnCancel.Text = AppStrings.Get(960);
+			this.btnCancel.UseVisualStyleBackColor = false;
+			this.lblPercent.AutoSize = true;
+			this.lblPercent.Font = new Font(AppStrings.Get(88), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblPercent.Location = new Point(6, 16);
+			this.lblPercent.Margin = new Padding(0, 3, 3, 3);
+			this.lblPercent.Name = AppStrings.Get(652);
+			this.lblPercent.Size = new Size(17, 17);
+			this.lblPercent.TabIndex = 103;
+			this.lblPercent.Text = AppStrings.Get(656);
+			this.lblPercent.Visible = false;
+			this.lblWarning.BackColor = Color.MistyRose;
+			this.lblWarning.Dock = DockStyle.Top;
+			this.lblWarning.Font = new Font(AppStrings.Get(88), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblWarning.ForeColor = Color.FromArgb(64, 64, 64);
+			this.lblWarning.Location = new Point(0, 0);
+			this.lblWarning.Name = AppStrings.Get(1816);
+			this.lblWarning.Padding = new Padding(5, 7, 10, 0);
+			this.lblWarning.Size = new Size(524, 45);
+			this.lblWarning.TabIndex = 98;
+			this.lblWarning.Text = AppStrings.Get(1820);
+			this.tblFilter.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			this.tblFilter.BackColor = Color.MintCream;
+			this.tblFilter.ColumnCount = 2;
+			this.tblFilter.ColumnStyles.Add(new ColumnStyle());
+			this.tblFilter.ColumnStyles.Add(new ColumnStyle());
+			this.tblFilter.Controls.Add(this.chk2, 1, 0);
+			this.tblFilter.Controls.Add(this.chk1, 0, 0);
+			this.tblFilter.Location = new Point(0, 148);
+			this.tblFilter.Name = AppStrings.Get(1380);
+			this.tblFilter.RowCount = 1;
+			this.tblFilter.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+			this.tblFilter.Size = new Size(524, 30);
+			this.tblFilter.TabIndex = 100;
+			this.chk2.Anchor = AnchorStyles.Left;
+			this.chk2.AutoSize = true;
+			this.chk2.BackColor = Color.Transparent;
+			this.chk2.ForeColor = Color.Black;
+			this.chk2.Location = new Point(250, 5);
+			this.chk2.Name = AppStrings.Get(1400);
+			this.chk2.Padding = new Padding(0, 0, 10, 0);
+			this.chk2.Size = new Size(142, 19);
+			this.chk2.TabIndex = 6;
+			this.chk2.Text = AppStrings.Get(1824);
+			this.chk2.UseVisualStyleBackColor = false;
+			this.chk1.Anchor = AnchorStyles.Left;
+			this.chk1.AutoSize = true;
+			this.chk1.BackColor = Color.Transparent;
+			this.chk1.ForeColor = Color.Black;
+			this.chk1.Location = new Point(3, 5);
+			this.chk1.Name = AppStrings.Get(1392);
+			this.chk1.Padding = new Padding(10, 0, 10, 0);
+			this.chk1.Size = new Size(241, 19);
+			this.chk1.TabIndex = 7;
+			this.chk1.Text = AppStrings.Get(1828);
+			this.chk1.UseVisualStyleBackColor = false;
+			this.ImageList1.ImageStream = (ImageListStreamer)resources.GetObject(AppStrings.Get(676));
+			this.ImageList1.TransparentColor = Color.Transparent;
+			this.ImageList1.Images.SetKeyName(0, AppStrings.Get(680));
+			this.ImageList1.Images.SetKeyName(1, AppStrings.Get(684));
+			this.ImageList1.Images.SetKeyName(2, AppStrings.Get(688));
+			this.ImageList1.Images.SetKeyName(3, AppStrings.Get(692));
+			this.AutoScaleMode = AutoScaleMode.None;
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new Size(530, 270);
+			this.Controls.Add(this.Panel1);
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = AppStrings.Get(1832);
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.Text = AppStrings.Get(1832);
+			this.Controls.SetChildIndex(this.Panel1, 0);
+			this.Panel1.ResumeLayout(false);
+			((ISupportInitialize)this.pic1).EndInit();
+			this.border2.ResumeLayout(false);
+			this.border2.PerformLayout();
+			this.tblFilter.ResumeLayout(false);
+			this.tblFilter.PerformLayout();
+			this.ResumeLayout(false);
+		}
+
+		internal virtual Panel Panel1 {
+			get {
+				return this._Panel1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._Panel1 = value;
+			}
+		}
+
+		internal virtual Label lblWarning {
+			get {
+				return this._lblWarning;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._lblWarning = value;
+			}
+		}
+
+		internal virtual TableLayoutPanel tblFilter {
+			get {
+				return this._tblFilter;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._tblFilter = value;
+			}
+		}
+
+		internal virtual CheckBox chk2 {
+			get {
+				return this._chk2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				EventHandler value2 = new EventHandler(this.chk2_CheckedChanged);
+				bool flag = this._chk2 != null;
+				if (flag) {
+					this._chk2.CheckedChanged -= value2;
+				}
+				this._chk2 = value;
+				bool flag2 = this._chk2 != null;
+				if (flag2) {
+					this._chk2.CheckedChanged += value2;
+				}
+			}
+		}
+
+		internal virtual CheckBox chk1 {
+			get {
+				return this._chk1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				EventHandler value2 = new EventHandler(this.chk1_CheckedChanged);
+				bool flag = this._chk1 != null;
+				if (flag) {
+					this._chk1.CheckedChanged -= value2;
+				}
+				this._chk1 = value;
+				bool flag2 = this._chk1 != null;
+				if (flag2) {
+					this._chk1.CheckedChanged += value2;
+				}
+			}
+		}
+
+		internal virtual Label lblPercent {
+			get {
+				return this._lblPercent;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._lblPercent = value;
+			}
+		}
+
+		internal virtual Panel border2 {
+			get {
+				return this._border2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._border2 = value;
+			}
+		}
+
+		internal virtual Button btn1 {
+			get {
+				return this._btn1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				EventHandler value2 = new EventHandler(this.btn1_Click);
+				bool flag = this._btn1 != null;
+				if (flag) {
+					this._btn1.Click -= value2;
+				}
+				this._btn1 = value;
+				bool flag2 = this._btn1 != null;
+				if (flag2) {
+					this._btn1.Click += value2;
+				}
+			}
+		}
+
+		internal virtual Button btnCancel {
+			get {
+				return this._btnCancel;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				EventHandler value2 = new EventHandler(this.btnCancel_Click);
+				bool flag = this._btnCancel != null;
+				if (flag) {
+					this._btnCancel.Click -= value2;
+				}
+				this._btnCancel = value;
+				bool flag2 = this._btnCancel != null;
+				if (flag2) {
+					this._btnCancel.Click += value2;
+				}
+			}
+		}
+
+		internal virtual Label lblMsg {
+			get {
+				return this._lblMsg;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._lblMsg = value;
+			}
+		}
+
+		internal virtual PictureBox pic1 {
+			get {
+				return this._pic1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._pic1 = value;
+			}
+		}
+
+		internal virtual ImageList ImageList1 {
+			get {
+				return this._ImageList1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				this._ImageList1 = value;
+			}
+		}
+
+		private Timer xTimer {
+			get {
+				return this._xTimer;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				EventHandler value2 = new EventHandler(this.xTimer_Tick);
+				bool flag = this._xTimer != null;
+				if (flag) {
+					this._xTimer.Tick -= value2;
+				}
+				this._xTimer = value;
+				bool flag2 = this._xTimer != null;
+				if (flag2) {
+					this._xTimer.Tick += value2;
+				}
+			}
+		}
+
+		private BackgroundWorker bwWorker {
+			get {
+				return this._bwWorker;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				DoWorkEventHandler value2 = new DoWorkEventHandler(this.bwWorker_DoWork);
+				RunWorkerCompletedEventHandler value3 = new RunWorkerCompletedEventHandler(this.bwWorker_RunWorkerCompleted);
+				bool flag = this._bwWorker != null;
+				if (flag) {
+					this._bwWorker.DoWork -= value2;
+					this._bwWorker.RunWorkerCompleted -= value3;
+				}
+				this._bwWorker = value;
+				bool flag2 = this._bwWorker != null;
+				if (flag2) {
+					this._bwWorker.DoWork += value2;
+					this._bwWorker.RunWorkerCompleted += value3;
+				}
+			}
+		}
+
+		private BackgroundWorker bwWorker2 {
+			get {
+				return this._bwWorker2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set {
+				DoWorkEventHandler value2 = new DoWorkEventHandler(this.bwWorker2_DoWork);
+				RunWorkerCompletedEventHandler value3 = new RunWorkerCompletedEventHandler(this.bwWorker2_RunWorkerCompleted);
+				bool flag = this._bwWorker2 != null;
+				if (flag) {
+					this._bwWorker2.DoWork -= value2;
+					this._bwWorker2.RunWorkerCompleted -= value3;
+				}
+				this._bwWorker2 = value;
+				bool flag2 = this._bwWorker2 != null;
+				if (flag2) {
+					this._bwWorker2.DoWork += value2;
+					this._bwWorker2.RunWorkerCompleted += value3;
+				}
+			}
+		}
+
+		private void FileOperationDialog_Load(object e, EventArgs s)
+		{
+			// totalCount includes marked rows in state 0 or 4, but both workers process only state
+			// 0. The "n/total" progress can therefore stay below the total. For example, 10 marked
+			// rows with 2 in state 4 finish at "8/10 , 80%".
+			object obj = this.selectedRows = (from x in AppSession.FileRows
+			where x.Mark && (x.RowState == 0 | x.RowState == 4)
+			select x).ToList<FileRow>();
+			// selectedRows is typed object, so Count is read by late binding on the List<FileRow>.
+			this.totalCount = Conversions.ToInteger(NewLateBinding.LateGet(obj, null, "Count", new object[0], null, null, null));
+			// With nothing marked, the dialog reports it and closes during Load. Because of this,
+			// totalCount is never zero when a worker divides by it.
+			bool flag = this.totalCount == 0;
+			if (flag) {
+				Interaction.MsgBox(AppSession.MessageCatalog.GetValue(Conversions.ToString(186), ""), MsgBoxStyle.Exclamation, "OFDb.txr");
+				base.Close();
+			} else {
+				base.Text = this.operationMode;
+				this.lblWarning.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(124), "");
+				this.btn1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(133), "");
+				this.btnCancel.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(134), "");
+				string a = this.operationMode;
+				bool flag2 = Operators.CompareString(a, "[DELETE]", false) == 0;
+				if (flag2) {
+					this.chk1.Checked = true;
+					this.chk2.Checked = false;
+					this.chk1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(129), "");
+					this.chk2.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(130), "");
+					this.pic1.Image = this.ImageList1.Images[0];
+					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(125), ""), this.totalCount);
+				} else {
+					// Any mode other than "[DELETE]", "[MOVE]" or "[B/KUP]" keeps the designer
+					// texts, the unset picture and the unchecked boxes.
+					bool flag3 = Operators.CompareString(a, "[MOVE]", false) == 0 || Operators.CompareString(a, "[B/KUP]", false) == 0;
+					if (flag3) {
+						this.chk1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(131), "");
+						this.chk2.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(132), "");
+						// In move/backup mode the boxes are independent. chk1 rebuilds the source
+						// folder path under targetFolder, and chk2 opens targetFolder when the
+						// work ends.
+						this.chk1.Checked = (this.chk2.Checked = true);
+						bool flag4 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
+						if (flag4) {
+							this.pic1.Image = this.ImageList1.Images[2];
+							this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(127), ""), this.totalCount, this.targetFolder);
+						} else {
+							this.pic1.Image = this.ImageList1.Images[3];
+							this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(128), ""), this.totalCount, this.targetFolder);
+						}
+					}
+				}
+			}
+		}
+
+		private void chk1_CheckedChanged(object e, EventArgs s)
+		{
+			// In delete mode chk1 (recycle bin) and chk2 (permanent) are kept opposite. Setting
+			// the other box to the value it already has raises no second CheckedChanged, so the
+			// handlers stop after one bounce.
+			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
+			if (flag) {
+				this.chk2.Checked = !this.chk1.Checked;
+			}
+		}
+
+		private void chk2_CheckedChanged(object e, EventArgs s)
+		{
+			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
+			// Picture and message are refreshed only here. A click on chk1 reaches this code
+			// through the chk2.Checked change it causes.
+			if (flag) {
+				this.chk1.Checked = !this.chk2.Checked;
+				bool flag2 = this.chk1.Checked;
+				if (flag2) {
+					this.pic1.Image = this.ImageList1.Images[0];
+					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(125), ""), this.totalCount);
+				} else {
+					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(126), ""), this.totalCount);
+					this.pic1.Image = this.ImageList1.Images[1];
+				}
+			}
+		}
+
+		private void btnCancel_Click(object e, EventArgs s)
+		{
+			// Worker loops read this flag before each row. The row in progress still runs to its
+			// end.
+			this.cancelRequested = true;
+		}
+
+		private void xTimer_Tick(object e, EventArgs s)
+		{
+			// Workers write progressText from their own thread. This UI-thread timer copies it
+			// into the label, so workers never touch lblPercent directly.
+			this.lblPercent.Text = this.progressText;
+		}
+
+		private void btn1_Click(object e, EventArgs s)
+		{
+			AppSession.AppInfo.SetLicenseKey(AppSession.SettingsStore.GetValue(AppStrings.Get(1852), ""));
+			AppSession.AppInfo.SetUserName(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""));
+			AppSession.AppInfo.SetUserEmail(AppSession.SettingsStore.GetValue(AppStrings.Get(1860), ""));
+			// The key is recomputed from machine id, user name, product code and e-mail joined
+			// with AppStrings 156. It must equal the stored licence key exactly (case-sensitive).
+			string lhs = AppSession.AppInfo.ComputeKey(AppSession.AppInfo.GetMachineId() + AppStrings.Get(156) + AppSession.AppInfo.GetUserName() + AppStrings.Get(156) + AppSession.AppInfo.GetProductCode() + AppStrings.Get(156) + AppSession.AppInfo.GetUserEmail());
+			bool flag = Operators.CompareString(AppSession.AppInfo.GetLicenseKey(), lhs, false) != 0;
+			if (!flag) {
+				// The work also requires a stored, non-empty user name. When either check fails,
+				// the click does nothing and shows no message.
+				bool flag2 = Operators.CompareString(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""), "", false) != 0;
+				if (flag2) {
+					this.xTimer.Enabled = true;
+					this.lblPercent.Visible = true;
+					this.cancelRequested = false;
+					// Hiding btn1 and disabling the options keeps a running job from being started
+					// twice or changing mode mid-run.
+					this.btn1.Visible = false;
+					this.tblFilter.Enabled = false;
+					this.lblMsg.Enabled = false;
+					this.btnCancel.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(5), "");
+					// These two source types go through bwWorker2 and AppSession.FileRemover by
+					// FileId. All others use the local file system by path.
+					bool flag3 = Operators.CompareString(AppSession.SourceType, AppStrings.Get(732), false) == 0 | Operators.CompareString(AppSession.SourceType, AppStrings.Get(736), false) == 0;
+					if (flag3) {
+						this.bwWorker2.RunWorkerAsync();
+					} else {
+						this.bwWorker.RunWorkerAsync();
+					}
+				}
+			}
+		}
+
+		private void bwWorker_DoWork(object e, DoWorkEventArgs s)
+		{
+			string text = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1852), ""));
+			string x = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""));
+			string y = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1860), ""));
+			string text2 = this.ComputeMd5(this.EmptyIfNull(AppSession.AppInfo.GetMachineId() + AppStrings.Get(156) + x + AppStrings.Get(156) + AppSession.AppInfo.GetProductKey() + AppStrings.Get(156) + y));
+			int num = 0;
+			IEnumerable<FileRow> enumerable = from r in AppSession.FileRows
+			where r.Mark && r.RowState == 0
+			select r;
+			bool flag2 = Operators.CompareString(text, text2, false) != 0;
+			if (flag2) {
+				enumerable = null;
+			}
+			foreach (FileRow row in enumerable) {
+				bool flag3 = this.cancelRequested;
+				if (flag3) {
+					break;
+				}
+				// num is 1-based, so the first row shows 1. For example, row 3 of 12 gives
+				// "[DELETE] (3/12 , 25%)", where 25 is Int(3/12*100).
+				num = checked(num + 1);
+				this.progressText = string.Format("{0} ({1}/{2} , {3}%)", new object[] {
+					this.operationMode, num,
+					this.totalCount, Conversion.Int((double)num / (double)this.totalCount * 100.0)
+				});
+				try {
+					bool flag4 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
+					if (flag4) {
+						bool flag5 = this.chk1.Checked;
+						if (flag5) {
+							// For "[Dropbox]" sources each row is a folder, so the directory
+							// variants are used. Path and FileName are concatenated directly, so
+							// Path must end with a separator.
+							bool flag6 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+							if (flag6) {
+								MyServices.ComputerInstance.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
+							} else {
+								MyServices.ComputerInstance.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
+							}
+						} else {
+							bool flag7 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+							if (flag7) {
+								MyServices.ComputerInstance.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
+							} else {
+								MyServices.ComputerInstance.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
+							}
+						}
+					} else {
+						this.TransferFile(row.Path, row.FileName);
+					}
+					// Delete and move clear a row's mark and set state 2 only when the source is
+					// gone afterwards. A failed row stays marked in state 0. Copy/backup never
+					// changes row state.
+					bool flag8 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0 | Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
+					if (flag8) {
+						bool flag9 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+						if (flag9) {
+							if (!Directory.Exists(row.Path + row.FileName)) {
+								row.RowState = 2;
+								row.Mark = false;
+							}
+						} else {
+							bool flag10 = !File.Exists(row.Path + row.FileName);
+							if (flag10) {
+								row.RowState = 2;
+								row.Mark = false;
+							}
+						}
+					}
+				} catch (Exception ex) {
+					ProjectData.SetProjectError(ex);
+					Exception ex2 = ex;
+					ProjectData.ClearProjectError();
+				}
+			}
+		}
+
+		private void bwWorker_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+		{
+			// chk2 means "open target folder" only outside delete mode. This also runs after a
+			// cancelled run.
+			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) != 0 && this.chk2.Checked;
+			if (flag) {
+				Process process = new Process();
+				process.StartInfo.UseShellExecute = true;
+				process.StartInfo.Arguments = this.targetFolder;
+				process.StartInfo.FileName = AppStrings.Get(1864);
+				process.Start();
+			}
+			base.Close();
+		}
+
+		/// <summary>
+		/// e is the source folder and s the file name. With chk1 the target mirrors the source
+		/// folder under targetFolder. Otherwise the name is appended straight to targetFolder.
+		/// </summary>
+		private void TransferFile(string e, string s)
+		{
+			bool flag = this.chk1.Checked;
+			string text;
+			if (flag) {
+				text = this.BuildTargetFolder(this.targetFolder, e);
+			} else {
+				text = this.targetFolder;
+			}
+			e += s;
+			string text2 = text + s;
+			int num = 0;
+			// An existing target name is never overwritten. A counter from 1 upward is formatted
+			// with the folder and name through AppStrings 1868 until the name is free. Only files
+			// are tested, not folders.
+			while (File.Exists(text2)) {
+				num = checked(num + 1);
+				text2 = string.Format(
+					AppStrings.Get(1868),
+					text,
+					num, s
+				);
+			}
+			try {
+				bool flag2 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
+				if (flag2) {
+					bool flag3 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+					if (flag3) {
+						MyServices.ComputerInstance.FileSystem.MoveDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					} else {
+						MyServices.ComputerInstance.FileSystem.MoveFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					}
+				} else {
+					bool flag4 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+					if (flag4) {
+						MyServices.ComputerInstance.FileSystem.CopyDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					} else {
+						MyServices.ComputerInstance.FileSystem.CopyFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					}
+				}
+			} catch (Exception ex) {
+				ProjectData.SetProjectError(ex);
+				Exception ex2 = ex;
+				ProjectData.ClearProjectError();
+			}
+		}
+
+		/// <summary>
+		/// Joins e (root, given a trailing AppStrings 1872 if it lacks one) with s minus every
+		/// AppStrings 1876. It returns the folder part of that path, with 1872 appended, and
+		/// creates the folder if missing.
+		/// </summary>
+		private string BuildTargetFolder(string e, string s)
+		{
+			string result;
+			try {
+				string text = "";
+				bool flag = !e.EndsWith(AppStrings.Get(1872));
+				if (flag) {
+					e += AppStrings.Get(1872);
+				}
+				s = s.Replace(AppStrings.Get(1876), "");
+				// FileInfo keeps only the folder part, so any text in s after its last separator
+				// is dropped.
+				FileInfo fileInfo = new FileInfo(e + s);
+				bool flag2 = !fileInfo.Directory.Exists;
+				if (flag2) {
+					text = fileInfo.Directory.FullName;
+					Directory.CreateDirectory(text);
+				} else {
+					text = fileInfo.Directory.FullName;
+				}
+				result = text + AppStrings.Get(1872);
+			} catch (Exception ex) {
+				ProjectData.SetProjectError(ex);
+				Exception ex2 = ex;
+				// On any failure the result is empty. The caller then builds the target from the
+				// file name alone.
+				result = "";
+				ProjectData.ClearProjectError();
+			}
+			return result;
+		}
+
+		private void bwWorker2_DoWork(object e, DoWorkEventArgs s)
+		{
+			this.ProcessPendingRows();
+		}
+
+		private void bwWorker2_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+		{
+			base.Close();
+		}
+
+		/// <summary>
+		/// Runs on bwWorker2. Only delete mode does work here, and other modes just advance the
+		/// progress text. Rows are set to state 2 right after the FileRemover call, without
+		/// checking the result.
+		/// </summary>
+		public void ProcessPendingRows()
+		{
+			IEnumerable<FileRow> enumerable = from r in AppSession.FileRows
+			where r.Mark && r.RowState == 0
+			select r;
+			int num = 0;
+			foreach (FileRow row in enumerable) {
+				bool flag = this.cancelRequested;
+				if (flag) {
+					break;
+				}
+				num = checked(num + 1);
+				this.progressText = string.Format("{0} ({1}/{2} , {3}%)", new object[] {
+					this.operationMode, checked(num), this.totalCount,
+					Conversion.Int((double)checked(num) / (double)this.totalCount * 100.0)
+				});
+				try {
+					bool flag2 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
+					if (flag2) {
+						bool flag3 = this.chk1.Checked;
+						if (flag3) {
+							AppSession.FileRemover.MoveToTrash(row.FileId, row.FileName);
+						} else {
+							AppSession.FileRemover.DeletePermanently(row.FileId, row.FileName);
+						}
+						row.RowState = 2;
+						row.Mark = false;
+						// Captures this row in a local for the predicate. Every cached row with
+						// the same FileId is then removed.
+						FileRow current = row;
+						AppSession.CachedRows.RemoveAll(delegate(FileRow x)
+						{
+							return Operators.CompareString(x.FileId, current.FileId, false) == 0;
+						});
+					}
+				} catch (Exception ex) {
+					ProjectData.SetProjectError(ex);
+					Exception ex2 = ex;
+					ProjectData.ClearProjectError();
+				}
+			}
+		}
+
+		private string DecryptSetting(string e)
+		{
+			// Null or empty input gives an empty string without decrypting.
+			bool isNullOrEmpty = string.IsNullOrEmpty(e);
+			string result;
+			if (isNullOrEmpty) {
+				result = string.Empty;
+			} else {
+				bool flag = Strings.Len(e) == 0;
+				if (flag) {
+					result = "";
+				} else {
+					string text = e;
+					RijndaelManaged rijndaelManaged = new RijndaelManaged();
+					// Rijndael with a 256-bit block and zero padding. Key and IV are the ASCII
+					// bytes of AppStrings 244 and 248, so their lengths must match 32 bytes.
+					rijndaelManaged.Padding = PaddingMode.Zeros;
+					rijndaelManaged.Mode = CipherMode.CBC;
+					rijndaelManaged.KeySize = 256;
+					rijndaelManaged.BlockSize = 256;
+					byte[] bytes = Encoding.ASCII.GetBytes(AppStrings.Get(244));
+					byte[] bytes2 = Encoding.ASCII.GetBytes(AppStrings.Get(248));
+					ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor(bytes, bytes2);
+					byte[] array = Convert.FromBase64String(text);
+					// Plaintext is never longer than the ciphertext. The extra byte and any unread
+					// tail stay zero, and a single Read fills what it can. AppStrings 260 is
+					// stripped from the text afterwards.
+					byte[] array2 = new byte[checked(array.Length + 1)];
+					MemoryStream memoryStream = new MemoryStream(array);
+					CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read);
+					cryptoStream.Read(array2, 0, array2.Length);
+					result = Encoding.ASCII.GetString(array2).Replace(AppStrings.Get(260), "");
+				}
+			}
+			return result;
+		}
+
+		private string ComputeMd5(string e)
+		{
+			// Returns the 16-byte MD5 of the UTF-8 text. Each byte is formatted with AppStrings
+			// 256 and lower-cased.
+			MD5CryptoServiceProvider md5CryptoServiceProvider = new MD5CryptoServiceProvider();
+			byte[] bytes = Encoding.UTF8.GetBytes(e);
+			bytes = md5CryptoServiceProvider.ComputeHash(bytes);
+			StringBuilder result = new StringBuilder();
+			foreach (byte b in bytes) {
+				result.Append(b.ToString(AppStrings.Get(256)).ToLower());
+			}
+			return result.ToString();
+		}
+
+		private string EmptyIfNull(string e)
+		{
+			// Only null becomes empty; any other string is returned unchanged.
+			bool isNullOrEmpty = string.IsNullOrEmpty(e);
+			string result;
+			if (isNullOrEmpty) {
+				result = string.Empty;
+			} else {
+				result = e;
+			}
+			return result;
+		}
+	}
+}

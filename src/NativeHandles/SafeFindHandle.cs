@@ -1,0 +1,28 @@
+using System.Security.Permissions;
+using Microsoft.VisualBasic;
+using Microsoft.Win32.SafeHandles;
+using static Microsoft.VisualBasic.Strings;
+
+namespace NativeHandles
+{
+    /// <summary>
+    /// Owns a native find handle. Zero and -1 both count as invalid, so ReleaseHandle runs only for
+    /// a real handle.
+    /// </summary>
+    internal sealed class SafeFindHandle : SafeHandleZeroOrMinusOneIsInvalid
+    {
+        [SecurityPermission(SecurityAction.LinkDemand, UnmanagedCode = true)]
+        internal SafeFindHandle()
+            : base(true)
+        {
+            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+        }
+        protected override bool ReleaseHandle()
+        {
+            // The return value reports whether the native close succeeded; false makes the runtime
+            // report a release failure.
+            bool released = NativeMethods.aF1jDaDtIb(handle);
+            return released;
+        }
+    }
+}

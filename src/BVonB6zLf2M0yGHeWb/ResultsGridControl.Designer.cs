@@ -454,6 +454,10 @@ namespace BVonB6zLf2M0yGHeWb
             }
         }
 
+        internal System.Windows.Forms.DataGridView dgv => ResultsGrid;
+
+        public void RefreshGrid() => RefreshSummary();
+
         public void RefreshSummary()
         {
             var query1 = from r in AppState.DupesList where r.Mark select r;

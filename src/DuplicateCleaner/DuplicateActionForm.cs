@@ -267,19 +267,19 @@ namespace DuplicateCleaner
                                 // are used. Otherwise rows are single files.
                                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1704), false) == 0)
                                 {
-                                    lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.DeleteDirectory((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                                 }
                                 else {
-                                    lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.DeleteFile((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                                 }
                             }
                             else {
                                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1704), false) == 0)
                                 {
-                                    lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.DeleteDirectory((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                                 }
                                 else {
-                                    lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.DeleteFile((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile((c.Path + c.FileName), Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                                 }
                             }
                         }
@@ -325,7 +325,7 @@ namespace DuplicateCleaner
                             // whole pass, not just that folder.
                             if (!System.Linq.Enumerable.Any(System.IO.Directory.EnumerateFileSystemEntries(s)))
                             {
-                                lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.DeleteDirectory(s, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(s, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                             }
                         }
 
@@ -388,19 +388,19 @@ namespace DuplicateCleaner
                     {
                         if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1704), false) == 0)
                         {
-                            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.MoveDirectory(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                            Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                         }
                         else {
-                            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.MoveFile(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                            Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                         }
                     }
                     else {
                         if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1704), false) == 0)
                         {
-                            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.CopyDirectory(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                         }
                         else {
-                            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.CopyFile(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                            Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(Path, NewFileName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                         }
                     }
                 } catch (Exception exd) {
@@ -492,7 +492,7 @@ namespace DuplicateCleaner
                                     FileScanner.AppState.GScan.Q9VjeTnAiA(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
-                                    FileScanner.AppState.aPqj7Hkede().WgqB9ScZoO(c.Title);
+                                    FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);
                                 }
                             }
                             else {
@@ -501,7 +501,7 @@ namespace DuplicateCleaner
                                     FileScanner.AppState.GScan.K7Njb4AfEY(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
-                                    FileScanner.AppState.aPqj7Hkede().WgqB9ScZoO(c.Title);
+                                    FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);
                                 }
                             }
                             // The row is marked removed without any existence check, because there

@@ -97,7 +97,7 @@ MainForm : Forms2.FormBase
 					}
 				}
 				// Refresh runs once after all groups are marked rather than per item.
-				Grid1.HwaMyjRgh5();
+				Grid1.RefreshSummary();
 
 			}
 			}

@@ -28,7 +28,7 @@ namespace DuplicateFinder
                 // After marked entries are dropped, a Label1 group left with one entry no longer
                 // holds a duplicate and is removed too. Example: a group of 3 with 2 marked ends
                 // with 1 entry, so that entry goes as well.
-                var res = FileScanner.AppState.DupesList.GroupBy(n => n.Label1, (key, group) => new { GroupId = key, Group = group }).Where(n => n.Group.Count() == 1);
+                var res = FileScanner.AppState.DupesList.GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group }).Where(n => n.Group.Count() == 1);
                 foreach (var iGroup in res)
                 {
                     foreach (var zInfo in iGroup.Group)
@@ -149,7 +149,7 @@ namespace DuplicateFinder
                 var ds = FileScanner.AppState.DupesList;
                 // Groups are built only from marked entries, so every group here has at least one
                 // mark.
-                var res = ds.Where(c => c.Mark).GroupBy(n => n.Label1, (key, group) => new { GroupId = key, Group = group });
+                var res = ds.Where(c => c.Mark).GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group });
                 bool @bool = true;
                 foreach (var iGroup in res)
                 {

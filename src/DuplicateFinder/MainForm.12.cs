@@ -10,6 +10,9 @@ using Microsoft.VisualBasic.CompilerServices;
 
 using DriveSync;
 using FileScanner;
+using Forms2;
+using DupeModels;
+using AppSupport;
 
 namespace DuplicateFinder {
     public partial class MainForm : FormBase {
@@ -189,9 +192,9 @@ namespace DuplicateFinder {
                     CtlList1.lnkLogin.Tag = 1;
                 }
             } else if (Operators.CompareString(AppState.SearchFor, StringTable.GetString(1096), false) == 0) {
-                AppState.SetScanForm(new ScanForm());
+                AppState.DBoxScan = new ScanForm();
                 lblStatus2.Visible = true;
-                await AppState.GetScanForm().RunScanAsync();
+                await AppState.DBoxScan.RunScanAsync();
             }
 
             // Runs after either kind of scan, or after none when SearchFor matches neither, so the

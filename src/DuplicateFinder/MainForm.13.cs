@@ -8,7 +8,7 @@ using FileSearch;
 using Forms2;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using nL3R7KfWVmTt61NnEo5;
+using RuntimeSupport;
 
 namespace DuplicateFinder
 {

@@ -30,7 +30,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripSeparator ToolStripMenuItem2 { get { return _ToolStripMenuItem2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ToolStripMenuItem2 = value; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mUnprotect { get { return _mUnprotect; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(UpdateUnprotectMenu); if (_mUnprotect != null) _mUnprotect.DropDownOpened -= handler; _mUnprotect = value; if (_mUnprotect != null) _mUnprotect.DropDownOpened += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mUnprotect { get { return _mUnprotect; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(PrepareMarkSelectionMenu); if (_mUnprotect != null) _mUnprotect.DropDownOpened -= handler; _mUnprotect = value; if (_mUnprotect != null) _mUnprotect.DropDownOpened += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mUnprotectSel { get { return _mUnprotectSel; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ApplyGridMarks); if (_mUnprotectSel != null) _mUnprotectSel.Click -= handler; _mUnprotectSel = value; if (_mUnprotectSel != null) _mUnprotectSel.Click += handler; } }
 
@@ -44,7 +44,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripDropDownButton mExport { get { return _mExport; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _mExport = value; } }
 
-        internal virtual MHuWHVDG2CfqfUeW0Sn.FilterComboBox cmbFilter { get { return _cmbFilter; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ApplyFilter); if (_cmbFilter != null) _cmbFilter.SelectedIndexChanged -= handler; _cmbFilter = value; if (_cmbFilter != null) _cmbFilter.SelectedIndexChanged += handler; } }
+        internal virtual ComboControls.FilterComboBox cmbFilter { get { return _cmbFilter; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ApplyFilter); if (_cmbFilter != null) _cmbFilter.SelectedIndexChanged -= handler; _cmbFilter = value; if (_cmbFilter != null) _cmbFilter.SelectedIndexChanged += handler; } }
 
         internal virtual System.Windows.Forms.Label lblFilter { get { return _lblFilter; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _lblFilter = value; } }
 
@@ -52,9 +52,9 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel2 { get { return _TableLayoutPanel2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _TableLayoutPanel2 = value; } }
 
-        internal virtual BVonB6zLf2M0yGHeWb.ResultGrid Grid1 { get { return _Grid1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { BVonB6zLf2M0yGHeWb.ResultGrid.SummaryChangedHandler handler = new BVonB6zLf2M0yGHeWb.ResultGrid.SummaryChangedHandler(ShowSelection); BVonB6zLf2M0yGHeWb.ResultGrid.PathActivatedHandler handler1 = new BVonB6zLf2M0yGHeWb.ResultGrid.PathActivatedHandler(UpdatePreview); if (_Grid1 != null) { _Grid1.SummaryChanged -= handler; _Grid1.PathActivated -= handler1; } _Grid1 = value; if (_Grid1 != null) { _Grid1.SummaryChanged += handler; _Grid1.PathActivated += handler1; } } }
+        internal virtual BVonB6zLf2M0yGHeWb.ResultsGridControl Grid1 { get { return _Grid1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { BVonB6zLf2M0yGHeWb.ResultsGridControl.SummaryChangedHandler handler = new BVonB6zLf2M0yGHeWb.ResultsGridControl.SummaryChangedHandler(ShowSelection); BVonB6zLf2M0yGHeWb.ResultsGridControl.PathActivatedHandler handler1 = new BVonB6zLf2M0yGHeWb.ResultsGridControl.PathActivatedHandler(UpdatePreview); if (_Grid1 != null) { _Grid1.SummaryChanged -= handler; _Grid1.PathActivated -= handler1; } _Grid1 = value; if (_Grid1 != null) { _Grid1.SummaryChanged += handler; _Grid1.PathActivated += handler1; } } }
 
-        internal virtual System.Windows.Forms.Timer chkUpdateTmr { get { return _chkUpdateTmr; } }
+        internal virtual System.Windows.Forms.Timer chkUpdateTmr { get { return _chkUpdateTmr; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(CheckForUpdate); if (_chkUpdateTmr != null) _chkUpdateTmr.Tick -= handler; _chkUpdateTmr = value; if (_chkUpdateTmr != null) _chkUpdateTmr.Tick += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mSelLocation { get { return _mSelLocation; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenLocationDialog); if (_mSelLocation != null) _mSelLocation.Click -= handler; _mSelLocation = value; if (_mSelLocation != null) _mSelLocation.Click += handler; } }
 
@@ -82,7 +82,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.Label lblDrag { get { return _lblDrag; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _lblDrag = value; } }
 
-        private System.Windows.Forms.Timer vTimer { get { return _vTimer; } }
+        private System.Windows.Forms.Timer vTimer { get { return _vTimer; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(RefreshStatusDisplay); if (_vTimer != null) _vTimer.Tick -= handler; _vTimer = value; if (_vTimer != null) _vTimer.Tick += handler; } }
 
         private System.Net.WebClient UpdateInfo { get { return _UpdateInfo; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.Net.DownloadStringCompletedEventHandler handler = new System.Net.DownloadStringCompletedEventHandler(OnUpdateInfoDownloaded); if (_UpdateInfo != null) _UpdateInfo.DownloadStringCompleted -= handler; _UpdateInfo = value; if (_UpdateInfo != null) _UpdateInfo.DownloadStringCompleted += handler; } }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using ListControls;
 using Microsoft.VisualBasic;
 
 namespace DuplicateFinder
@@ -903,7 +904,7 @@ namespace DuplicateFinder
                 // change to the file list triggers a new search. The handler is moved from the old
                 // control to the new one so that a replaced list stops starting searches and only
                 // the current one does.
-                FileListControl.FileListChangedHandler obj = RunSearchAsync;
+                FileListControl.FileListChangedHandler obj = StartAsyncOperation;
                 FileListControl _CtlList = _CtlList1;
                 if (_CtlList != null)
                 {

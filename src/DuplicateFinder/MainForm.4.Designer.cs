@@ -132,7 +132,7 @@ namespace DuplicateFinder
 							enumerator.Dispose();
 						}
 					}
-					Grid1.RefreshRows();
+					Grid1.RefreshSummary();
 				}
 				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3716), false) == 0)
 				{

@@ -212,7 +212,7 @@ namespace DuplicateFinder
             }
         }
 
-        internal virtual global::Preview.PreviewControl Preview1
+        internal virtual global::PreviewControls.PreviewControl Preview1
         {
             get
             {
@@ -224,8 +224,8 @@ namespace DuplicateFinder
             {
                 // PreviewControl declares its own delegate type for PreviewChanged, so this
                 // handler is built with that type rather than EventHandler.
-                global::Preview.PreviewControl.PreviewChangedHandler handler = new global::Preview.PreviewControl.PreviewChangedHandler(TogglePreview);
-                global::Preview.PreviewControl previewControl = _Preview1;
+                global::PreviewControls.PreviewControl.PreviewChangedHandler handler = new global::PreviewControls.PreviewControl.PreviewChangedHandler(TogglePreview);
+                global::PreviewControls.PreviewControl previewControl = _Preview1;
                 if (previewControl is object)
                 {
                     // The handler is detached from the previous preview control so that a replaced
@@ -323,7 +323,7 @@ namespace DuplicateFinder
             set
             {
                 // The start button goes through HandleAsyncClick, not a direct scan call.
-                EventHandler handler = new EventHandler(HandleAsyncClick);
+                EventHandler handler = new EventHandler(ScanButton_Click);
                 Button button = _btnStart;
                 if (button is object)
                 {
@@ -407,7 +407,7 @@ namespace DuplicateFinder
             {
                 // PrepareMarkSubmenu is attached to the DropDownOpened event of the mark, unmark
                 // and protect submenus. It must handle any of the three as sender.
-                EventHandler handler = new EventHandler(PrepareMarkSubmenu);
+                EventHandler handler = new EventHandler(PrepareMarkSelectionMenu);
                 ToolStripMenuItem toolStripMenuItem = _mMark;
                 if (toolStripMenuItem is object)
                 {
@@ -516,7 +516,7 @@ namespace DuplicateFinder
             set
             {
                 // Unmarking shares the submenu preparation used by marking and protecting.
-                EventHandler handler = new EventHandler(PrepareMarkSubmenu);
+                EventHandler handler = new EventHandler(PrepareMarkSelectionMenu);
                 ToolStripMenuItem toolStripMenuItem = _mUnMark;
                 if (toolStripMenuItem is object)
                 {
@@ -940,7 +940,7 @@ namespace DuplicateFinder
             set
             {
                 // Protecting shares the submenu preparation used by marking and unmarking.
-                EventHandler handler = new EventHandler(PrepareMarkSubmenu);
+                EventHandler handler = new EventHandler(PrepareMarkSelectionMenu);
                 ToolStripMenuItem toolStripMenuItem = _mProtect;
                 if (toolStripMenuItem is object)
                 {

@@ -13,7 +13,7 @@ namespace DuplicateFinder
     {
         private void OpenLocationDialog(object sender, EventArgs e)
         {
-            using (jmeUnEDBJHIFEw0eRKy.LocationDialog dialog = new jmeUnEDBJHIFEw0eRKy.LocationDialog())
+            using (DuplicateFinder3.LocationDialog dialog = new DuplicateFinder3.LocationDialog())
             {
                 dialog.Tag = mSelLocation.Tag;
                 dialog.ShowDialog(this);

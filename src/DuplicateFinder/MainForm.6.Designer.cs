@@ -10,14 +10,6 @@ namespace DuplicateFinder
 {
     public partial class MainForm : Forms2.FormBase
     {
-        private sealed partial class AsyncClickState : IAsyncStateMachine
-        {
-            [DebuggerNonUserCode]
-            void IAsyncStateMachine.SetStateMachine(IAsyncStateMachine stateMachine)
-            {
-            }
-        }
-
         [Serializable]
         internal sealed partial class DelegateCache
         {

@@ -16,7 +16,7 @@ namespace DuplicateFinder
                 this.TabControl1 = new global::System.Windows.Forms.TabControl();
                 this.TabPage1 = new global::System.Windows.Forms.TabPage();
                 this.TableLayoutPanel1 = new global::System.Windows.Forms.TableLayoutPanel();
-                this.CtlList1 = new global::pUJ0TC93VX3NmZDihr.FileListControl();
+                this.CtlList1 = new global::ListControls.FileListControl();
                 this.pnlStart = new global::System.Windows.Forms.Panel();
                 this.lblDrag = new global::System.Windows.Forms.Label();
                 this.btnStart = new global::System.Windows.Forms.Button();
@@ -28,11 +28,11 @@ namespace DuplicateFinder
                 this.Label1 = new global::System.Windows.Forms.Label();
                 this.TabPage2 = new global::System.Windows.Forms.TabPage();
                 this.SplitContainer1 = new global::System.Windows.Forms.SplitContainer();
-                this.Grid1 = new global::BVonB6zLf2M0yGHeWb.i2JB9CcdAbtdC6NKph();
-                this.Preview1 = new global::Preview.PreviewControl();
+                this.Grid1 = new global::BVonB6zLf2M0yGHeWb.ResultsGridControl();
+                this.Preview1 = new global::PreviewControls.PreviewControl();
                 this.FirstTableLayout = new global::System.Windows.Forms.TableLayoutPanel();
                 this.lblFilter = new global::System.Windows.Forms.Label();
-                this.cmbFilter = new global::MHuWHVDG2CfqfUeW0Sn.FilterComboBox();
+                this.cmbFilter = new global::ComboControls.FilterComboBox();
                 this.lblSel = new global::System.Windows.Forms.Label();
                 this.TableLayoutPanel2 = new global::System.Windows.Forms.TableLayoutPanel();
                 this.tsAction = new global::System.Windows.Forms.ToolStrip();

@@ -233,7 +233,7 @@ namespace DuplicateFinder
         private Label _lblSel;
 
         [AccessedThroughProperty("Preview1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private Preview.PreviewControl _Preview1;
+        private PreviewControls.PreviewControl _Preview1;
 
         [AccessedThroughProperty("TableLayoutPanel1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private TableLayoutPanel _TableLayoutPanel1;
@@ -415,7 +415,7 @@ namespace DuplicateFinder
         private ToolStripDropDownButton _mExport;
 
         [AccessedThroughProperty("cmbFilter"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private FilterControls.FilterComboBox _cmbFilter;
+        private ComboControls.FilterComboBox _cmbFilter;
 
         [AccessedThroughProperty("lblFilter"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Label _lblFilter;
@@ -427,7 +427,7 @@ namespace DuplicateFinder
         private TableLayoutPanel _TableLayoutPanel2;
 
         [AccessedThroughProperty("Grid1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private BVonB6zLf2M0yGHeWb.ResultGrid _Grid1;
+        private BVonB6zLf2M0yGHeWb.ResultsGridControl _Grid1;
 
         /// <summary>
         /// A Windows Forms Timer raises Tick on the UI thread. Its handler can therefore touch

@@ -18,7 +18,7 @@ namespace DuplicateFinder3
     {
         public LocationDialog()
         {
-            AsyncInitializer.InitializeApplication();
+            AsyncInitializer.SLV0fFIsptsZtjvFft17();
             Load += LocationDialog_Load;
             InitializeComponent();
         }
@@ -471,7 +471,7 @@ namespace DuplicateFinder3
 
                     // The grid is refreshed once, after every change has been written, rather than
                     // once per item.
-                    UiContainer.AppForms.frmMain.Grid1.RefreshView();
+                    AppForms.frmMain.Grid1.RefreshSummary();
                 }
             }
         }

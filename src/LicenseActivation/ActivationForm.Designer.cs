@@ -11,7 +11,7 @@ namespace LicenseActivation
     public class ActivationForm : Forms2.FormBase
     {
         private System.Windows.Forms.Panel _Panel1;
-        private X6q81oDfqkla81fq4pT.TablessTabControl _TablessControl1;
+        private TabControls.TablessTabControl _TablessControl1;
         private System.Windows.Forms.TabPage _TabPage1;
         private System.Windows.Forms.TabPage _TabPage2;
         private System.Windows.Forms.Panel _border2;
@@ -39,7 +39,7 @@ namespace LicenseActivation
 
         public ActivationForm()
         {
-            VclajsfJtojc0o21DrW.AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.SLV0fFIsptsZtjvFft17();
             Load += ActivationForm_Load;
 
             //This call is required by the designer.
@@ -82,7 +82,7 @@ namespace LicenseActivation
                 lnkPrivacy = new System.Windows.Forms.LinkLabel();
                 lnkBack = new System.Windows.Forms.LinkLabel();
                 ActionButton = new System.Windows.Forms.Button();
-                TablessControl1 = new X6q81oDfqkla81fq4pT.TablessTabControl();
+                TablessControl1 = new TabControls.TablessTabControl();
                 TabPage1 = new System.Windows.Forms.TabPage();
                 lnkEmail = new System.Windows.Forms.LinkLabel();
                 lnkRegister = new System.Windows.Forms.LinkLabel();
@@ -446,11 +446,11 @@ namespace LicenseActivation
             }
         }
 
-        internal virtual X6q81oDfqkla81fq4pT.TablessTabControl TablessControl1
+        internal virtual TabControls.TablessTabControl TablessControl1
         {
             get
             {
-                X6q81oDfqkla81fq4pT.TablessTabControl control = _TablessControl1;
+                TabControls.TablessTabControl control = _TablessControl1;
                 return control;
             }
 
@@ -1065,11 +1065,11 @@ namespace LicenseActivation
 
         private void ApplyActivatedState()
         {
-            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.AppForms.frmMain.lblTitle.Text = AppSupport.StringTable.CXtvlDkCPA(2496);
-            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.AppForms.frmMain.mActivate.Visible = false;
-            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.AppForms.frmMain.mLicenseFile.Visible = false;
-            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.AppForms.frmMain.btnRegister.Visible = false;
-            lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.AppForms.frmMain.mSepActivate.Visible = false;
+            AppForms.frmMain.lblTitle.Text = AppSupport.StringTable.CXtvlDkCPA(2496);
+            AppForms.frmMain.mActivate.Visible = false;
+            AppForms.frmMain.mLicenseFile.Visible = false;
+            AppForms.frmMain.btnRegister.Visible = false;
+            AppForms.frmMain.mSepActivate.Visible = false;
             Interaction.MsgBox(AppSupport.StringTable.CXtvlDkCPA(2500), MsgBoxStyle.Information, "");
         }
 
@@ -1092,7 +1092,7 @@ namespace LicenseActivation
                 saveFileDialog.Filter = AppSupport.StringTable.CXtvlDkCPA(2516);
                 if (!(saveFileDialog.ShowDialog() == DialogResult.Cancel))
                 {
-                    lNOZeTGCPwJEtR06rV.jywXIkvLhspZTXg2AP.fL29lXZdU.FileSystem.WriteAllText(saveFileDialog.FileName, txtOffline.Text, false);
+                    Microsoft.VisualBasic.FileIO.FileSystem.WriteAllText(saveFileDialog.FileName, txtOffline.Text, false);
                 }
             }
         }

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace PreviewControls
 {
     /// <summary>
-    /// Preview panel: a header strip whose button raises PreviewClosed, above an image area that
+    /// Preview panel: a header strip whose button raises PreviewChanged, above an image area that
     /// the secured-file notice can cover.
     /// </summary>
     [DesignerGenerated]
@@ -244,7 +244,7 @@ namespace PreviewControls
         /// the list it was built from; otherwise the loop rereads and retries. Removing a handler
         /// that was never added leaves the list unchanged.
         /// </summary>
-        public event PreviewControl.PreviewChangedHandler PreviewClosed
+        public event PreviewControl.PreviewChangedHandler PreviewChanged
         {
             add
             {

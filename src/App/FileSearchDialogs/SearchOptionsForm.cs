@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FileScanner;
 using Forms2;
-using MHuWHVDG2CfqfUeW0Sn;
+using ComboControls;
 
 namespace App.FileSearchDialogs
 {

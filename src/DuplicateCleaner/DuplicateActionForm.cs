@@ -489,7 +489,7 @@ namespace DuplicateCleaner
                                 // For the other kind, both branches make the same call by title.
                                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1092), false) == 0)
                                 {
-                                    FileScanner.AppState.GScan.Q9VjeTnAiA(c.FileID, c.FileName);
+                                    FileScanner.AppState.GScan.UpdateFile(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
                                     FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);
@@ -498,7 +498,7 @@ namespace DuplicateCleaner
                             else {
                                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1092), false) == 0)
                                 {
-                                    FileScanner.AppState.GScan.K7Njb4AfEY(c.FileID, c.FileName);
+                                    FileScanner.AppState.GScan.DeleteFile(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
                                     FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);

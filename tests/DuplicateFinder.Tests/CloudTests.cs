@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using AppSupport;
+using FileScanner;
+using Xunit;
+
+namespace DuplicateFinder.Tests
+{
+    public class CloudTests
+    {
+        [Fact]
+        public async Task DropboxScanListsFilesWithHashesAndDeletesByTitle()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "dbox-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "photos"));
+            File.WriteAllText(Path.Combine(root, "a.txt"), "same");
+            File.WriteAllText(Path.Combine(root, "photos", "b.txt"), "same");
+            File.WriteAllText(Path.Combine(root, "photos", "c.txt"), "other");
+            Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", root);
+            try
+            {
+                AppState.DBoxScan = new ScanForm();
+                await AppState.DBoxScan.RunScanAsync();
+
+                var files = AppState.CloudFileList.OrderBy(f => f.FileName).ToList();
+                string sep = StringTable.GetString(2264);
+                Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, files.Select(f => f.FileName));
+                Assert.Equal(new[] { sep, sep + "photos" + sep, sep + "photos" + sep }, files.Select(f => f.Path));
+                Assert.Equal(new[] { "/a.txt", "/photos/b.txt", "/photos/c.txt" }, files.Select(f => f.Title));
+                Assert.Equal(new long[] { 4, 4, 5 }, files.Select(f => f.FileSize));
+                Assert.Equal(files[0].FileHASH, files[1].FileHASH);
+                Assert.NotEqual(files[0].FileHASH, files[2].FileHASH);
+                Assert.Equal(3, files.Select(f => f.FileID).Distinct().Count());
+
+                AppState.DBoxScan.WgqB9ScZoO(files[1].Title);
+                Assert.False(File.Exists(Path.Combine(root, "photos", "b.txt")));
+                Assert.True(File.Exists(Path.Combine(root, "a.txt")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", null);
+                AppState.CloudFileList.Clear();
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}

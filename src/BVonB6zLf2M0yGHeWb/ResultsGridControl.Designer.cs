@@ -202,37 +202,27 @@ namespace BVonB6zLf2M0yGHeWb
         {
             if (this.ResultsGrid.DataSource != null)
             {
-                this.ResultsGrid.Columns["dgvRowStatus"].Visible = false;
+                this.ResultsGrid.Columns["RowState"].Visible = false;
                 this.ResultsGrid.Columns["Mark"].Resizable = DataGridViewTriState.False;
 
                 SetColumnHeader("Mark", "", 25);
-                SetColumnHeader("dgvFilename", "Path", 250);
-                SetColumnHeader("FilenameLength", "Filename", 100);
-                SetColumnHeader("FSize", "Size", 140);
-                SetColumnHeader("dgvDir", "Last modified", 300);
-                SetColumnHeader("dgvRowGroup", "dgvRowGroup", 50);
+                SetColumnHeader("Path", "Path", 250);
+                SetColumnHeader("FileName", "Filename", 100);
+                SetColumnHeader("FileSize", "Size", 140);
+                SetColumnHeader("DateTime", "Last modified", 300);
+                SetColumnHeader("Grp", "Grp", 50);
 
                 if (AppState.Searched == "ThumbCache")
                 {
-                    SetColumnHeader("dgvFilename", "Value", 250);
-                    SetColumnHeader("Value", "Value", 50);
-                    SetColumnHeader("ThumbCache", "ThumbCache", 50);
-                    SetColumnHeader("FilenameLength", "Type", 100);
+                    SetColumnHeader("Path", "Value", 250);
+                    SetColumnHeader("SortItem", "Value", 50);
+                    SetColumnHeader("FileID", "ThumbCache", 50);
+                    SetColumnHeader("FileName", "Type", 100);
                 }
                 else
                 {
-                    this.ResultsGrid.Columns["Value"].Visible = false;
-                    this.ResultsGrid.Columns["ThumbCache"].Visible = false;
-                }
-
-                if (AppState.Searched != "Dropbox")
-                {
-                    this.ResultsGrid.Columns["Type"].Visible = false;
-                    this.ResultsGrid.Columns["rev"].Visible = false;
-                    this.ResultsGrid.Columns["ClientModified"].Visible = false;
-                    this.ResultsGrid.Columns["ServerModified"].Visible = false;
-                    this.ResultsGrid.Columns["IsDownloadable"].Visible = false;
-                    this.ResultsGrid.Columns["SymLinkInfo"].Visible = false;
+                    this.ResultsGrid.Columns["SortItem"].Visible = false;
+                    this.ResultsGrid.Columns["FileID"].Visible = false;
                 }
 
                 this.DoColorTimer.Enabled = true;
@@ -270,9 +260,9 @@ namespace BVonB6zLf2M0yGHeWb
                 Color bc = Color.Lavender;
                 foreach (DataGridViewRow r in this.ResultsGrid.Rows)
                 {
-                    if (Operators.ConditionalCompareObjectNotEqual(x, r.Cells["dgvRowGroup"].Value, false))
+                    if (Operators.ConditionalCompareObjectNotEqual(x, r.Cells["Grp"].Value, false))
                     {
-                        x = Conversions.ToInteger(r.Cells["dgvRowGroup"].Value);
+                        x = Conversions.ToInteger(r.Cells["Grp"].Value);
                         if (bc == Color.White)
                         {
                             bc = Color.Lavender;
@@ -294,16 +284,16 @@ namespace BVonB6zLf2M0yGHeWb
                 r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
                 r.DefaultCellStyle.ForeColor = Color.Gray;
             }
-            else if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 0 | Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 1)
+            else if (Conversions.ToInteger(r.Cells["RowState"].Value) == 0 | Conversions.ToInteger(r.Cells["RowState"].Value) == 1)
             {
                 r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Regular);
                 r.DefaultCellStyle.ForeColor = Color.FromArgb(64, 64, 64);
             }
-            if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 4)
+            if (Conversions.ToInteger(r.Cells["RowState"].Value) == 4)
             {
                 r.Cells["Mark"].Style.BackColor = Color.FromArgb(200, 247, 197);
             }
-            if (Conversions.ToInteger(r.Cells["dgvRowStatus"].Value) == 2)
+            if (Conversions.ToInteger(r.Cells["RowState"].Value) == 2)
             {
                 r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
                 r.DefaultCellStyle.ForeColor = Color.Red;
@@ -313,7 +303,7 @@ namespace BVonB6zLf2M0yGHeWb
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if ((this.ResultsGrid.Columns[e.ColumnIndex].Name == "FilenameLength" | this.ResultsGrid.Columns[e.ColumnIndex].Name == "FSize"))
+            if ((this.ResultsGrid.Columns[e.ColumnIndex].Name == "FileSize"))
             {
                 if (e.Value != null)
                 {
@@ -344,7 +334,7 @@ namespace BVonB6zLf2M0yGHeWb
         {
             if (e.RowIndex >= 0)
             {
-                byte nRowStatus = Conversions.ToByte(this.ResultsGrid.Rows[e.RowIndex].Cells["dgvRowStatus"].Value);
+                byte nRowStatus = Conversions.ToByte(this.ResultsGrid.Rows[e.RowIndex].Cells["RowState"].Value);
                 if (this.ResultsGrid.Columns["Mark"].Index == e.ColumnIndex)
                 {
                     var backColorBrush = new SolidBrush(e.CellStyle.BackColor);
@@ -386,12 +376,12 @@ namespace BVonB6zLf2M0yGHeWb
                 DataGridViewRow r = this.ResultsGrid.Rows[e.RowIndex];
                 if (this.ResultsGrid.Columns["Mark"].Index == e.ColumnIndex)
                 {
-                    if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 0) //是項目
+                    if (Conversions.ToDouble(r.Cells["RowState"].Value) == 0) //是項目
                     {
                         r.Cells["Mark"].Value = !(bool)r.Cells["Mark"].Value;
                         RefreshSummary();
                     }
-                    else if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 4) //是項目，但和其他項目同樣的內容
+                    else if (Conversions.ToDouble(r.Cells["RowState"].Value) == 4) //是項目，但和其他項目同樣的內容
                     {
                         if ((bool)r.Cells["Mark"].Value == false)
                         {
@@ -408,7 +398,7 @@ namespace BVonB6zLf2M0yGHeWb
                         }
                     }
                 }
-                PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(r.Cells["dgvDir"].Value, r.Cells["dgvFilename"].Value)));
+                PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(r.Cells["Path"].Value, r.Cells["FileName"].Value)));
                 r = null;
             }
         }
@@ -420,11 +410,11 @@ namespace BVonB6zLf2M0yGHeWb
                 case 0x20: // 空白鍵
                     foreach (DataGridViewRow r in this.ResultsGrid.SelectedRows)
                     {
-                        if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 0) //是項目，可直接選取
+                        if (Conversions.ToDouble(r.Cells["RowState"].Value) == 0) //是項目，可直接選取
                         {
                             r.Cells["Mark"].Value = !(bool)r.Cells["Mark"].Value;
                         }
-                        else if (Conversions.ToDouble(r.Cells["dgvRowStatus"].Value) == 4)
+                        else if (Conversions.ToDouble(r.Cells["RowState"].Value) == 4)
                         {
                             if (this.ResultsGrid.SelectedRows.Count == 1 && (bool)r.Cells["Mark"].Value == false)
                             {
@@ -448,7 +438,7 @@ namespace BVonB6zLf2M0yGHeWb
                 case 0x28:
                     if (this.ResultsGrid.SelectedRows.Count > 0)
                     {
-                        PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value, this.ResultsGrid.SelectedRows[0].Cells["dgvFilename"].Value)));
+                        PathActivated?.Invoke(Conversions.ToString(Operators.ConcatenateObject(this.ResultsGrid.SelectedRows[0].Cells["Path"].Value, this.ResultsGrid.SelectedRows[0].Cells["FileName"].Value)));
                     }
                     break;
             }
@@ -471,11 +461,11 @@ namespace BVonB6zLf2M0yGHeWb
             try
             {
                 string path;
-                if (AppState.Searched == "ThumbCache") path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value);
+                if (AppState.Searched == "ThumbCache") path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["Path"].Value);
                 else
                 {
-                    path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["dgvDir"].Value);
-                    path = Conversions.ToString((path + this.ResultsGrid.SelectedRows[0].Cells["dgvFilename"].Value));
+                    path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["Path"].Value);
+                    path = Conversions.ToString((path + this.ResultsGrid.SelectedRows[0].Cells["FileName"].Value));
                 }
                 Process.Start(path);
             }

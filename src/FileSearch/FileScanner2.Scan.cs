@@ -30,13 +30,13 @@ namespace FileSearch {
         /// <summary>
         /// Calls found for each entry of the folder at path other than "." and "..", with the
         /// entry's full path (folders end with the separator). Hidden entries are skipped unless
-        /// HiddenFiles is set.
+        /// HiddenFiles is set. False when the folder can't be listed.
         /// </summary>
-        private void ForEachEntry(string path, Action<string, bool> found) {
+        private bool ForEachEntry(string path, Action<string, bool> found) {
             Status = path;
             using (SafeFindHandle handle = NativeMethods.FindFirstFile(path + "*", findData)) {
                 if (handle.IsInvalid) {
-                    return;
+                    return false;
                 }
                 do {
                     string name = findData.cFileName;
@@ -48,6 +48,7 @@ namespace FileSearch {
                 }
                 while (!CancelScan && NativeMethods.FindNextFile(handle, findData));
             }
+            return true;
         }
 
         internal void ScanLocalFolder(ref string path) {
@@ -102,8 +103,8 @@ namespace FileSearch {
         internal void FindEmptyItems(ref string path) {
             var subFolders = new List<string>();
             var files = new List<string>();
-            ForEachEntry(path, (fullPath, folder) => (folder ? subFolders : files).Add(fullPath));
-            if (subFolders.Count == 0 && files.Count == 0) {
+            bool listed = ForEachEntry(path, (fullPath, folder) => (folder ? subFolders : files).Add(fullPath));
+            if (listed && subFolders.Count == 0 && files.Count == 0) {
                 AppState.EmptyFilesDB.Add(new EmptyFileEntry { Path = path, IsFolder = true });
             }
             foreach (string file in files) {

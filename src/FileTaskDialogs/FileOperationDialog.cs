@@ -13,16 +13,14 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
-using H6QtQqcwX5FGwwaI1m8;
-using HtOkyWDsjxHqR9lfY3;
-using mBvlj0QKVfiCq9RIh9;
-using mnWUclcQliXFqci2P4J;
-using QRl1XAi8U6u1QpLHLP;
+using AppSupport;
+using DupeModels;
+using FileScanner;
 
 namespace FileTaskDialogs
 {
 	[DesignerGenerated]
-	public class FileOperationDialog : BaseDialogForm
+	public class FileOperationDialog : Forms2.FormBase
 	{
 		private IContainer components;
 
@@ -134,29 +132,29 @@ namespace FileTaskDialogs
 			this.Panel1.Controls.Add(this.tblFilter);
 			this.Panel1.Dock = DockStyle.Fill;
 			this.Panel1.Location = new Point(3, 30);
-			this.Panel1.Name = AppStrings.Get(280);
+			this.Panel1.Name = StringTable.Get(280);
 			this.Panel1.Size = new Size(524, 237);
 			this.Panel1.TabIndex = 2;
 			this.pic1.Location = new Point(9, 55);
-			this.pic1.Name = AppStrings.Get(1808);
+			this.pic1.Name = StringTable.Get(1808);
 			this.pic1.Size = new Size(48, 48);
 			this.pic1.TabIndex = 207;
 			this.pic1.TabStop = false;
 			this.lblMsg.AutoEllipsis = true;
 			this.lblMsg.ForeColor = Color.Black;
 			this.lblMsg.Location = new Point(62, 55);
-			this.lblMsg.Name = AppStrings.Get(972);
+			this.lblMsg.Name = StringTable.Get(972);
 			this.lblMsg.Padding = new Padding(0, 5, 0, 0);
 			this.lblMsg.Size = new Size(446, 89);
 			this.lblMsg.TabIndex = 206;
-			this.lblMsg.Text = AppStrings.Get(1812);
+			this.lblMsg.Text = StringTable.Get(1812);
 			this.border2.BackColor = Color.WhiteSmoke;
 			this.border2.Controls.Add(this.btn1);
 			this.border2.Controls.Add(this.btnCancel);
 			this.border2.Controls.Add(this.lblPercent);
 			this.border2.Dock = DockStyle.Bottom;
 			this.border2.Location = new Point(0, 187);
-			this.border2.Name = AppStrings.Get(648);
+			this.border2.Name = StringTable.Get(648);
 			this.border2.Size = new Size(524, 50);
 			this.border2.TabIndex = 205;
 			this.btn1.BackColor = Color.SteelBlue;
@@ -164,10 +162,10 @@ namespace FileTaskDialogs
 			this.btn1.FlatStyle = FlatStyle.Flat;
 			this.btn1.ForeColor = Color.White;
 			this.btn1.Location = new Point(322, 11);
-			this.btn1.Name = AppStrings.Get(660);
+			this.btn1.Name = StringTable.Get(660);
 			this.btn1.Size = new Size(90, 28);
 			this.btn1.TabIndex = 26;
-			this.btn1.Text = AppStrings.Get(956);
+			this.btn1.Text = StringTable.Get(956);
 			this.btn1.UseVisualStyleBackColor = false;
 			this.btnCancel.BackColor = Color.SteelBlue;
 			this.btnCancel.DialogResult = DialogResult.Cancel;
@@ -175,30 +173,30 @@ namespace FileTaskDialogs
 			this.btnCancel.FlatStyle = FlatStyle.Flat;
 			this.btnCancel.ForeColor = Color.White;
 			this.btnCancel.Location = new Point(418, 11);
-			this.btnCancel.Name = AppStrings.Get(668);
+			this.btnCancel.Name = StringTable.Get(668);
 			this.btnCancel.Size = new Size(90, 28);
 			this.btnCancel.TabIndex = 25;
-			this.btnCancel.Text = AppStrings.Get(960);
+			this.btnCancel.Text = StringTable.Get(960);
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.lblPercent.AutoSize = true;
-			this.lblPercent.Font = new Font(AppStrings.Get(88), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblPercent.Font = new Font(StringTable.Get(88), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.lblPercent.Location = new Point(6, 16);
 			this.lblPercent.Margin = new Padding(0, 3, 3, 3);
-			this.lblPercent.Name = AppStrings.Get(652);
+			this.lblPercent.Name = StringTable.Get(652);
 			this.lblPercent.Size = new Size(17, 17);
 			this.lblPercent.TabIndex = 103;
-			this.lblPercent.Text = AppStrings.Get(656);
+			this.lblPercent.Text = StringTable.Get(656);
 			this.lblPercent.Visible = false;
 			this.lblWarning.BackColor = Color.MistyRose;
 			this.lblWarning.Dock = DockStyle.Top;
-			this.lblWarning.Font = new Font(AppStrings.Get(88), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblWarning.Font = new Font(StringTable.Get(88), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.lblWarning.ForeColor = Color.FromArgb(64, 64, 64);
 			this.lblWarning.Location = new Point(0, 0);
-			this.lblWarning.Name = AppStrings.Get(1816);
+			this.lblWarning.Name = StringTable.Get(1816);
 			this.lblWarning.Padding = new Padding(5, 7, 10, 0);
 			this.lblWarning.Size = new Size(524, 45);
 			this.lblWarning.TabIndex = 98;
-			this.lblWarning.Text = AppStrings.Get(1820);
+			this.lblWarning.Text = StringTable.Get(1820);
 			this.tblFilter.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.tblFilter.BackColor = Color.MintCream;
 			this.tblFilter.ColumnCount = 2;
@@ -207,7 +205,7 @@ namespace FileTaskDialogs
 			this.tblFilter.Controls.Add(this.chk2, 1, 0);
 			this.tblFilter.Controls.Add(this.chk1, 0, 0);
 			this.tblFilter.Location = new Point(0, 148);
-			this.tblFilter.Name = AppStrings.Get(1380);
+			this.tblFilter.Name = StringTable.Get(1380);
 			this.tblFilter.RowCount = 1;
 			this.tblFilter.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 			this.tblFilter.Size = new Size(524, 30);
@@ -217,39 +215,39 @@ namespace FileTaskDialogs
 			this.chk2.BackColor = Color.Transparent;
 			this.chk2.ForeColor = Color.Black;
 			this.chk2.Location = new Point(250, 5);
-			this.chk2.Name = AppStrings.Get(1400);
+			this.chk2.Name = StringTable.Get(1400);
 			this.chk2.Padding = new Padding(0, 0, 10, 0);
 			this.chk2.Size = new Size(142, 19);
 			this.chk2.TabIndex = 6;
-			this.chk2.Text = AppStrings.Get(1824);
+			this.chk2.Text = StringTable.Get(1824);
 			this.chk2.UseVisualStyleBackColor = false;
 			this.chk1.Anchor = AnchorStyles.Left;
 			this.chk1.AutoSize = true;
 			this.chk1.BackColor = Color.Transparent;
 			this.chk1.ForeColor = Color.Black;
 			this.chk1.Location = new Point(3, 5);
-			this.chk1.Name = AppStrings.Get(1392);
+			this.chk1.Name = StringTable.Get(1392);
 			this.chk1.Padding = new Padding(10, 0, 10, 0);
 			this.chk1.Size = new Size(241, 19);
 			this.chk1.TabIndex = 7;
-			this.chk1.Text = AppStrings.Get(1828);
+			this.chk1.Text = StringTable.Get(1828);
 			this.chk1.UseVisualStyleBackColor = false;
-			this.ImageList1.ImageStream = (ImageListStreamer)resources.GetObject(AppStrings.Get(676));
+			this.ImageList1.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.Get(676));
 			this.ImageList1.TransparentColor = Color.Transparent;
-			this.ImageList1.Images.SetKeyName(0, AppStrings.Get(680));
-			this.ImageList1.Images.SetKeyName(1, AppStrings.Get(684));
-			this.ImageList1.Images.SetKeyName(2, AppStrings.Get(688));
-			this.ImageList1.Images.SetKeyName(3, AppStrings.Get(692));
+			this.ImageList1.Images.SetKeyName(0, StringTable.Get(680));
+			this.ImageList1.Images.SetKeyName(1, StringTable.Get(684));
+			this.ImageList1.Images.SetKeyName(2, StringTable.Get(688));
+			this.ImageList1.Images.SetKeyName(3, StringTable.Get(692));
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new Size(530, 270);
 			this.Controls.Add(this.Panel1);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = AppStrings.Get(1832);
+			this.Name = StringTable.Get(1832);
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
-			this.Text = AppStrings.Get(1832);
+			this.Text = StringTable.Get(1832);
 			this.Controls.SetChildIndex(this.Panel1, 0);
 			this.Panel1.ResumeLayout(false);
 			((ISupportInitialize)this.pic1).EndInit();
@@ -484,38 +482,38 @@ namespace FileTaskDialogs
 			// totalCount includes marked rows in state 0 or 4, but both workers process only state
 			// 0. The "n/total" progress can therefore stay below the total. For example, 10 marked
 			// rows with 2 in state 4 finish at "8/10 , 80%".
-			object obj = this.selectedRows = (from x in AppSession.FileRows
+			object obj = this.selectedRows = (from x in AppState.DupesList
 			where x.Mark && (x.RowState == 0 | x.RowState == 4)
-			select x).ToList<FileRow>();
-			// selectedRows is typed object, so Count is read by late binding on the List<FileRow>.
+			select x).ToList<FileEntry>();
+			// selectedRows is typed object, so Count is read by late binding on the List<FileEntry>.
 			this.totalCount = Conversions.ToInteger(NewLateBinding.LateGet(obj, null, "Count", new object[0], null, null, null));
 			// With nothing marked, the dialog reports it and closes during Load. Because of this,
 			// totalCount is never zero when a worker divides by it.
 			bool flag = this.totalCount == 0;
 			if (flag) {
-				Interaction.MsgBox(AppSession.MessageCatalog.GetValue(Conversions.ToString(186), ""), MsgBoxStyle.Exclamation, "OFDb.txr");
+				Interaction.MsgBox(AppState.Lang.GetValue(Conversions.ToString(186), ""), MsgBoxStyle.Exclamation, "OFDb.txr");
 				base.Close();
 			} else {
 				base.Text = this.operationMode;
-				this.lblWarning.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(124), "");
-				this.btn1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(133), "");
-				this.btnCancel.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(134), "");
+				this.lblWarning.Text = AppState.Lang.GetValue(Conversions.ToString(124), "");
+				this.btn1.Text = AppState.Lang.GetValue(Conversions.ToString(133), "");
+				this.btnCancel.Text = AppState.Lang.GetValue(Conversions.ToString(134), "");
 				string a = this.operationMode;
 				bool flag2 = Operators.CompareString(a, "[DELETE]", false) == 0;
 				if (flag2) {
 					this.chk1.Checked = true;
 					this.chk2.Checked = false;
-					this.chk1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(129), "");
-					this.chk2.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(130), "");
+					this.chk1.Text = AppState.Lang.GetValue(Conversions.ToString(129), "");
+					this.chk2.Text = AppState.Lang.GetValue(Conversions.ToString(130), "");
 					this.pic1.Image = this.ImageList1.Images[0];
-					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(125), ""), this.totalCount);
+					this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(125), ""), this.totalCount);
 				} else {
 					// Any mode other than "[DELETE]", "[MOVE]" or "[B/KUP]" keeps the designer
 					// texts, the unset picture and the unchecked boxes.
 					bool flag3 = Operators.CompareString(a, "[MOVE]", false) == 0 || Operators.CompareString(a, "[B/KUP]", false) == 0;
 					if (flag3) {
-						this.chk1.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(131), "");
-						this.chk2.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(132), "");
+						this.chk1.Text = AppState.Lang.GetValue(Conversions.ToString(131), "");
+						this.chk2.Text = AppState.Lang.GetValue(Conversions.ToString(132), "");
 						// In move/backup mode the boxes are independent. chk1 rebuilds the source
 						// folder path under targetFolder, and chk2 opens targetFolder when the
 						// work ends.
@@ -523,10 +521,10 @@ namespace FileTaskDialogs
 						bool flag4 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
 						if (flag4) {
 							this.pic1.Image = this.ImageList1.Images[2];
-							this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(127), ""), this.totalCount, this.targetFolder);
+							this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(127), ""), this.totalCount, this.targetFolder);
 						} else {
 							this.pic1.Image = this.ImageList1.Images[3];
-							this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(128), ""), this.totalCount, this.targetFolder);
+							this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(128), ""), this.totalCount, this.targetFolder);
 						}
 					}
 				}
@@ -554,9 +552,9 @@ namespace FileTaskDialogs
 				bool flag2 = this.chk1.Checked;
 				if (flag2) {
 					this.pic1.Image = this.ImageList1.Images[0];
-					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(125), ""), this.totalCount);
+					this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(125), ""), this.totalCount);
 				} else {
-					this.lblMsg.Text = string.Format(AppSession.MessageCatalog.GetValue(Conversions.ToString(126), ""), this.totalCount);
+					this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(126), ""), this.totalCount);
 					this.pic1.Image = this.ImageList1.Images[1];
 				}
 			}
@@ -578,17 +576,17 @@ namespace FileTaskDialogs
 
 		private void btn1_Click(object e, EventArgs s)
 		{
-			AppSession.AppInfo.SetLicenseKey(AppSession.SettingsStore.GetValue(AppStrings.Get(1852), ""));
-			AppSession.AppInfo.SetUserName(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""));
-			AppSession.AppInfo.SetUserEmail(AppSession.SettingsStore.GetValue(AppStrings.Get(1860), ""));
-			// The key is recomputed from machine id, user name, product code and e-mail joined
-			// with AppStrings 156. It must equal the stored licence key exactly (case-sensitive).
-			string lhs = AppSession.AppInfo.ComputeKey(AppSession.AppInfo.GetMachineId() + AppStrings.Get(156) + AppSession.AppInfo.GetUserName() + AppStrings.Get(156) + AppSession.AppInfo.GetProductCode() + AppStrings.Get(156) + AppSession.AppInfo.GetUserEmail());
-			bool flag = Operators.CompareString(AppSession.AppInfo.GetLicenseKey(), lhs, false) != 0;
+			AppState.License.h5cVdfFZPI(AppState.xSettings.GetValue(StringTable.Get(1852), ""));
+			AppState.License.Vu7VJ7ilZb(AppState.xSettings.GetValue(StringTable.Get(1856), ""));
+			AppState.License.TTfVZWnxXH(AppState.xSettings.GetValue(StringTable.Get(1860), ""));
+			// The key is recomputed from four licence fields joined
+			// with StringTable 156. It must equal the stored licence key exactly (case-sensitive).
+			string lhs = AppState.License.MOfVpg0dtn(AppState.License.ovXVkZnGiX() + StringTable.Get(156) + AppState.License.DhfVKmCBy8() + StringTable.Get(156) + AppState.License.nuQVecSTCG() + StringTable.Get(156) + AppState.License.PeJVnNtaFb());
+			bool flag = Operators.CompareString(AppState.License.k9IVoMNTJc(), lhs, false) != 0;
 			if (!flag) {
 				// The work also requires a stored, non-empty user name. When either check fails,
 				// the click does nothing and shows no message.
-				bool flag2 = Operators.CompareString(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""), "", false) != 0;
+				bool flag2 = Operators.CompareString(AppState.xSettings.GetValue(StringTable.Get(1856), ""), "", false) != 0;
 				if (flag2) {
 					this.xTimer.Enabled = true;
 					this.lblPercent.Visible = true;
@@ -598,10 +596,10 @@ namespace FileTaskDialogs
 					this.btn1.Visible = false;
 					this.tblFilter.Enabled = false;
 					this.lblMsg.Enabled = false;
-					this.btnCancel.Text = AppSession.MessageCatalog.GetValue(Conversions.ToString(5), "");
-					// These two source types go through bwWorker2 and AppSession.FileRemover by
-					// FileId. All others use the local file system by path.
-					bool flag3 = Operators.CompareString(AppSession.SourceType, AppStrings.Get(732), false) == 0 | Operators.CompareString(AppSession.SourceType, AppStrings.Get(736), false) == 0;
+					this.btnCancel.Text = AppState.Lang.GetValue(Conversions.ToString(5), "");
+					// These two source types go through bwWorker2 and AppState.GScan by
+					// FileID. All others use the local file system by path.
+					bool flag3 = Operators.CompareString(AppState.SearchFor, StringTable.Get(732), false) == 0 | Operators.CompareString(AppState.SearchFor, StringTable.Get(736), false) == 0;
 					if (flag3) {
 						this.bwWorker2.RunWorkerAsync();
 					} else {
@@ -613,19 +611,19 @@ namespace FileTaskDialogs
 
 		private void bwWorker_DoWork(object e, DoWorkEventArgs s)
 		{
-			string text = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1852), ""));
-			string x = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1856), ""));
-			string y = this.DecryptSetting(AppSession.SettingsStore.GetValue(AppStrings.Get(1860), ""));
-			string text2 = this.ComputeMd5(this.EmptyIfNull(AppSession.AppInfo.GetMachineId() + AppStrings.Get(156) + x + AppStrings.Get(156) + AppSession.AppInfo.GetProductKey() + AppStrings.Get(156) + y));
+			string text = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1852), ""));
+			string x = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1856), ""));
+			string y = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1860), ""));
+			string text2 = this.ComputeMd5(this.EmptyIfNull(AppState.License.ovXVkZnGiX() + StringTable.Get(156) + x + StringTable.Get(156) + AppState.License.vWfVi5H5bI() + StringTable.Get(156) + y));
 			int num = 0;
-			IEnumerable<FileRow> enumerable = from r in AppSession.FileRows
+			IEnumerable<FileEntry> enumerable = from r in AppState.DupesList
 			where r.Mark && r.RowState == 0
 			select r;
 			bool flag2 = Operators.CompareString(text, text2, false) != 0;
 			if (flag2) {
 				enumerable = null;
 			}
-			foreach (FileRow row in enumerable) {
+			foreach (FileEntry row in enumerable) {
 				bool flag3 = this.cancelRequested;
 				if (flag3) {
 					break;
@@ -645,18 +643,18 @@ namespace FileTaskDialogs
 							// For "[Dropbox]" sources each row is a folder, so the directory
 							// variants are used. Path and FileName are concatenated directly, so
 							// Path must end with a separator.
-							bool flag6 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+							bool flag6 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 							if (flag6) {
-								MyServices.ComputerInstance.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
+								Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
 							} else {
-								MyServices.ComputerInstance.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
+								Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
 							}
 						} else {
-							bool flag7 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+							bool flag7 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 							if (flag7) {
-								MyServices.ComputerInstance.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
+								Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
 							} else {
-								MyServices.ComputerInstance.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
+								Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
 							}
 						}
 					} else {
@@ -667,7 +665,7 @@ namespace FileTaskDialogs
 					// changes row state.
 					bool flag8 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0 | Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
 					if (flag8) {
-						bool flag9 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+						bool flag9 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 						if (flag9) {
 							if (!Directory.Exists(row.Path + row.FileName)) {
 								row.RowState = 2;
@@ -698,7 +696,7 @@ namespace FileTaskDialogs
 				Process process = new Process();
 				process.StartInfo.UseShellExecute = true;
 				process.StartInfo.Arguments = this.targetFolder;
-				process.StartInfo.FileName = AppStrings.Get(1864);
+				process.StartInfo.FileName = StringTable.Get(1864);
 				process.Start();
 			}
 			base.Close();
@@ -721,12 +719,12 @@ namespace FileTaskDialogs
 			string text2 = text + s;
 			int num = 0;
 			// An existing target name is never overwritten. A counter from 1 upward is formatted
-			// with the folder and name through AppStrings 1868 until the name is free. Only files
+			// with the folder and name through StringTable 1868 until the name is free. Only files
 			// are tested, not folders.
 			while (File.Exists(text2)) {
 				num = checked(num + 1);
 				text2 = string.Format(
-					AppStrings.Get(1868),
+					StringTable.Get(1868),
 					text,
 					num, s
 				);
@@ -734,18 +732,18 @@ namespace FileTaskDialogs
 			try {
 				bool flag2 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
 				if (flag2) {
-					bool flag3 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+					bool flag3 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 					if (flag3) {
-						MyServices.ComputerInstance.FileSystem.MoveDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
-						MyServices.ComputerInstance.FileSystem.MoveFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					}
 				} else {
-					bool flag4 = Operators.CompareString(AppSession.SourceType, "[Dropbox]", false) == 0;
+					bool flag4 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 					if (flag4) {
-						MyServices.ComputerInstance.FileSystem.CopyDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
-						MyServices.ComputerInstance.FileSystem.CopyFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					}
 				}
 			} catch (Exception ex) {
@@ -756,8 +754,8 @@ namespace FileTaskDialogs
 		}
 
 		/// <summary>
-		/// Joins e (root, given a trailing AppStrings 1872 if it lacks one) with s minus every
-		/// AppStrings 1876. It returns the folder part of that path, with 1872 appended, and
+		/// Joins e (root, given a trailing StringTable 1872 if it lacks one) with s minus every
+		/// StringTable 1876. It returns the folder part of that path, with 1872 appended, and
 		/// creates the folder if missing.
 		/// </summary>
 		private string BuildTargetFolder(string e, string s)
@@ -765,11 +763,11 @@ namespace FileTaskDialogs
 			string result;
 			try {
 				string text = "";
-				bool flag = !e.EndsWith(AppStrings.Get(1872));
+				bool flag = !e.EndsWith(StringTable.Get(1872));
 				if (flag) {
-					e += AppStrings.Get(1872);
+					e += StringTable.Get(1872);
 				}
-				s = s.Replace(AppStrings.Get(1876), "");
+				s = s.Replace(StringTable.Get(1876), "");
 				// FileInfo keeps only the folder part, so any text in s after its last separator
 				// is dropped.
 				FileInfo fileInfo = new FileInfo(e + s);
@@ -780,7 +778,7 @@ namespace FileTaskDialogs
 				} else {
 					text = fileInfo.Directory.FullName;
 				}
-				result = text + AppStrings.Get(1872);
+				result = text + StringTable.Get(1872);
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
@@ -804,16 +802,16 @@ namespace FileTaskDialogs
 
 		/// <summary>
 		/// Runs on bwWorker2. Only delete mode does work here, and other modes just advance the
-		/// progress text. Rows are set to state 2 right after the FileRemover call, without
+		/// progress text. Rows are set to state 2 right after the GScan call, without
 		/// checking the result.
 		/// </summary>
 		public void ProcessPendingRows()
 		{
-			IEnumerable<FileRow> enumerable = from r in AppSession.FileRows
+			IEnumerable<FileEntry> enumerable = from r in AppState.DupesList
 			where r.Mark && r.RowState == 0
 			select r;
 			int num = 0;
-			foreach (FileRow row in enumerable) {
+			foreach (FileEntry row in enumerable) {
 				bool flag = this.cancelRequested;
 				if (flag) {
 					break;
@@ -828,18 +826,18 @@ namespace FileTaskDialogs
 					if (flag2) {
 						bool flag3 = this.chk1.Checked;
 						if (flag3) {
-							AppSession.FileRemover.MoveToTrash(row.FileId, row.FileName);
+							AppState.GScan.UpdateFile(row.FileID, row.FileName);
 						} else {
-							AppSession.FileRemover.DeletePermanently(row.FileId, row.FileName);
+							AppState.GScan.DeleteFile(row.FileID, row.FileName);
 						}
 						row.RowState = 2;
 						row.Mark = false;
 						// Captures this row in a local for the predicate. Every cached row with
-						// the same FileId is then removed.
-						FileRow current = row;
-						AppSession.CachedRows.RemoveAll(delegate(FileRow x)
+						// the same FileID is then removed.
+						FileEntry current = row;
+						AppState.CloudFileList.RemoveAll(delegate(FileEntry x)
 						{
-							return Operators.CompareString(x.FileId, current.FileId, false) == 0;
+							return Operators.CompareString(x.FileID, current.FileID, false) == 0;
 						});
 					}
 				} catch (Exception ex) {
@@ -865,23 +863,23 @@ namespace FileTaskDialogs
 					string text = e;
 					RijndaelManaged rijndaelManaged = new RijndaelManaged();
 					// Rijndael with a 256-bit block and zero padding. Key and IV are the ASCII
-					// bytes of AppStrings 244 and 248, so their lengths must match 32 bytes.
+					// bytes of StringTable 244 and 248, so their lengths must match 32 bytes.
 					rijndaelManaged.Padding = PaddingMode.Zeros;
 					rijndaelManaged.Mode = CipherMode.CBC;
 					rijndaelManaged.KeySize = 256;
 					rijndaelManaged.BlockSize = 256;
-					byte[] bytes = Encoding.ASCII.GetBytes(AppStrings.Get(244));
-					byte[] bytes2 = Encoding.ASCII.GetBytes(AppStrings.Get(248));
+					byte[] bytes = Encoding.ASCII.GetBytes(StringTable.Get(244));
+					byte[] bytes2 = Encoding.ASCII.GetBytes(StringTable.Get(248));
 					ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor(bytes, bytes2);
 					byte[] array = Convert.FromBase64String(text);
 					// Plaintext is never longer than the ciphertext. The extra byte and any unread
-					// tail stay zero, and a single Read fills what it can. AppStrings 260 is
+					// tail stay zero, and a single Read fills what it can. StringTable 260 is
 					// stripped from the text afterwards.
 					byte[] array2 = new byte[checked(array.Length + 1)];
 					MemoryStream memoryStream = new MemoryStream(array);
 					CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read);
 					cryptoStream.Read(array2, 0, array2.Length);
-					result = Encoding.ASCII.GetString(array2).Replace(AppStrings.Get(260), "");
+					result = Encoding.ASCII.GetString(array2).Replace(StringTable.Get(260), "");
 				}
 			}
 			return result;
@@ -889,14 +887,14 @@ namespace FileTaskDialogs
 
 		private string ComputeMd5(string e)
 		{
-			// Returns the 16-byte MD5 of the UTF-8 text. Each byte is formatted with AppStrings
+			// Returns the 16-byte MD5 of the UTF-8 text. Each byte is formatted with StringTable
 			// 256 and lower-cased.
 			MD5CryptoServiceProvider md5CryptoServiceProvider = new MD5CryptoServiceProvider();
 			byte[] bytes = Encoding.UTF8.GetBytes(e);
 			bytes = md5CryptoServiceProvider.ComputeHash(bytes);
 			StringBuilder result = new StringBuilder();
 			foreach (byte b in bytes) {
-				result.Append(b.ToString(AppStrings.Get(256)).ToLower());
+				result.Append(b.ToString(StringTable.Get(256)).ToLower());
 			}
 			return result.ToString();
 		}

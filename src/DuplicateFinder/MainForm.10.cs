@@ -25,7 +25,7 @@ namespace DuplicateFinder
                 // doesn't change the sequence being enumerated.
                 foreach (var item in ds.Where(c => c.Mark).ToArray())
                     FileScanner.AppState.DupesList.Remove(item);
-                // After marked entries are dropped, a Label1 group left with one entry no longer
+                // After marked entries are dropped, a Grp group left with one entry no longer
                 // holds a duplicate and is removed too. Example: a group of 3 with 2 marked ends
                 // with 1 entry, so that entry goes as well.
                 var res = FileScanner.AppState.DupesList.GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group }).Where(n => n.Group.Count() == 1);

@@ -1,0 +1,26 @@
+using System.Drawing;
+using System.Windows.Forms;
+using FileScanner;
+using DuplicateFinder;
+
+namespace PiyFqLUTYBCShhDAKl
+{
+    /// <summary>
+    /// Says the licence's update period ended at ExpDate, which the activation sets before
+    /// showing it.
+    /// </summary>
+    public class ExpiryDialog : Forms2.FormBase
+    {
+        internal Label lblMsg = new Label();
+        internal Button btnClose = new Button { DialogResult = DialogResult.Cancel };
+        public string ExpDate;
+
+        public ExpiryDialog()
+        {
+            btnClose.Text = AppState.Lang.QIdVyK1vtm("642", "");
+            CancelButton = btnClose;
+            Load += (sender, e) => lblMsg.Text = string.Format(AppState.Lang.QIdVyK1vtm("657", ""), ExpDate);
+            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("656", ""), new Size(420, 140), new Control[] { lblMsg }, btnClose);
+        }
+    }
+}

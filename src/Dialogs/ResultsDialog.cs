@@ -1,0 +1,33 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using FileScanner;
+
+namespace DuplicateFinder
+{
+    /// <summary>
+    /// The summary shown when a scan ends. MainForm fills the labels and decides whether lblFree
+    /// and btnBuyNow show.
+    /// </summary>
+    public class ResultsDialog : Forms2.FormBase
+    {
+        internal Label lblCount = new Label(), lblMsg1 = new Label(), lblMsg2 = new Label(), lblTip = new Label(), lblFree = new Label();
+        internal Button btnBuyNow = new Button(), btnOK = new Button { DialogResult = DialogResult.OK };
+
+        public ResultsDialog()
+        {
+            lblCount.Font = new Font(Font.FontFamily, 20f, FontStyle.Bold);
+            btnOK.Text = AppState.Lang.QIdVyK1vtm("640", "");
+            // The same text and path as the main window's register button.
+            btnBuyNow.Text = AppState.Lang.QIdVyK1vtm("173", "");
+            btnBuyNow.Click += btnBuyNow_Click;
+            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("643", ""), new Size(460, 260), new Control[] { lblCount, lblMsg1, lblMsg2, lblTip, lblFree }, btnOK, btnBuyNow);
+        }
+
+        private void btnBuyNow_Click(object sender, EventArgs e)
+        {
+            using (var f = new LicenseActivation.ActivationForm())
+                f.ShowDialog(this);
+        }
+    }
+}

@@ -84,6 +84,8 @@ namespace FileScanner
             File.WriteAllText(filePath, text.ToString(), Encoding.UTF8);
         }
 
+        public IEnumerable<KeyValuePair<string, string>> Entries => entries;
+
         public bool ReadBool(string key, bool defaultValue) => bool.TryParse(QIdVyK1vtm(key, ""), out bool value) ? value : defaultValue;
 
         public string GetValue(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);

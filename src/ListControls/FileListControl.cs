@@ -335,12 +335,13 @@ namespace ListControls
         }
 
         /// <summary>
-        /// Takes the clipboard's file list, or else its text one path a line.
+        /// Takes the clipboard's file list, or else its text one path a line (Mono reports a file
+        /// list for plain text too, and then gives none).
         /// </summary>
         private void btn_lPaste_Click(object sender, EventArgs e)
         {
-            AddFolders(Clipboard.ContainsFileDropList() ? Clipboard.GetFileDropList().Cast<string>()
-                : Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            AddFolders((Clipboard.ContainsFileDropList() ? Clipboard.GetFileDropList() : null)?.Cast<string>()
+                ?? Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         private void lstPaths_DragEnter(object sender, DragEventArgs e)

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using AppSupport;
 using FileScanner;
 using Xunit;
@@ -37,6 +39,39 @@ namespace DuplicateFinder.Tests
                 AppState.DBoxScan.WgqB9ScZoO(files[1].Title);
                 Assert.False(File.Exists(Path.Combine(root, "photos", "b.txt")));
                 Assert.True(File.Exists(Path.Combine(root, "a.txt")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", null);
+                AppState.CloudFileList.Clear();
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void ChoosingDropboxListsItAndEmptiesTheLocations()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "dbox-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, "a.txt"), "a");
+            Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", root);
+            AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+            AppState.xSettings.SetValue(StringTable.GetString(1916), StringTable.GetString(1692));
+            try
+            {
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    main.CtlList1.AddPath(root, null);
+                    main.CtlList1.sDropbox.Checked = true;
+                    for (int i = 0; i < 500 && main.CtlList1.lstPaths.Items.Count > 0; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    Assert.Empty(main.CtlList1.lstPaths.Items);
+                    Assert.Equal("a.txt", Assert.Single(AppState.CloudFileList).FileName);
+                }
             }
             finally
             {

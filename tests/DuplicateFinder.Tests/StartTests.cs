@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using AppSupport;
 using FileScanner;
 using Xunit;
 
@@ -24,6 +27,41 @@ namespace DuplicateFinder.Tests
             {
                 main.Close();
                 main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheChosenSearchKindIsKeptForTheNextStart()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Language settings = AppState.xSettings;
+            try
+            {
+                AppState.xSettings = new Language();
+                AppState.xSettings.cL5VNRTpwn(file, false);
+                AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    main.CtlList1.sMusic.Checked = true;
+                    main.Close();
+                }
+
+                AppState.xSettings = new Language();
+                AppState.xSettings.cL5VNRTpwn(file, false);
+                AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+                AppState.SearchFor = null;
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(main.CtlList1.sMusic.Checked);
+                    Assert.Equal(StringTable.GetString(1712), AppState.SearchFor);
+                }
+            }
+            finally
+            {
+                AppState.xSettings = settings;
+                File.Delete(file);
             }
         }
     }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FileScanner;
 using Xunit;
 
@@ -53,6 +55,42 @@ namespace DuplicateFinder.Tests
             lang.VCSVG3T7ac(Path.Combine(folder, "Second"));
             Assert.Equal("Datei", lang.GetText("0", ""));
             Assert.Equal("", lang.Translate("1", ""));
+        }
+
+        [Fact]
+        public void TheLanguageMenuAppliesTheChosenLanguageToTheOpenWindow()
+        {
+            string name = "Menu" + Guid.NewGuid().ToString("N");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + AppSupport.StringTable.CXtvlDkCPA(520));
+            File.WriteAllText(path, "0\tDatei\n");
+            // Picks the new language in the picker the menu opens, as the user would.
+            var pick = new Timer { Interval = 50 };
+            pick.Tick += (s, e) =>
+            {
+                Dialogs.OptionsForm picker = Application.OpenForms.OfType<Dialogs.OptionsForm>().FirstOrDefault();
+                if (picker == null) return;
+                pick.Stop();
+                picker.lstLang.SelectedItem = name;
+                picker.btnOK.PerformClick();
+            };
+            AppState.xSettings.SetValue(AppSupport.StringTable.GetString(1116), "English");
+            var main = AppForms.frmMain;
+            try
+            {
+                main.Show();
+                pick.Start();
+                main.mLanguage.PerformClick();
+                Assert.Equal("Datei", main.mFile.Text);
+            }
+            finally
+            {
+                pick.Dispose();
+                File.Delete(path);
+                AppState.xSettings.SetValue(AppSupport.StringTable.GetString(1116), "English");
+                main.ApplyLanguage("English");
+                main.Close();
+                main.Dispose();
+            }
         }
     }
 }

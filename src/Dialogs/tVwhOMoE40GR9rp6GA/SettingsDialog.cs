@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using DuplicateFinder;
 using FileScanner;
 
 namespace tVwhOMoE40GR9rp6GA
@@ -10,26 +11,14 @@ namespace tVwhOMoE40GR9rp6GA
     public class SettingsDialog : Form
     {
         internal Label lblVersion = new Label();
-        internal Button btnOK = new Button();
+        internal Button btnOK = new Button { DialogResult = DialogResult.OK };
 
         public SettingsDialog()
         {
-            lblVersion.Location = new Point(12, 20);
-            lblVersion.Size = new Size(260, 20);
             lblVersion.Text = string.Format(AppState.Lang.QIdVyK1vtm("304", ""), AppState.AppVersion);
-            btnOK.Location = new Point(197, 56);
-            btnOK.Size = new Size(75, 25);
-            btnOK.Text = AppState.Lang.QIdVyK1vtm("301", "");
-            btnOK.DialogResult = DialogResult.OK;
-            AcceptButton = btnOK;
+            btnOK.Text = AppState.Lang.QIdVyK1vtm("640", "");
             CancelButton = btnOK;
-            ClientSize = new Size(284, 93);
-            Controls.AddRange(new Control[] { lblVersion, btnOK });
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = AppState.Lang.QIdVyK1vtm("303", "");
+            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("303", ""), new Size(284, 100), new Control[] { lblVersion }, btnOK);
         }
     }
 }

@@ -281,12 +281,12 @@ namespace BVonB6zLf2M0yGHeWb
 
             if (Operators.ConditionalCompareObjectEqual(r.Cells["Mark"].Value, true, false))
             {
-                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
+                r.DefaultCellStyle.Font = RowFont(FontStyle.Strikeout);
                 r.DefaultCellStyle.ForeColor = Color.Gray;
             }
-            else if (Conversions.ToInteger(r.Cells["RowState"].Value) == 0 | Conversions.ToInteger(r.Cells["RowState"].Value) == 1)
+            else if (Conversions.ToInteger(r.Cells["RowState"].Value) == 0 | Conversions.ToInteger(r.Cells["RowState"].Value) == 1 | Conversions.ToInteger(r.Cells["RowState"].Value) == 4)
             {
-                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Regular);
+                r.DefaultCellStyle.Font = RowFont(FontStyle.Regular);
                 r.DefaultCellStyle.ForeColor = Color.FromArgb(64, 64, 64);
             }
             if (Conversions.ToInteger(r.Cells["RowState"].Value) == 4)
@@ -295,10 +295,30 @@ namespace BVonB6zLf2M0yGHeWb
             }
             if (Conversions.ToInteger(r.Cells["RowState"].Value) == 2)
             {
-                r.DefaultCellStyle.Font = new Font(this.ResultsGrid.Font, FontStyle.Strikeout);
+                r.DefaultCellStyle.Font = RowFont(FontStyle.Strikeout);
                 r.DefaultCellStyle.ForeColor = Color.Red;
             }
             r = null;
+        }
+
+        private Font rowFontBase;
+        private readonly System.Collections.Generic.Dictionary<FontStyle, Font> rowFonts = new System.Collections.Generic.Dictionary<FontStyle, Font>();
+
+        // One font per style, made again only when the grid's font changes, so painting rows
+        // makes no new fonts.
+        private Font RowFont(FontStyle style)
+        {
+            if (!ReferenceEquals(this.rowFontBase, this.ResultsGrid.Font))
+            {
+                this.rowFonts.Clear();
+                this.rowFontBase = this.ResultsGrid.Font;
+            }
+            if (!this.rowFonts.TryGetValue(style, out Font font))
+            {
+                font = new Font(this.ResultsGrid.Font, style);
+                this.rowFonts[style] = font;
+            }
+            return font;
         }
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -54,5 +54,38 @@ namespace DuplicateFinder.Tests
                 Assert.Equal("/d1/b.txt", activated);
             }
         }
+
+        [Fact]
+        public void AnUnmarkedRowLosesItsStrikeoutAndRepaintsMakeNoNewFonts()
+        {
+            AppState.DupesList = new List<FileEntry>
+            {
+                new FileEntry { FileName = "a.txt", Path = "/d1/", Grp = 1, RowState = 4, Mark = true },
+                new FileEntry { FileName = "a.txt", Path = "/d2/", Grp = 1, RowState = 4 },
+            };
+            using (var form = new Form())
+            using (var grid = new ResultsGridControl())
+            {
+                form.Controls.Add(grid);
+                form.Show();
+                grid.dgv.DataSource = new BindableCollection<FileEntry>(AppState.DupesList);
+                DataGridViewRow row = grid.dgv.Rows[0];
+                Font Paint()
+                {
+                    typeof(ResultsGridControl).GetMethod("dgv_RowPostPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { grid.dgv, new DataGridViewRowPostPaintEventArgs(grid.dgv, null, Rectangle.Empty, Rectangle.Empty, 0, DataGridViewElementStates.None, "", row.DefaultCellStyle, true, false) });
+                    return row.DefaultCellStyle.Font;
+                }
+
+                Font struck = Paint();
+                Assert.True(struck.Strikeout);
+                Assert.Same(struck, Paint());
+
+                // A row of state 4 may be unmarked; it then shows as a free row again.
+                row.Cells["Mark"].Value = false;
+                Assert.False(Paint().Strikeout);
+                Assert.Equal(Color.FromArgb(64, 64, 64), row.DefaultCellStyle.ForeColor);
+            }
+        }
     }
 }

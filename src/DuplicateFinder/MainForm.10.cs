@@ -100,9 +100,9 @@ namespace DuplicateFinder
                         bool dx = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
                         if (dx)
                         {
-                            // The review result is ignored here, so the folder prompt follows even
-                            // after a cancel.
-                            ReviewGroups();
+                            // As before the delete, a cancelled review stops here.
+                            if (Operators.ConditionalCompareObjectEqual(ReviewGroups(), false, TextCompare: false))
+                                return;
                         }
 
                         using (var d = new FolderBrowserDialog())
@@ -130,8 +130,7 @@ namespace DuplicateFinder
                         }
                     }
                 }
-                // Runs after every branch under a valid key, including a cancelled review or
-                // folder prompt.
+                // Runs after every branch under a valid key, including a cancelled folder prompt.
                 Grid1.RefreshGrid();
             }
         }
@@ -147,9 +146,8 @@ namespace DuplicateFinder
             else
             {
                 var ds = FileScanner.AppState.DupesList;
-                // Groups are built only from marked entries, so every group here has at least one
-                // mark.
-                var res = ds.Where(c => c.Mark).GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group });
+                // Groups hold every entry, so a group is reviewed only when all of it is marked.
+                var res = ds.GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group });
                 bool @bool = true;
                 foreach (var iGroup in res)
                 {

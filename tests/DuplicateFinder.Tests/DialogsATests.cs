@@ -85,5 +85,39 @@ namespace DuplicateFinder.Tests
             Assert.Equal(GetString(1500), Click(d => d.btnSkipAll));
             Assert.Null(Click(d => d.btnNext));
         }
+
+        [Fact]
+        public void ReviewGroupsShowsOnlyTheGroupsWhoseEveryCopyIsMarked()
+        {
+            AppState.xSettings.SetValue(GetString(1116), "English");
+            AppState.Searched = "";
+            AppState.DupesList = new List<FileEntry>
+            {
+                new FileEntry { FileName = "a.txt", Path = "/d1/", Grp = 1, Mark = true },
+                new FileEntry { FileName = "a.txt", Path = "/d2/", Grp = 1 },
+                new FileEntry { FileName = "b.txt", Path = "/d1/", Grp = 2, Mark = true },
+                new FileEntry { FileName = "b.txt", Path = "/d2/", Grp = 2, Mark = true },
+            };
+            var shown = new List<int>();
+            using (var main = new MainForm())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 20 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                        if (form is GroupReviewDialog review && review.Visible)
+                        {
+                            shown.Add(review.Grid1.dgv.RowCount);
+                            review.btnNext.PerformClick();
+                            return;
+                        }
+                };
+                timer.Start();
+                main.Show();
+                object result = typeof(MainForm).GetMethod("ReviewGroups", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
+                Assert.Equal(true, result);
+            }
+            Assert.Equal(new[] { 2 }, shown);
+        }
     }
 }

@@ -47,7 +47,12 @@ namespace DuplicateFinder
 			// the scan is dropped before any state is reset.
 			if ((AppState.SearchFor == StringTable.CXtvlDkCPA(1092) | AppState.SearchFor == StringTable.CXtvlDkCPA(1096)) & AppState.CloudFileList.Count == 0)
 			{
+				// StartAsyncOperation empties the path list; the locations this scan starts on are
+				// put back.
+				var locations = new ListViewItem[CtlList1.lstPaths.Items.Count];
+				CtlList1.lstPaths.Items.CopyTo(locations, 0);
 				await StartAsyncOperation();
+				CtlList1.lstPaths.Items.AddRange(locations);
 				if (AppState.CloudFileList.Count == 0)
 				{
 					return;

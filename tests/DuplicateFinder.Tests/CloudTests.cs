@@ -80,5 +80,56 @@ namespace DuplicateFinder.Tests
                 Directory.Delete(root, true);
             }
         }
+
+        // Keeps the continuations of the program's async handlers for the test to run on its own
+        // thread.
+        private sealed class QueueContext : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.BlockingCollection<Action> Posted = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => Posted.Add(() => d(state));
+        }
+
+        [Fact]
+        public void StartingADropboxScanWithNoListingListsItAndKeepsTheLocations()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "dbox-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, "a.txt"), "a");
+            Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", root);
+            AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+            AppState.xSettings.SetValue(StringTable.GetString(1916), StringTable.GetString(1096));
+            SynchronizationContext previous = SynchronizationContext.Current;
+            try
+            {
+                using (var main = new MainForm())
+                using (var close = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // Closes the message box a scan with no location shows.
+                    close.Tick += (sender, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)?.Close();
+                    close.Start();
+                    main.Show();
+                    var context = new QueueContext();
+                    SynchronizationContext.SetSynchronizationContext(context);
+                    AppState.CloudFileList.Clear();
+                    main.CtlList1.AddPath(StringTable.GetString(2264), null);
+                    main.btnStart.PerformClick();
+                    while (context.Posted.TryTake(out Action next, 500))
+                    {
+                        // The scan itself stops later at a hidden member name.
+                        try { next(); } catch (MissingMemberException) { }
+                    }
+                    Assert.Equal("a.txt", Assert.Single(AppState.CloudFileList).FileName);
+                    Assert.True(Assert.Single(main.CtlList1.lstPaths.Items.Cast<ListViewItem>()).Checked);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", null);
+                AppState.CloudFileList.Clear();
+                Directory.Delete(root, true);
+            }
+        }
     }
 }

@@ -73,9 +73,9 @@ namespace DuplicateFinder
                     string sTempPath = System.IO.Path.GetTempPath();
                     Guid g1 = Guid.NewGuid();
                     string sTemp2FN = sTempPath + g1.ToString() + file.FileName;
-                    File.Copy(file.Path + file.FileName, sTemp2FN);
                     try
                     {
+                        File.Copy(file.Path + file.FileName, sTemp2FN);
                         using (var fi = TagLib.File.Create(sTemp2FN))
                         {
                             file.Title = fi.Tag.Title;
@@ -104,8 +104,8 @@ namespace DuplicateFinder
                         // get DB Info
                         file.FileHASH = AppState.ComputeFileSha1(sTemp2FN);
 
-                        // If reading or saving the tags throws, this delete is skipped and the
-                        // temporary copy stays in the temp folder.
+                        // If copying, reading or saving throws, the catch below deletes the
+                        // temporary copy instead.
                         File.Delete(sTemp2FN);
 
                         // Cache entry layout is
@@ -131,6 +131,7 @@ namespace DuplicateFinder
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
+                        File.Delete(sTemp2FN);
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -216,8 +217,8 @@ namespace DuplicateFinder
                 // SortItem is appended to and not cleared here, so the key depends on its value on
                 // entry. If the folder read fails, the key is built from the entry's earlier
                 // values.
-                if (CtlList1.chk1.Checked) file.SortItem += file.FileName.ToLower();
-                if (CtlList1.chk2.Checked) file.SortItem += file.FileSize.ToString();
+                if (CtlList1.chk1.Checked) file.SortItem += file.FileName.ToLower() + "\0";
+                if (CtlList1.chk2.Checked) file.SortItem += file.FileSize.ToString() + "\0";
                 if (CtlList1.chk3.Checked) file.SortItem += file.DateTime.ToString();
 
                 Cnt += 1;

@@ -36,5 +36,35 @@ namespace DuplicateFinder.Tests
             }
             Assert.Equal(new[] { ("a.txt", 1), ("b.txt", 1) }, AppState.DupesList.Select(f => (f.FileName, f.Grp)));
         }
+
+        [Fact]
+        public void AudioThatCannotBeReadIsLeftOutAndTheRestIsStillGrouped()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(root);
+            // A one-second 8 kHz 8-bit mono PCM wave file.
+            var wave = new List<byte>();
+            foreach (object part in new object[] { "RIFF", 36 + 8000, "WAVEfmt ", 16, (short)1, (short)1, 8000, 8000, (short)1, (short)8, "data", 8000 })
+                wave.AddRange(part is string text ? System.Text.Encoding.ASCII.GetBytes(text) : part is short half ? BitConverter.GetBytes(half) : BitConverter.GetBytes((int)part));
+            wave.AddRange(new byte[8000]);
+            File.WriteAllBytes(root + "a.wav", wave.ToArray());
+            File.WriteAllBytes(root + "b.wav", wave.ToArray());
+
+            AppState.SearchFor = AppSupport.StringTable.GetString(1712);
+            AppState.DupesList = new List<FileEntry>();
+            AppState.FilesDB = new List<FileEntry>
+            {
+                new FileEntry { FileName = "a.wav", Path = root, FileSize = wave.Count },
+                new FileEntry { FileName = "gone.wav", Path = root, FileSize = wave.Count },
+                new FileEntry { FileName = "b.wav", Path = root, FileSize = wave.Count },
+            };
+            using (var main = new MainForm())
+            {
+                main.CtlList1.opt2.Checked = true;
+                typeof(MainForm).GetMethod("DoSearchWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            }
+            Assert.Equal(new[] { ("a.wav", 1), ("b.wav", 1) }, AppState.DupesList.Select(f => (f.FileName, f.Grp)));
+            Directory.Delete(root, true);
+        }
     }
 }

@@ -110,10 +110,10 @@ namespace DuplicateFinder
                                     {
                                         // The header text, with one string-table substring
                                         // removed, is used as both the opening and closing tag
-                                        // around the cell value. Both uses must apply the same
-                                        // removal so the tags match.
+                                        // around the cell value, which is escaped for XML. Both
+                                        // uses must apply the same removal so the tags match.
                                         if (gv.Columns[column].Visible == true)
-                                            bw.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(StringTable.CXtvlDkCPA(3828) + gv.Columns[column].HeaderText.Replace(StringTable.CXtvlDkCPA(1376), "") + StringTable.CXtvlDkCPA(3832), gv[column, row].Value), StringTable.CXtvlDkCPA(3836)), gv.Columns[column].HeaderText.Replace(StringTable.CXtvlDkCPA(1376), "")), StringTable.CXtvlDkCPA(3832)));
+                                            bw.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(StringTable.CXtvlDkCPA(3828) + gv.Columns[column].HeaderText.Replace(StringTable.CXtvlDkCPA(1376), "") + StringTable.CXtvlDkCPA(3832), System.Security.SecurityElement.Escape(Conversions.ToString(gv[column, row].Value))), StringTable.CXtvlDkCPA(3836)), gv.Columns[column].HeaderText.Replace(StringTable.CXtvlDkCPA(1376), "")), StringTable.CXtvlDkCPA(3832)));
                                     }
 
                                     bw.WriteLine(StringTable.CXtvlDkCPA(3840));

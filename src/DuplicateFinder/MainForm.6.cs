@@ -187,8 +187,8 @@ namespace DuplicateFinder
                     }
                     foreach (DupeModels.FileEntry item in candidateGroup.Group)
                     {
-                        // This break leaves only the current group. Its partly hashed files are
-                        // still grouped below before the outer check stops the loop.
+                        // This break leaves only the current group; the check after this loop
+                        // keeps its partly hashed files from being grouped.
                         if (DoCancel)
                         {
                             break;
@@ -212,6 +212,10 @@ namespace DuplicateFinder
                         // This is double division, so a vTotFiles of zero gives an infinite or NaN
                         // percentage rather than an exception.
                         vStatus1 = AppSupport.StringTable.CXtvlDkCPA(3608) + Conversions.ToString(scanned) + AppSupport.StringTable.CXtvlDkCPA(3612) + Conversions.ToString(vTotFiles) + AppSupport.StringTable.CXtvlDkCPA(3616) + string.Format(AppSupport.StringTable.CXtvlDkCPA(3620), (double)scanned / (double)vTotFiles * 100d);
+                    }
+                    if (DoCancel)
+                    {
+                        break;
                     }
 
                     // Sorting by FileName before grouping decides which file comes first in each

@@ -45,6 +45,8 @@ namespace DuplicateFinder
                         var gridRows = ++checkedCount;
                         vStatus1 = AppSupport.StringTable.CXtvlDkCPA(3608) + Conversions.ToString(gridRows) + AppSupport.StringTable.CXtvlDkCPA(3612) + Conversions.ToString(vTotFiles) + AppSupport.StringTable.CXtvlDkCPA(3616) + string.Format(AppSupport.StringTable.CXtvlDkCPA(3620), gridRows / (double)vTotFiles * 100d);
                     }
+                    // A cancel inside the group leaves files unhashed; they are not grouped.
+                    if (DoCancel) { break; }
 
                     if (CtlList1.chk2.Checked)
                     {
@@ -145,6 +147,7 @@ namespace DuplicateFinder
                             {
                                 Preview1.imgPreview.SizeMode = PictureBoxSizeMode.Zoom;
                             }
+                            Preview1.imgPreview.Image?.Dispose();
                             Preview1.imgPreview.Image = im;
                         }
                         else

@@ -16,20 +16,13 @@ namespace DuplicateFinder
                     dialog.Filter =  AppSupport.StringTable.CXtvlDkCPA(3680);
                     if ((dialog.ShowDialog(this) != global::System.Windows.Forms.DialogResult.Cancel))
                     {
-                        // The form stays disabled during the write. If anything below throws, this
-                        // line's counterpart further down is skipped and the form remains
-                        // disabled.
+                        // The form stays disabled during the write; the finally below enables it
+                        // again even when a step throws.
                         this.Enabled =  false;
                         // The list is serialized to a temp file first and then gzip-copied into
                         // the chosen file, so the saved file is always compressed BinaryFormatter
                         // data.
                         var tempPath =global::System.IO.Path.GetTempFileName();
-                        // An existing target is removed up front; File.Create below would also
-                        // truncate it.
-                        if (global::System.IO.File.Exists(dialog.FileName))
-                        {
-                            global::System.IO.File.Delete(dialog.FileName);
-                        }
                         
                         var dupes= FileScanner.AppState.DupesList;
                         var summary= new DupeModels.FileEntry();
@@ -43,32 +36,43 @@ namespace DuplicateFinder
                         // LoadResultsFile reads that last entry back, so it must stay last and use
                         // the same separator.
                         dupes.Add(summary);
-                        
-                        using (var tempStream= new global::System.IO.FileStream(tempPath, global::System.IO.FileMode.Create))
+                        try
                         {
-                            var fstream= new global::System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                            fstream.Serialize(tempStream, FileScanner.AppState.DupesList);
-                        }
-                        // The summary entry must be taken off again right after serializing;
-                        // otherwise it would stay in the live DupesList and show up as a result
-                        // row. If Serialize throws, this line is skipped and the entry remains.
-                        FileScanner.AppState.DupesList.RemoveAt(FileScanner.AppState.DupesList.Count - 1);
-                        
-                        using (var source= new global::System.IO.FileStream(tempPath, global::System.IO.FileMode.Open))
-                        {
-                            using (var target= global::System.IO.File.Create(dialog.FileName))
+                            using (var tempStream= new global::System.IO.FileStream(tempPath, global::System.IO.FileMode.Create))
                             {
-                                // Disposing the GZipStream flushes the gzip trailer and closes
-                                // target as well; the using order keeps the copy complete before
-                                // the temp file is deleted.
-                                using (var gzip= new global::System.IO.Compression.GZipStream(target, global::System.IO.Compression.CompressionMode.Compress))
+                                var fstream= new global::System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                                fstream.Serialize(tempStream, FileScanner.AppState.DupesList);
+                            }
+                            // An existing target is removed only once the list is serialized;
+                            // File.Create below would also truncate it.
+                            if (global::System.IO.File.Exists(dialog.FileName))
+                            {
+                                global::System.IO.File.Delete(dialog.FileName);
+                            }
+                            
+                            using (var source= new global::System.IO.FileStream(tempPath, global::System.IO.FileMode.Open))
+                            {
+                                using (var target= global::System.IO.File.Create(dialog.FileName))
                                 {
-                                    source.CopyTo(gzip);
+                                    // Disposing the GZipStream flushes the gzip trailer and closes
+                                    // target as well; the using order keeps the copy complete before
+                                    // the temp file is deleted.
+                                    using (var gzip= new global::System.IO.Compression.GZipStream(target, global::System.IO.Compression.CompressionMode.Compress))
+                                    {
+                                        source.CopyTo(gzip);
+                                    }
                                 }
                             }
                         }
-                        global::System.IO.File.Delete(tempPath);
-                        this.Enabled =  true;
+                        finally
+                        {
+                            // The summary entry is taken off again whether or not the write
+                            // succeeded; otherwise it would stay in the live DupesList and show up
+                            // as a result row.
+                            FileScanner.AppState.DupesList.RemoveAt(FileScanner.AppState.DupesList.Count - 1);
+                            global::System.IO.File.Delete(tempPath);
+                            this.Enabled =  true;
+                        }
                     }
                 }
                 finally
@@ -106,12 +110,13 @@ namespace DuplicateFinder
             {
                 return;
             }
+            var previous = FileScanner.AppState.DupesList;
             try
             {
                 string tempPath = global::System.IO.Path.GetTempFileName();
                 
                 // The chosen file is decompressed into a temp file first, and that temp file is
-                // then deserialized. The temp file is not deleted afterwards.
+                // then deserialized and deleted.
                 using (var source= global::System.IO.File.Open(path, global::System.IO.FileMode.Open))
                 {
                     using (var target= global::System.IO.File.Create(tempPath))
@@ -135,9 +140,10 @@ namespace DuplicateFinder
                     FileScanner.AppState.DupesList = ( global::System.Collections.Generic.List<DupeModels.FileEntry>)fstream.Deserialize(tempStream);
                     tempStream.Close();
                 }
+                global::System.IO.File.Delete(tempPath);
                 
-                // Brackets the rebinding. If an exception occurs after this call, the matching
-                // SetScanningState(false) is never reached.
+                // Brackets the rebinding. If an exception occurs after this call, the catch below
+                // ends the scanning state.
                 SetScanningState(true);
                 // The last deserialized entry is expected to be the summary written by
                 // SaveResults. An empty list or a name with fewer than two separators throws here
@@ -157,8 +163,13 @@ namespace DuplicateFinder
             {
                 // Any failure while reading, decompressing, deserializing or splitting is reported
                 // with the file path and otherwise swallowed. A DupesList already replaced at this
-                // point is not restored.
+                // point is restored.
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                FileScanner.AppState.DupesList = previous;
+                if (!CtlList1.Enabled)
+                {
+                    SetScanningState(false);
+                }
                 global::Microsoft.VisualBasic.Interaction.MsgBox( AppSupport.StringTable.CXtvlDkCPA(3684) + path, global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
                 global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }

@@ -28,15 +28,15 @@ namespace DuplicateFinder
 						}
 						if (CtlList1.chk1.Checked)
 						{
-							file.SortItem = file.SortItem + AppState.GetParentFolder(file.FileName).ToLower();
+							file.SortItem = file.SortItem + AppState.GetParentFolder(file.FileName).ToLower() + "\0";
 						}
 						if (CtlList1.chk2.Checked)
 						{
-							file.SortItem = file.SortItem + AppState.GetFileNameFromPath(file.FileName).ToLower();
+							file.SortItem = file.SortItem + AppState.GetFileNameFromPath(file.FileName).ToLower() + "\0";
 						}
 						if (CtlList1.chk3.Checked)
 						{
-							file.SortItem = file.SortItem + file.FileSize;
+							file.SortItem = file.SortItem + file.FileSize + "\0";
 						}
 						if (CtlList1.chk4.Checked)
 						{
@@ -127,15 +127,15 @@ namespace DuplicateFinder
 								file.Bitrate = Conversions.ToString(tagFile.Properties.AudioBitrate);
 								if (CtlList1.chk1.Checked)
 								{
-									file.SortItem = file.SortItem + file.Title;
+									file.SortItem = file.SortItem + file.Title + "\0";
 								}
 								if (CtlList1.chk2.Checked)
 								{
-									file.SortItem = file.SortItem + file.Artist;
+									file.SortItem = file.SortItem + file.Artist + "\0";
 								}
 								if (CtlList1.chk3.Checked)
 								{
-									file.SortItem = file.SortItem + file.Album;
+									file.SortItem = file.SortItem + file.Album + "\0";
 								}
 								if (CtlList1.chk4.Checked)
 								{
@@ -149,6 +149,9 @@ namespace DuplicateFinder
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
+							// A file whose tags failed part way is dropped below with the untagged
+							// ones.
+							file.Title = file.Artist = file.Album = file.Genre = null;
 							ProjectData.ClearProjectError();
 						}
 					}

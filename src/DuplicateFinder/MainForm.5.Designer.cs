@@ -187,7 +187,7 @@ namespace DuplicateFinder
 
         private void ConfirmAction(object sender, EventArgs e)
         {
-            bool confirmed = (Interaction.MsgBox(AppSupport.StringTable.CXtvlDkCPA(3780), (Constants.vbYesNo | Constants.vbCritical | Constants.vbQuestion | Constants.vbDefaultButton2), AppSupport.StringTable.CXtvlDkCPA(740)) == MsgBoxResult.Yes);
+            bool confirmed = (Interaction.MsgBox(AppSupport.StringTable.CXtvlDkCPA(3780), (Constants.vbYesNo | Constants.vbQuestion | Constants.vbDefaultButton2), AppSupport.StringTable.CXtvlDkCPA(740)) == MsgBoxResult.Yes);
             if (confirmed)
             {
                 Interaction.MsgBox(AppSupport.StringTable.CXtvlDkCPA(3784), Constants.vbOKOnly);

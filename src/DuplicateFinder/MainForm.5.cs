@@ -291,6 +291,11 @@ namespace DuplicateFinder
         {
             if (AppSupport.StringTable.Check(416))
             {
+                // A search that failed part way says so before its partial results are shown.
+                if (e.Error != null)
+                {
+                    Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Critical);
+                }
                 // Searched is set to SearchFor first and overwritten below for the folder modes,
                 // so later actions see the narrower mode.
                 FileScanner.AppState.Searched = FileScanner.AppState.SearchFor;

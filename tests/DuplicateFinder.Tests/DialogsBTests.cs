@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FileScanner;
 using Xunit;
@@ -28,6 +29,30 @@ namespace DuplicateFinder.Tests
                 dialog.btnHash_Click(null, EventArgs.Empty);
                 Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", dialog.txtSha1.Text);
                 Assert.Equal(AppState.ComputeFileHmacSha1(path), dialog.txtHmac.Text);
+            }
+        }
+
+        [Fact]
+        public void SearchOptionsCloseOnOkWithOnlyTheLowestSizeGiven()
+        {
+            // Closes any message box the dialog opens.
+            var close = new Timer { Interval = 50 };
+            close.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)?.Close();
+            using (var dialog = new App.FileSearchDialogs.SearchOptionsForm())
+            {
+                try
+                {
+                    dialog.Show();
+                    close.Start();
+                    dialog.txtSize1.Text = "500";
+                    typeof(App.FileSearchDialogs.SearchOptionsForm).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("none", dialog.fSize);
+                    Assert.True(dialog.IsDisposed);
+                }
+                finally
+                {
+                    close.Dispose();
+                }
             }
         }
 

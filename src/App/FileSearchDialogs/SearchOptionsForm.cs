@@ -692,11 +692,9 @@ namespace App.FileSearchDialogs
             this.fMask = this.txtFileMask.Text;
             if (Operators.CompareString(Strings.Trim(this.fMask), "", false) == 0)
                 this.fMask = "*";
-            // The range check runs only while chkSizeRange is unchecked, because checking it
-            // disables the size boxes and btnOK_Click then reports "none". Val reads an empty or
-            // non-numeric box as 0, so a lower bound of "500" with an empty upper box compares 500
-            // > 0 and cancels the close.
-            if (!this.chkSizeRange.Checked && Conversion.Val(this.txtSize1.Text) > Conversion.Val(this.txtSize2.Text))
+            // The range check is skipped while chkSizeRange is checked or the upper box is blank,
+            // because btnOK_Click then reports "none". Val reads a non-numeric box as 0.
+            if (!this.chkSizeRange.Checked && Operators.CompareString(Strings.Trim(this.txtSize2.Text), "", false) != 0 && Conversion.Val(this.txtSize1.Text) > Conversion.Val(this.txtSize2.Text))
             {
                 Interaction.MsgBox("The lowest cannot be higher than the highest", MsgBoxStyle.OkOnly, "Error");
                 this.txtSize2.Focus();

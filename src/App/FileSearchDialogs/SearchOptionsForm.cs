@@ -719,9 +719,10 @@ namespace App.FileSearchDialogs
             this.txtSize2.Enabled = !this.chkSizeRange.Checked;
             this.txtSizeOption.Enabled = !this.chkSizeRange.Checked;
             // Load makes the enabled state match whatever chkSizeRange and cmbDate hold when the
-            // form is shown, since their change handlers fire only on later changes.
-            this.txtDate1.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0;
-            this.txtDate2.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0;
+            // form is shown, since their change handlers fire only on later changes. A blank date
+            // selection counts as "All", as btnOK_Click reads it.
+            this.txtDate1.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0 & Operators.CompareString(this.cmbDate.Text, "", false) != 0;
+            this.txtDate2.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0 & Operators.CompareString(this.cmbDate.Text, "", false) != 0;
         }
 
         private void chkSizeRange_CheckedChanged(object sender, EventArgs e)
@@ -734,7 +735,7 @@ namespace App.FileSearchDialogs
         private void cmbDate_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is "All" in the designer item list. Load tests the text instead, so with no
-            // selection at load the pickers start enabled.
+            // selection at load the pickers start disabled.
             this.txtDate1.Enabled = this.cmbDate.SelectedIndex != 0;
             this.txtDate2.Enabled = this.cmbDate.SelectedIndex != 0;
         }

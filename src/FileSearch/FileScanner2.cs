@@ -53,7 +53,7 @@ namespace FileSearch {
         public DateFilterMode DateOption;
 
         public DateTime DateRange1;
-        public DateTime DateRange2;
+        public DateTime DateRange2 = DateTime.MaxValue;
         public long SizeRange1;
         public long SizeRange2;
         public bool CancelScan;
@@ -202,6 +202,7 @@ namespace FileSearch {
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e) {
+            DateTime dateRange1 = DateRange1, dateRange2 = DateRange2;
             foreach (LocationInfo item in Locations) {
                 // ExFolders entries must be stored in lower case to match, because the location
                 // path is lowercased here.
@@ -215,10 +216,12 @@ namespace FileSearch {
                         // are loaded per location before scanning.
                         SizeRange1 = item.Size1;
                         SizeRange2 = item.Size2;
+                        // The date bounds are the location's own only when Date1 differs from
+                        // the default text. Otherwise, or when parsing fails, the bounds the
+                        // caller set before the scan (open by default) apply.
+                        DateRange1 = dateRange1;
+                        DateRange2 = dateRange2;
                         try {
-                            // The date bounds are set only when Date1 differs from the default
-                            // text. Otherwise, or when parsing fails, the values from an earlier
-                            // location or caller stay in effect.
                             if (Operators.CompareString(item.Date1, StringTable.GetString(1952), false) != 0) {
                                 DateRange1 = Conversions.ToDate(item.Date1);
                                 DateRange2 = Conversions.ToDate(item.Date2);

@@ -73,6 +73,18 @@ namespace DuplicateFinder.Tests
         }
 
         [Fact]
+        public void ALocationWithoutDatesIsNotFilteredByTheDatesOfTheLocationBefore()
+        {
+            string first = MakeTree(), second = MakeTree();
+            var scanner = new FileScanner2 { DateOption = FileScanner2.DateFilterMode.Modified };
+            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = first, Date1 = "2020-01-01", Date2 = "2020-12-31" });
+            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = second });
+            List<FileEntry> files = Scan(scanner);
+            Assert.Equal("big.txt", files.Single(f => f.Path == first).FileName);
+            Assert.Equal(4, files.Count(f => f.Path == second));
+        }
+
+        [Fact]
         public void FoldersAndEmptyItemsAreFound()
         {
             string root = MakeTree();

@@ -366,6 +366,12 @@ namespace DuplicateCleaner
                 if ((chk1.Checked))
                 {
                     NewPath = this.GernerateCopyFileName(this.ActionPath, Path);
+                    // An empty result means the folder could not be made, so the item stays where
+                    // it is.
+                    if (NewPath == "")
+                    {
+                        return;
+                    }
                 }
                 else {
                     NewPath = this.ActionPath;
@@ -410,7 +416,7 @@ namespace DuplicateCleaner
 
         /// <summary>
         /// Returns the target folder with a trailing separator, creating it if needed. Any
-        /// exception returns an empty string.
+        /// exception returns an empty string, and MoveOrCopy then leaves the item alone.
         /// </summary>
         private string GernerateCopyFileName(string FullPath, string FilePath)
         {

@@ -712,6 +712,10 @@ namespace FileTaskDialogs
 			string text;
 			if (flag) {
 				text = this.BuildTargetFolder(this.targetFolder, e);
+				// An empty result means the folder could not be made, so the file stays where it is.
+				if (Operators.CompareString(text, "", false) == 0) {
+					return;
+				}
 			} else {
 				text = this.targetFolder;
 			}
@@ -782,8 +786,7 @@ namespace FileTaskDialogs
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				// On any failure the result is empty. The caller then builds the target from the
-				// file name alone.
+				// On any failure the result is empty, and the caller then leaves the file alone.
 				result = "";
 				ProjectData.ClearProjectError();
 			}

@@ -71,6 +71,19 @@ namespace DuplicateFinder.Tests
         }
 
         [Fact]
+        public void OperationDialogLeavesAFileWhoseMirroredFolderCannotBeMade()
+        {
+            MoveUnderAFile((target, dir) =>
+            {
+                var dlg = Unbuilt<FileTaskDialogs.FileOperationDialog>();
+                dlg.operationMode = "[MOVE]";
+                dlg.targetFolder = target;
+                dlg.chk1 = new System.Windows.Forms.CheckBox { Checked = true };
+                typeof(FileTaskDialogs.FileOperationDialog).GetMethod("TransferFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { dir, "a.txt" });
+            });
+        }
+
+        [Fact]
         public void InfoDialogRenamesTheMarkedFilesOnly()
         {
             string dir = TempDir();

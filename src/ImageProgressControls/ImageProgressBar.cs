@@ -101,14 +101,16 @@ namespace ImageProgressControls
                 G.FillRectangle(new SolidBrush(Color.FromArgb(180, 180, 180)), new Rectangle(31, 13, checked(Width - 1), 3));
             }
             // Values outside Min..Max fall into the middle branch, so the last branch is reached
-            // only when Value equals the maximum. Bar length is Value / Maximum × Width − 32:
-            // Value 50, Maximum 100 and Width 232 give 84.
+            // only when Value equals the maximum. Bar length is (Value − Minimum) / (Maximum −
+            // Minimum) × (Width − 32): Value 50 of 0..100 and Width 232 give 100. An empty range
+            // gives no bar.
+            int barLength = GetMaximum() == GetMinimum() ? 0 : checked((int)Math.Round(((double)this.Value - GetMinimum()) / ((double)GetMaximum() - GetMinimum()) * (Width - 32)));
             if (this.Value == GetMinimum())
             {
                 G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Min)), new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(180, 180, 180)), new Rectangle(31, 13, checked((int)Math.Round((double)this.Value / (double)GetMaximum() * (double)Width - 32.0)), 3));
+                    G.FillRectangle(new SolidBrush(Color.FromArgb(180, 180, 180)), new Rectangle(31, 13, barLength, 3));
                 }
             }
             else if (!(this.Value == GetMaximum() | this.Value == GetMinimum()))
@@ -116,7 +118,7 @@ namespace ImageProgressControls
                 G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Progressing)), new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, checked((int)Math.Round((double)this.Value / (double)GetMaximum() * (double)Width - 32.0)), 3));
+                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, barLength, 3));
                 }
             }
             else if (this.Value >= this.GetMaximum())
@@ -124,7 +126,7 @@ namespace ImageProgressControls
                 G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Max)), new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, checked((int)Math.Round((double)this.Value / (double)GetMaximum() * (double)Width - 32.0)), 3));
+                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, barLength, 3));
                 }
             }
         }

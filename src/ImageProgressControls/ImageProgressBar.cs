@@ -98,7 +98,8 @@ namespace ImageProgressControls
             G.Clear(Parent.BackColor);
             if (!IsLoadingHidden())
             {
-                G.FillRectangle(new SolidBrush(Color.FromArgb(180, 180, 180)), new Rectangle(31, 13, checked(Width - 1), 3));
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, 180, 180)))
+                    G.FillRectangle(brush, new Rectangle(31, 13, checked(Width - 1), 3));
             }
             // Values outside Min..Max fall into the middle branch, so the last branch is reached
             // only when Value equals the maximum. Bar length is (Value − Minimum) / (Maximum −
@@ -107,26 +108,32 @@ namespace ImageProgressControls
             int barLength = GetMaximum() == GetMinimum() ? 0 : checked((int)Math.Round(((double)this.Value - GetMinimum()) / ((double)GetMaximum() - GetMinimum()) * (Width - 32)));
             if (this.Value == GetMinimum())
             {
-                G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Min)), new Point(0, 0));
+                using (Image image = ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Min)))
+                    G.DrawImage(image, new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(180, 180, 180)), new Rectangle(31, 13, barLength, 3));
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, 180, 180)))
+                        G.FillRectangle(brush, new Rectangle(31, 13, barLength, 3));
                 }
             }
             else if (!(this.Value == GetMaximum() | this.Value == GetMinimum()))
             {
-                G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Progressing)), new Point(0, 0));
+                using (Image image = ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Progressing)))
+                    G.DrawImage(image, new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, barLength, 3));
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(90, 198, 19)))
+                        G.FillRectangle(brush, new Rectangle(31, 13, barLength, 3));
                 }
             }
             else if (this.Value >= this.GetMaximum())
             {
-                G.DrawImage(ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Max)), new Point(0, 0));
+                using (Image image = ProgressImages.LoadImageFromBase64(ProgressImages.GetStatusText(ProgressImages.ProgressState.Max)))
+                    G.DrawImage(image, new Point(0, 0));
                 if (!IsLoadingHidden())
                 {
-                    G.FillRectangle(new SolidBrush(Color.FromArgb(90, 198, 19)), new Rectangle(31, 13, barLength, 3));
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(90, 198, 19)))
+                        G.FillRectangle(brush, new Rectangle(31, 13, barLength, 3));
                 }
             }
         }

@@ -130,10 +130,13 @@ namespace FileScanner
                 bool changed = Operators.CompareString(firstCheck, parts[1], false) != 0 | Operators.CompareString(secondCheck, parts[2], false) != 0;
                 if (changed)
                 {
-                    // A failed read returns "", and that empty hash is cached with the current
-                    // check values. It is reused until one of the check values changes.
+                    // A failed read returns "", which is not cached, so the file is read again
+                    // next time.
                     hash = AppState.ComputeFileSha1(path);
-                    SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                    if (Operators.CompareString(hash, "", false) != 0)
+                    {
+                        SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                    }
                     // Marks the cache as modified so it can be persisted after the scan.
                     SHA1CacheChanged = true;
                 }
@@ -145,7 +148,10 @@ namespace FileScanner
             else
             {
                 hash = AppState.ComputeFileSha1(path);
-                SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                if (Operators.CompareString(hash, "", false) != 0)
+                {
+                    SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                }
                 SHA1CacheChanged = true;
             }
             return hash;

@@ -100,8 +100,8 @@ namespace FileScanner
                     // The key bytes are UTF-16 little-endian, so the same key text in another
                     // encoding gives different hashes.
                     byte[] key = new UnicodeEncoding().GetBytes("<hmac-key>");
-                    HMACSHA1 hmac = new HMACSHA1(key, true);
-                    hex = BitConverter.ToString(hmac.ComputeHash(stream));
+                    using (HMACSHA1 hmac = new HMACSHA1(key, true))
+                        hex = BitConverter.ToString(hmac.ComputeHash(stream));
                 }
                 result = hex.Replace("-", "");
             }
@@ -169,8 +169,8 @@ namespace FileScanner
                 string hex;
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
-                    hex = BitConverter.ToString(sha1.ComputeHash(stream));
+                    using (SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider())
+                        hex = BitConverter.ToString(sha1.ComputeHash(stream));
                 }
                 result = hex.Replace("-", "");
             }

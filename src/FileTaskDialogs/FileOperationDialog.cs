@@ -689,6 +689,8 @@ namespace FileTaskDialogs
 
 		private void bwWorker_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
 		{
+			// The progress timer stops with the run, so it does not tick on after the close.
+			this.xTimer.Enabled = false;
 			// chk2 means "open target folder" only outside delete mode. This also runs after a
 			// cancelled run.
 			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) != 0 && this.chk2.Checked;
@@ -800,6 +802,7 @@ namespace FileTaskDialogs
 
 		private void bwWorker2_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
 		{
+			this.xTimer.Enabled = false;
 			base.Close();
 		}
 

@@ -338,6 +338,8 @@ namespace DuplicateCleaner
 
         private void RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // The progress timer stops with the run, so it does not tick on after the close.
+            this.xTimer.Enabled = false;
             // For move and copy, chk2 means open the target folder when done. For delete it meant
             // removing empty folders, so nothing is opened.
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2232), false) != 0 & chk2.Checked)
@@ -464,6 +466,7 @@ namespace DuplicateCleaner
 
         private void bwWorker2_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            this.xTimer.Enabled = false;
             this.Close();
         }
 

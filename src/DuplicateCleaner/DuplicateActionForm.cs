@@ -338,6 +338,8 @@ namespace DuplicateCleaner
 
         private void RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // The progress timer stops with the run, so it does not tick on after the close.
+            this.xTimer.Enabled = false;
             // For move and copy, chk2 means open the target folder when done. For delete it meant
             // removing empty folders, so nothing is opened.
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2232), false) != 0 & chk2.Checked)
@@ -366,6 +368,12 @@ namespace DuplicateCleaner
                 if ((chk1.Checked))
                 {
                     NewPath = this.GernerateCopyFileName(this.ActionPath, Path);
+                    // An empty result means the folder could not be made, so the item stays where
+                    // it is.
+                    if (NewPath == "")
+                    {
+                        return;
+                    }
                 }
                 else {
                     NewPath = this.ActionPath;
@@ -410,7 +418,7 @@ namespace DuplicateCleaner
 
         /// <summary>
         /// Returns the target folder with a trailing separator, creating it if needed. Any
-        /// exception returns an empty string.
+        /// exception returns an empty string, and MoveOrCopy then leaves the item alone.
         /// </summary>
         private string GernerateCopyFileName(string FullPath, string FilePath)
         {
@@ -458,6 +466,7 @@ namespace DuplicateCleaner
 
         private void bwWorker2_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            this.xTimer.Enabled = false;
             this.Close();
         }
 

@@ -689,6 +689,8 @@ namespace FileTaskDialogs
 
 		private void bwWorker_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
 		{
+			// The progress timer stops with the run, so it does not tick on after the close.
+			this.xTimer.Enabled = false;
 			// chk2 means "open target folder" only outside delete mode. This also runs after a
 			// cancelled run.
 			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) != 0 && this.chk2.Checked;
@@ -712,6 +714,10 @@ namespace FileTaskDialogs
 			string text;
 			if (flag) {
 				text = this.BuildTargetFolder(this.targetFolder, e);
+				// An empty result means the folder could not be made, so the file stays where it is.
+				if (Operators.CompareString(text, "", false) == 0) {
+					return;
+				}
 			} else {
 				text = this.targetFolder;
 			}
@@ -782,8 +788,7 @@ namespace FileTaskDialogs
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				// On any failure the result is empty. The caller then builds the target from the
-				// file name alone.
+				// On any failure the result is empty, and the caller then leaves the file alone.
 				result = "";
 				ProjectData.ClearProjectError();
 			}
@@ -797,6 +802,7 @@ namespace FileTaskDialogs
 
 		private void bwWorker2_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
 		{
+			this.xTimer.Enabled = false;
 			base.Close();
 		}
 

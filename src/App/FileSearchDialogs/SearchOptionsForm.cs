@@ -692,11 +692,9 @@ namespace App.FileSearchDialogs
             this.fMask = this.txtFileMask.Text;
             if (Operators.CompareString(Strings.Trim(this.fMask), "", false) == 0)
                 this.fMask = "*";
-            // The range check runs only while chkSizeRange is unchecked, because checking it
-            // disables the size boxes and btnOK_Click then reports "none". Val reads an empty or
-            // non-numeric box as 0, so a lower bound of "500" with an empty upper box compares 500
-            // > 0 and cancels the close.
-            if (!this.chkSizeRange.Checked && Conversion.Val(this.txtSize1.Text) > Conversion.Val(this.txtSize2.Text))
+            // The range check is skipped while chkSizeRange is checked or the upper box is blank,
+            // because btnOK_Click then reports "none". Val reads a non-numeric box as 0.
+            if (!this.chkSizeRange.Checked && Operators.CompareString(Strings.Trim(this.txtSize2.Text), "", false) != 0 && Conversion.Val(this.txtSize1.Text) > Conversion.Val(this.txtSize2.Text))
             {
                 Interaction.MsgBox("The lowest cannot be higher than the highest", MsgBoxStyle.OkOnly, "Error");
                 this.txtSize2.Focus();
@@ -721,9 +719,10 @@ namespace App.FileSearchDialogs
             this.txtSize2.Enabled = !this.chkSizeRange.Checked;
             this.txtSizeOption.Enabled = !this.chkSizeRange.Checked;
             // Load makes the enabled state match whatever chkSizeRange and cmbDate hold when the
-            // form is shown, since their change handlers fire only on later changes.
-            this.txtDate1.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0;
-            this.txtDate2.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0;
+            // form is shown, since their change handlers fire only on later changes. A blank date
+            // selection counts as "All", as btnOK_Click reads it.
+            this.txtDate1.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0 & Operators.CompareString(this.cmbDate.Text, "", false) != 0;
+            this.txtDate2.Enabled = Operators.CompareString(this.cmbDate.Text, "All", false) != 0 & Operators.CompareString(this.cmbDate.Text, "", false) != 0;
         }
 
         private void chkSizeRange_CheckedChanged(object sender, EventArgs e)
@@ -736,7 +735,7 @@ namespace App.FileSearchDialogs
         private void cmbDate_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is "All" in the designer item list. Load tests the text instead, so with no
-            // selection at load the pickers start enabled.
+            // selection at load the pickers start disabled.
             this.txtDate1.Enabled = this.cmbDate.SelectedIndex != 0;
             this.txtDate2.Enabled = this.cmbDate.SelectedIndex != 0;
         }

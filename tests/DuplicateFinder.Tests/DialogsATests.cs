@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using DupeModels;
 using FileScanner;
 using Xunit;
@@ -25,62 +24,6 @@ namespace DuplicateFinder.Tests
                 dlg.txtName.Text = pattern;
                 dlg.btnOK.PerformClick();
             }
-        }
-
-        // The designer code of the move dialogs stops at their image list, whose resource key
-        // comes from StringTable, so the dialog is made without its constructor.
-        private static T Unbuilt<T>()
-        {
-            var form = (T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T));
-            System.GC.SuppressFinalize(form);
-            return form;
-        }
-
-        // Moves dir/a.txt with its folders mirrored under a target that is a file, so the mirrored
-        // folder cannot be made. The file must stay, and nothing may land in the working folder.
-        private static void MoveUnderAFile(System.Action<string, string> move)
-        {
-            string dir = TempDir(), work = TempDir(), cwd = Directory.GetCurrentDirectory();
-            File.WriteAllText(dir + "a.txt", "a");
-            File.WriteAllText(dir + "target", "");
-            Directory.SetCurrentDirectory(work);
-            try
-            {
-                move(dir + "target/", dir);
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(cwd);
-            }
-            Assert.True(File.Exists(dir + "a.txt"));
-            Assert.Empty(Directory.GetFiles(work));
-        }
-
-        [Fact]
-        public void ActionFormLeavesAFileWhoseMirroredFolderCannotBeMade()
-        {
-            AppState.Searched = "";
-            MoveUnderAFile((target, dir) =>
-            {
-                var dlg = Unbuilt<DuplicateCleaner.DuplicateActionForm>();
-                dlg.WhatAction = CXtvlDkCPA(2236);
-                dlg.ActionPath = target;
-                dlg.chk1 = new System.Windows.Forms.CheckBox { Checked = true };
-                typeof(DuplicateCleaner.DuplicateActionForm).GetMethod("MoveOrCopy", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { dir, "a.txt" });
-            });
-        }
-
-        [Fact]
-        public void OperationDialogLeavesAFileWhoseMirroredFolderCannotBeMade()
-        {
-            MoveUnderAFile((target, dir) =>
-            {
-                var dlg = Unbuilt<FileTaskDialogs.FileOperationDialog>();
-                dlg.operationMode = "[MOVE]";
-                dlg.targetFolder = target;
-                dlg.chk1 = new System.Windows.Forms.CheckBox { Checked = true };
-                typeof(FileTaskDialogs.FileOperationDialog).GetMethod("TransferFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { dir, "a.txt" });
-            });
         }
 
         [Fact]

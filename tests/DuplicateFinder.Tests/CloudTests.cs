@@ -48,14 +48,21 @@ namespace DuplicateFinder.Tests
             }
         }
 
-        [Fact]
-        public void ChoosingDropboxListsItAndEmptiesTheLocations()
+        // A Dropbox stand-in folder holding a.txt, for a main window in English.
+        private static string OneFileDropbox()
         {
             string root = Path.Combine(Path.GetTempPath(), "dbox-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             File.WriteAllText(Path.Combine(root, "a.txt"), "a");
             Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", root);
             AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+            return root;
+        }
+
+        [Fact]
+        public void ChoosingDropboxListsItAndEmptiesTheLocations()
+        {
+            string root = OneFileDropbox();
             AppState.xSettings.SetValue(StringTable.GetString(1916), StringTable.GetString(1692));
             try
             {
@@ -93,11 +100,7 @@ namespace DuplicateFinder.Tests
         [Fact]
         public void StartingADropboxScanWithNoListingListsItAndKeepsTheLocations()
         {
-            string root = Path.Combine(Path.GetTempPath(), "dbox-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
-            File.WriteAllText(Path.Combine(root, "a.txt"), "a");
-            Environment.SetEnvironmentVariable("DUPLICATEFINDER_DROPBOX", root);
-            AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
+            string root = OneFileDropbox();
             AppState.xSettings.SetValue(StringTable.GetString(1916), StringTable.GetString(1096));
             SynchronizationContext previous = SynchronizationContext.Current;
             try

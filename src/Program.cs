@@ -14,7 +14,7 @@ namespace DuplicateFinder
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            AppState.xSettings.cL5VNRTpwn("Settings", false);
+            AppState.xSettings.Open("Settings", false);
             Application.Run(AppForms.frmMain);
         }
     }

@@ -472,7 +472,7 @@ namespace BVonB6zLf2M0yGHeWb
         {
             var query1 = from r in AppState.DupesList where r.Mark select r;
             var query2 = new { Sum = query1.Sum(r => r.FileSize), Count = query1.Count() };
-            SummaryChanged?.Invoke(string.Format(AppState.Lang.GetLanguageText("165", ""), query2.Count, AppState.FormatFileSize(query2.Sum)));
+            SummaryChanged?.Invoke(string.Format(AppState.Lang.GetValue("165", ""), query2.Count, AppState.FormatFileSize(query2.Sum)));
             this.ResultsGrid.Refresh();
         }
         

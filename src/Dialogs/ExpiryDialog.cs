@@ -17,10 +17,10 @@ namespace PiyFqLUTYBCShhDAKl
 
         public ExpiryDialog()
         {
-            btnClose.Text = AppState.Lang.QIdVyK1vtm("642", "");
+            btnClose.Text = AppState.Lang.GetValue("642", "");
             CancelButton = btnClose;
-            Load += (sender, e) => lblMsg.Text = string.Format(AppState.Lang.QIdVyK1vtm("657", ""), ExpDate);
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("656", ""), new Size(420, 140), new Control[] { lblMsg }, btnClose);
+            Load += (sender, e) => lblMsg.Text = string.Format(AppState.Lang.GetValue("657", ""), ExpDate);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("656", ""), new Size(420, 140), new Control[] { lblMsg }, btnClose);
         }
     }
 }

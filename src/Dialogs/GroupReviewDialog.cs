@@ -20,14 +20,14 @@ namespace DuplicateFinder
 
         public GroupReviewDialog()
         {
-            lblMsg.Text = AppState.Lang.QIdVyK1vtm("650", "");
-            btnNext.Text = AppState.Lang.QIdVyK1vtm("651", "");
-            btnSkipAll.Text = AppState.Lang.QIdVyK1vtm("652", "");
-            btnCancel.Text = AppState.Lang.QIdVyK1vtm("641", "");
+            lblMsg.Text = AppState.Lang.GetValue("650", "");
+            btnNext.Text = AppState.Lang.GetValue("651", "");
+            btnSkipAll.Text = AppState.Lang.GetValue("652", "");
+            btnCancel.Text = AppState.Lang.GetValue("641", "");
             btnSkipAll.Click += (sender, e) => Reply(StringTable.GetString(1500));
             btnCancel.Click += (sender, e) => Reply(StringTable.GetString(1036));
             CancelButton = btnCancel;
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("649", ""), new Size(640, 300), new Control[] { lblMsg, Grid1 }, btnNext, btnSkipAll, btnCancel);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("649", ""), new Size(640, 300), new Control[] { lblMsg, Grid1 }, btnNext, btnSkipAll, btnCancel);
         }
 
         private void Reply(string value)

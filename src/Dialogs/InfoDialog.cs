@@ -21,12 +21,12 @@ namespace DuplicateFinder
 
         public InfoDialog()
         {
-            lblMsg.Text = AppState.Lang.QIdVyK1vtm("648", "");
-            btnOK.Text = AppState.Lang.QIdVyK1vtm("640", "");
-            btnCancel.Text = AppState.Lang.QIdVyK1vtm("641", "");
+            lblMsg.Text = AppState.Lang.GetValue("648", "");
+            btnOK.Text = AppState.Lang.GetValue("640", "");
+            btnCancel.Text = AppState.Lang.GetValue("641", "");
             btnOK.Click += btnOK_Click;
             CancelButton = btnCancel;
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("647", ""), new Size(420, 160), new Control[] { lblMsg, txtName }, btnOK, btnCancel);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("647", ""), new Size(420, 160), new Control[] { lblMsg, txtName }, btnOK, btnCancel);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

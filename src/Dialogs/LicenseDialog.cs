@@ -16,12 +16,12 @@ namespace DuplicateFinder
 
         public LicenseDialog()
         {
-            lblMsg.Text = AppState.Lang.QIdVyK1vtm("645", "");
-            btnActivate.Text = AppState.Lang.QIdVyK1vtm("646", "");
-            btnClose.Text = AppState.Lang.QIdVyK1vtm("642", "");
+            lblMsg.Text = AppState.Lang.GetValue("645", "");
+            btnActivate.Text = AppState.Lang.GetValue("646", "");
+            btnClose.Text = AppState.Lang.GetValue("642", "");
             btnActivate.Click += btnActivate_Click;
             CancelButton = btnClose;
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("644", ""), new Size(420, 150), new Control[] { lblMsg }, btnActivate, btnClose);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("644", ""), new Size(420, 150), new Control[] { lblMsg }, btnActivate, btnClose);
         }
 
         private void btnActivate_Click(object sender, EventArgs e)

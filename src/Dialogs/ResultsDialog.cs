@@ -17,11 +17,11 @@ namespace DuplicateFinder
         public ResultsDialog()
         {
             lblCount.Font = new Font(Font.FontFamily, 20f, FontStyle.Bold);
-            btnOK.Text = AppState.Lang.QIdVyK1vtm("640", "");
+            btnOK.Text = AppState.Lang.GetValue("640", "");
             // The same text and path as the main window's register button.
-            btnBuyNow.Text = AppState.Lang.QIdVyK1vtm("173", "");
+            btnBuyNow.Text = AppState.Lang.GetValue("173", "");
             btnBuyNow.Click += btnBuyNow_Click;
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("643", ""), new Size(460, 260), new Control[] { lblCount, lblMsg1, lblMsg2, lblTip, lblFree }, btnOK, btnBuyNow);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("643", ""), new Size(460, 260), new Control[] { lblCount, lblMsg1, lblMsg2, lblTip, lblFree }, btnOK, btnBuyNow);
         }
 
         private void btnBuyNow_Click(object sender, EventArgs e)

@@ -19,12 +19,12 @@ namespace DuplicateFinder
 
         public UpdateNoticeDialog()
         {
-            btnGet.Text = AppState.Lang.QIdVyK1vtm("655", "");
-            btnClose.Text = AppState.Lang.QIdVyK1vtm("642", "");
+            btnGet.Text = AppState.Lang.GetValue("655", "");
+            btnClose.Text = AppState.Lang.GetValue("642", "");
             btnGet.Click += btnGet_Click;
             CancelButton = btnClose;
-            Load += (sender, e) => lblDate.Text = string.Format(AppState.Lang.QIdVyK1vtm("654", ""), UpdateDate);
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("653", ""), new Size(420, 170), new Control[] { lblMsg, lblDate }, btnGet, btnClose);
+            Load += (sender, e) => lblDate.Text = string.Format(AppState.Lang.GetValue("654", ""), UpdateDate);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("653", ""), new Size(420, 170), new Control[] { lblMsg, lblDate }, btnGet, btnClose);
         }
 
         private void btnGet_Click(object sender, EventArgs e)

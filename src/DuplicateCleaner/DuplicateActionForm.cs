@@ -93,13 +93,13 @@ namespace DuplicateCleaner
                 // started.
                 if (TotalCount == 0)
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox(FileScanner.AppState.Lang.QIdVyK1vtm("186", ""), Microsoft.VisualBasic.MsgBoxStyle.Exclamation, StringTable.CXtvlDkCPA(712));
+                    Microsoft.VisualBasic.Interaction.MsgBox(FileScanner.AppState.Lang.GetValue("186", ""), Microsoft.VisualBasic.MsgBoxStyle.Exclamation, StringTable.CXtvlDkCPA(712));
                     this.Close();
                 } else {
                     this.Text = this.WhatAction;
-                    this.lblWarning.Text = FileScanner.AppState.Lang.QIdVyK1vtm("124", "");
-                    this.btn1.Text = FileScanner.AppState.Lang.QIdVyK1vtm("133", "");
-                    this.btnCancel.Text = FileScanner.AppState.Lang.QIdVyK1vtm("134", "");
+                    this.lblWarning.Text = FileScanner.AppState.Lang.GetValue("124", "");
+                    this.btn1.Text = FileScanner.AppState.Lang.GetValue("133", "");
+                    this.btnCancel.Text = FileScanner.AppState.Lang.GetValue("134", "");
 
                     // The first branch is the delete action. The second covers move and copy,
                     // which share checkbox texts and differ only in icon and message.
@@ -110,23 +110,23 @@ namespace DuplicateCleaner
                         // chk2 removes folders left empty. Both start checked.
                         this.chk1.Checked = true;
                         this.chk2.Checked = true;
-                        this.chk1.Text = FileScanner.AppState.Lang.QIdVyK1vtm("129", "");
-                        this.chk2.Text = FileScanner.AppState.Lang.QIdVyK1vtm("208", "");
+                        this.chk1.Text = FileScanner.AppState.Lang.GetValue("129", "");
+                        this.chk2.Text = FileScanner.AppState.Lang.GetValue("208", "");
                         this.pic1.Image = this.ImageList1.Images[0];
-                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("125", ""), TotalCount);
+                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("125", ""), TotalCount);
                     } else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(r, StringTable.CXtvlDkCPA(2236), false) == 0 || Microsoft.VisualBasic.CompilerServices.Operators.CompareString(r, StringTable.CXtvlDkCPA(2240), false) == 0) {
-                        this.chk1.Text = FileScanner.AppState.Lang.QIdVyK1vtm("131", "");
-                        this.chk2.Text = FileScanner.AppState.Lang.QIdVyK1vtm("132", "");
+                        this.chk1.Text = FileScanner.AppState.Lang.GetValue("131", "");
+                        this.chk2.Text = FileScanner.AppState.Lang.GetValue("132", "");
                         this.chk1.Checked = true;
                         this.chk2.Checked = true;
 
                         if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2236), false) == 0)
                         {
                             this.pic1.Image = this.ImageList1.Images[2];
-                            this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("127", ""), TotalCount, this.ActionPath);
+                            this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("127", ""), TotalCount, this.ActionPath);
                         } else {
                             this.pic1.Image = this.ImageList1.Images[3];
-                            this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("128", ""), TotalCount, this.ActionPath);
+                            this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("128", ""), TotalCount, this.ActionPath);
                         }
                     }
                 }
@@ -146,9 +146,9 @@ namespace DuplicateCleaner
                     if (this.chk1.Checked)
                     {
                         this.pic1.Image = this.ImageList1.Images[0];
-                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("125", ""), this.TotalCount);
+                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("125", ""), this.TotalCount);
                     } else {
-                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("126", ""), this.TotalCount);
+                        this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("126", ""), this.TotalCount);
                         this.pic1.Image = this.ImageList1.Images[1];
                     }
                 }
@@ -179,18 +179,18 @@ namespace DuplicateCleaner
             } else {
                 // The three stored licence fields are loaded from settings before every run, so a
                 // change since startup takes effect here.
-                FileScanner.AppState.License.h5cVdfFZPI(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2244), ""));
-                FileScanner.AppState.License.Vu7VJ7ilZb(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2248), ""));
-                FileScanner.AppState.License.TTfVZWnxXH(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2252), ""));
+                FileScanner.AppState.License.h5cVdfFZPI(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2244), ""));
+                FileScanner.AppState.License.Vu7VJ7ilZb(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2248), ""));
+                FileScanner.AppState.License.TTfVZWnxXH(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2252), ""));
 
                 // A numeric value below the threshold clears the three stored fields and saves the
                 // settings. No worker is started.
                 if ((Microsoft.VisualBasic.Conversion.Val(FileScanner.AppState.License.PeJVnNtaFb()) < Microsoft.VisualBasic.Conversion.Val(StringTable.CXtvlDkCPA(372))))
                 {
-                    FileScanner.AppState.xSettings.VthV8QQnEB(StringTable.CXtvlDkCPA(2244), "");
-                    FileScanner.AppState.xSettings.VthV8QQnEB(StringTable.CXtvlDkCPA(2248), "");
-                    FileScanner.AppState.xSettings.VthV8QQnEB(StringTable.CXtvlDkCPA(2252), "");
-                    FileScanner.AppState.xSettings.D7hVUwnXye();
+                    FileScanner.AppState.xSettings.SetValue(StringTable.CXtvlDkCPA(2244), "");
+                    FileScanner.AppState.xSettings.SetValue(StringTable.CXtvlDkCPA(2248), "");
+                    FileScanner.AppState.xSettings.SetValue(StringTable.CXtvlDkCPA(2252), "");
+                    FileScanner.AppState.xSettings.Save();
                 } else {
                     // The key is rebuilt from licence fields joined by a fixed separator, then
                     // transformed. The run starts only when it equals the stored key and the
@@ -199,7 +199,7 @@ namespace DuplicateCleaner
                         FileScanner.AppState.License.ovXVkZnGiX() + StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.DhfVKmCBy8() + StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.nuQVecSTCG() + StringTable.CXtvlDkCPA(156) +
                         FileScanner.AppState.License.PeJVnNtaFb();
                     myKey = FileScanner.AppState.License.MOfVpg0dtn(myKey);
-                    if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.License.k9IVoMNTJc(), myKey, false) == 0 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2248), ""), "", false) != 0)
+                    if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.License.k9IVoMNTJc(), myKey, false) == 0 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2248), ""), "", false) != 0)
                     {
                         // The options are locked before the worker starts. The workers read chk1
                         // and chk2 from their own thread, and the disabled table keeps those
@@ -212,7 +212,7 @@ namespace DuplicateCleaner
                         this.lblMsg.Enabled = false;
                         // From here btnCancel only sets DoCancel. The form closes when the worker
                         // completes.
-                        this.btnCancel.Text = FileScanner.AppState.Lang.QIdVyK1vtm("5", "");
+                        this.btnCancel.Text = FileScanner.AppState.Lang.GetValue("5", "");
                         // These two search kinds are cloud results and go to RunCloudCleanup.
                         // Everything else goes to the file and folder worker.
                         if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1092), false) == 0 | Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.Searched, StringTable.CXtvlDkCPA(1096), false) == 0)
@@ -233,9 +233,9 @@ namespace DuplicateCleaner
 
             if (StringTable.q6hvuxGDv1(344))
             {
-                string myLic = DecryptSetting(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2244), ""));
-                string sha = DecryptSetting(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2248), ""));
-                string salt = DecryptSetting(FileScanner.AppState.xSettings.QIdVyK1vtm(StringTable.CXtvlDkCPA(2252), ""));
+                string myLic = DecryptSetting(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2244), ""));
+                string sha = DecryptSetting(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2248), ""));
+                string salt = DecryptSetting(FileScanner.AppState.xSettings.GetValue(StringTable.CXtvlDkCPA(2252), ""));
                 // Same field order and separator as the key built in btn1_Click, but hashed with
                 // MD5 over the decrypted settings.
                 string chk = HashMd5(EmptyIfNull(FileScanner.AppState.License.ovXVkZnGiX() + StringTable.CXtvlDkCPA(156) + sha + StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.vWfVi5H5bI() + StringTable.CXtvlDkCPA(156) +

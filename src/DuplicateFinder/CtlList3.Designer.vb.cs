@@ -26,7 +26,7 @@ namespace DuplicateFinder
             Language rb = new Language();
             bool need2save = false;
 
-            rb.SetOption("ReadOnly", false);
+            rb.Open("ReadOnly", false);
 
             int Cnt = 0;
 
@@ -36,11 +36,11 @@ namespace DuplicateFinder
 
                 bool needChk = true;
 
-                if (rb.GetOption(file.Path + file.FileName, "-") != "-")
+                if (rb.GetValue(file.Path + file.FileName, "-") != "-")
                 {
                     try
                     {
-                        string[] thisOpt = Strings.Split(rb.GetOption(file.Path + file.FileName), ";", -1, CompareMethod.Binary);
+                        string[] thisOpt = Strings.Split(rb.GetValue(file.Path + file.FileName, ""), ";", -1, CompareMethod.Binary);
                         // A cached entry is reused only when size and timestamp both still match
                         // the file on disk; any change forces a fresh read and hash. A short or
                         // malformed entry throws here and also falls through to a fresh read.
@@ -112,7 +112,7 @@ namespace DuplicateFinder
                         // hash;size;date;title;artist;album;genre;length;bitrate, matching the
                         // indexes read above. A tag value containing ';' shifts the later fields
                         // on the next run.
-                        rb.SetOption(
+                        rb.SetValue(
                                file.Path + file.FileName,
                                string.Format("{0};{1};{2};{3};{4};{5};{6};{7};{8}",
                                     file.FileHASH,
@@ -174,7 +174,7 @@ namespace DuplicateFinder
             }
 
             if (need2save)
-                rb.SaveOptions();
+                rb.Save();
         }
 
         /// <summary>

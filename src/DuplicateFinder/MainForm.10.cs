@@ -60,9 +60,9 @@ namespace DuplicateFinder
                 return;
             }
 
-            string @string = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2244), ""));
-            string string2 = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2248), ""));
-            string string3 = DecryptString(FileScanner.AppState.xSettings.GetSetting(GetString(2252), ""));
+            string @string = DecryptString(FileScanner.AppState.xSettings.GetValue(GetString(2244), ""));
+            string string2 = DecryptString(FileScanner.AppState.xSettings.GetValue(GetString(2248), ""));
+            string string3 = DecryptString(FileScanner.AppState.xSettings.GetValue(GetString(2252), ""));
             // The stored value must equal the MD5 of the license name, two stored settings and the
             // license code joined by one separator, in this order.
             string string4 = ComputeMd5Hash(EmptyIfNull((FileScanner.AppState.License.GetLicenseName() + GetString(156) + string2 + GetString(156) + FileScanner.AppState.License.GetLicenseCode() + GetString(156) + string3)));

@@ -201,30 +201,30 @@ namespace DuplicateFinder
             {
                 // The language name plus a string-table suffix is passed to the loader before any
                 // lookup is made.
-                AppState.Lang.VCSVG3T7ac(languageName + StringTable.CXtvlDkCPA(520));
+                AppState.Lang.LoadLanguageFile(languageName + StringTable.CXtvlDkCPA(520));
                 Language Lang = AppState.Lang;
 
                 // An empty entry 0 is treated as a failed load, and the method returns before
                 // touching any control, so the old captions stay. Every lookup falls back to an
                 // empty string, so any other missing entry blanks its caption.
-                if (Operators.CompareString(Lang.QIdVyK1vtm(Conversions.ToString(0), ""), "", false) == 0)
+                if (Operators.CompareString(Lang.GetValue(Conversions.ToString(0), ""), "", false) == 0)
                     return;
-                mFile.Text = Lang.QIdVyK1vtm(Conversions.ToString(0), "");
-                mAction.Text = Lang.QIdVyK1vtm(Conversions.ToString(1), "");
-                mSettings.Text = Lang.QIdVyK1vtm(Conversions.ToString(2), "");
-                mHelp.Text = Lang.QIdVyK1vtm(Conversions.ToString(3), "");
-                btnStart.Text = Lang.QIdVyK1vtm(Conversions.ToString(4), "");
-                btnCancel.Text = Lang.QIdVyK1vtm(Conversions.ToString(5), "");
+                mFile.Text = Lang.GetValue(Conversions.ToString(0), "");
+                mAction.Text = Lang.GetValue(Conversions.ToString(1), "");
+                mSettings.Text = Lang.GetValue(Conversions.ToString(2), "");
+                mHelp.Text = Lang.GetValue(Conversions.ToString(3), "");
+                btnStart.Text = Lang.GetValue(Conversions.ToString(4), "");
+                btnCancel.Text = Lang.GetValue(Conversions.ToString(5), "");
                 // These three use AppState.Lang directly, which is the same object as the local
                 // Lang.
-                CtlList1.lblSearchFor.Text = AppState.Lang.QIdVyK1vtm(Conversions.ToString(190), "");
-                CtlList1.lblSearchMethod.Text = AppState.Lang.QIdVyK1vtm(Conversions.ToString(191), "");
-                CtlList1.lblSearchFilter.Text = AppState.Lang.QIdVyK1vtm(Conversions.ToString(192), "");
-                CtlList1.sFiles.Text = Lang.QIdVyK1vtm(Conversions.ToString(6), "");
-                CtlList1.sFolders.Text = Lang.QIdVyK1vtm(Conversions.ToString(7), "");
-                CtlList1.sMusic.Text = Lang.QIdVyK1vtm(Conversions.ToString(8), "");
-                CtlList1.sDropbox.Text = Lang.QIdVyK1vtm(Conversions.ToString(9), "");
-                CtlList1.sGoogle.Text = Lang.QIdVyK1vtm(Conversions.ToString(10), "");
+                CtlList1.lblSearchFor.Text = AppState.Lang.GetValue(Conversions.ToString(190), "");
+                CtlList1.lblSearchMethod.Text = AppState.Lang.GetValue(Conversions.ToString(191), "");
+                CtlList1.lblSearchFilter.Text = AppState.Lang.GetValue(Conversions.ToString(192), "");
+                CtlList1.sFiles.Text = Lang.GetValue(Conversions.ToString(6), "");
+                CtlList1.sFolders.Text = Lang.GetValue(Conversions.ToString(7), "");
+                CtlList1.sMusic.Text = Lang.GetValue(Conversions.ToString(8), "");
+                CtlList1.sDropbox.Text = Lang.GetValue(Conversions.ToString(9), "");
+                CtlList1.sGoogle.Text = Lang.GetValue(Conversions.ToString(10), "");
                 // All five options are cleared first so that at most one ends up checked. If the
                 // saved SearchFor matches none of the five entries, all stay unchecked.
                 CtlList1.sFiles.Checked = false;
@@ -254,77 +254,77 @@ namespace DuplicateFinder
                     CtlList1.sGoogle.Checked = true;
                 }
 
-                TabPage1.Text = Lang.QIdVyK1vtm(Conversions.ToString(26), "");
-                TabPage2.Text = Lang.QIdVyK1vtm(Conversions.ToString(174), "");
-                CtlList1.GroupBox2.Text = Lang.QIdVyK1vtm(Conversions.ToString(27), "");
-                CtlList1.lstPaths.Columns[0].Text = Lang.QIdVyK1vtm(Conversions.ToString(28), "");
-                CtlList1.lstPaths.Columns[1].Text = Lang.QIdVyK1vtm(Conversions.ToString(29), "");
-                CtlList1.lstPaths.Columns[2].Text = Lang.QIdVyK1vtm(Conversions.ToString(30), "");
-                CtlList1.lstPaths.Columns[3].Text = Lang.QIdVyK1vtm(Conversions.ToString(31), "");
-                CtlList1.lstPaths.Columns[4].Text = Lang.QIdVyK1vtm(Conversions.ToString(32), "");
-                CtlList1.btn_lAddPath.Text = Lang.QIdVyK1vtm(Conversions.ToString(33), "");
-                CtlList1.btn_lRemove.Text = Lang.QIdVyK1vtm(Conversions.ToString(34), "");
-                CtlList1.btn_ClearAll.Text = Lang.QIdVyK1vtm(Conversions.ToString(35), "");
-                CtlList1.btn_lPaste.Text = Lang.QIdVyK1vtm(Conversions.ToString(36), "");
-                mTools.Text = Lang.QIdVyK1vtm(Conversions.ToString(205), "");
-                mHash.Text = Lang.QIdVyK1vtm(Conversions.ToString(206), "");
-                mFindEmpty.Text = Lang.QIdVyK1vtm(Conversions.ToString(207), "");
-                mAutoMark.Text = Lang.QIdVyK1vtm(Conversions.ToString(38), "");
+                TabPage1.Text = Lang.GetValue(Conversions.ToString(26), "");
+                TabPage2.Text = Lang.GetValue(Conversions.ToString(174), "");
+                CtlList1.GroupBox2.Text = Lang.GetValue(Conversions.ToString(27), "");
+                CtlList1.lstPaths.Columns[0].Text = Lang.GetValue(Conversions.ToString(28), "");
+                CtlList1.lstPaths.Columns[1].Text = Lang.GetValue(Conversions.ToString(29), "");
+                CtlList1.lstPaths.Columns[2].Text = Lang.GetValue(Conversions.ToString(30), "");
+                CtlList1.lstPaths.Columns[3].Text = Lang.GetValue(Conversions.ToString(31), "");
+                CtlList1.lstPaths.Columns[4].Text = Lang.GetValue(Conversions.ToString(32), "");
+                CtlList1.btn_lAddPath.Text = Lang.GetValue(Conversions.ToString(33), "");
+                CtlList1.btn_lRemove.Text = Lang.GetValue(Conversions.ToString(34), "");
+                CtlList1.btn_ClearAll.Text = Lang.GetValue(Conversions.ToString(35), "");
+                CtlList1.btn_lPaste.Text = Lang.GetValue(Conversions.ToString(36), "");
+                mTools.Text = Lang.GetValue(Conversions.ToString(205), "");
+                mHash.Text = Lang.GetValue(Conversions.ToString(206), "");
+                mFindEmpty.Text = Lang.GetValue(Conversions.ToString(207), "");
+                mAutoMark.Text = Lang.GetValue(Conversions.ToString(38), "");
                 // mClearMark is assigned here and again from entry 82 further down, so the later
                 // value is the one shown.
-                mClearMark.Text = Lang.QIdVyK1vtm(Conversions.ToString(39), "");
-                mDelete.Text = Lang.QIdVyK1vtm(Conversions.ToString(40), "");
-                mMove.Text = Lang.QIdVyK1vtm(Conversions.ToString(41), "");
-                mCopy.Text = Lang.QIdVyK1vtm(Conversions.ToString(42), "");
-                mExport.Text = Lang.QIdVyK1vtm(Conversions.ToString(43), "");
-                lblFilter.Text = Lang.QIdVyK1vtm(Conversions.ToString(175), "");
-                btnRegister.Text = Lang.QIdVyK1vtm(Conversions.ToString(173), "");
-                Preview1.lblPreview.Text = Lang.QIdVyK1vtm(Conversions.ToString(49), "");
-                Preview1.lblNoPreview.Text = Lang.QIdVyK1vtm(Conversions.ToString(183), "");
-                mnuSave.Text = Lang.QIdVyK1vtm(Conversions.ToString(50), "");
-                mnuLoad.Text = Lang.QIdVyK1vtm(Conversions.ToString(51), "");
-                mnuExport.Text = Lang.QIdVyK1vtm(Conversions.ToString(52), "");
-                mnuClose.Text = Lang.QIdVyK1vtm(Conversions.ToString(53), "");
-                mMark.Text = Lang.QIdVyK1vtm(Conversions.ToString(54), "");
-                mUnMark.Text = Lang.QIdVyK1vtm(Conversions.ToString(55), "");
-                mCopyFiles.Text = Lang.QIdVyK1vtm(Conversions.ToString(56), "");
-                mMoveFiles.Text = Lang.QIdVyK1vtm(Conversions.ToString(57), "");
-                mRename.Text = Lang.QIdVyK1vtm(Conversions.ToString(58), "");
-                mDeleteFiles.Text = Lang.QIdVyK1vtm(Conversions.ToString(59), "");
-                mDeleteEntries.Text = Lang.QIdVyK1vtm(Conversions.ToString(60), "");
-                mProtect.Text = Lang.QIdVyK1vtm(Conversions.ToString(61), "");
-                mUnprotect.Text = Lang.QIdVyK1vtm(Conversions.ToString(62), "");
-                mOpenFile.Text = Lang.QIdVyK1vtm(Conversions.ToString(63), "");
-                mOpenFolder.Text = Lang.QIdVyK1vtm(Conversions.ToString(64), "");
-                mCopyFilePath.Text = Lang.QIdVyK1vtm(Conversions.ToString(65), "");
-                mCopyFolderPath.Text = Lang.QIdVyK1vtm(Conversions.ToString(66), "");
-                mFileProperties.Text = Lang.QIdVyK1vtm(Conversions.ToString(67), "");
-                mMarkSel.Text = Lang.QIdVyK1vtm(Conversions.ToString(80), "");
-                mUnMarkSel.Text = Lang.QIdVyK1vtm(Conversions.ToString(81), "");
-                mClearMark.Text = Lang.QIdVyK1vtm(Conversions.ToString(82), "");
-                mInvert.Text = Lang.QIdVyK1vtm(Conversions.ToString(83), "");
-                mMarkAllDupes.Text = Lang.QIdVyK1vtm(Conversions.ToString(84), "");
-                mSelByDate.Text = Lang.QIdVyK1vtm(Conversions.ToString(85), "");
-                mSelBySize.Text = Lang.QIdVyK1vtm(Conversions.ToString(86), "");
-                mSelByFileName.Text = Lang.QIdVyK1vtm(Conversions.ToString(87), "");
-                mSelByLocation.Text = Lang.QIdVyK1vtm(Conversions.ToString(88), "");
-                mSelByMusic.Text = Lang.QIdVyK1vtm(Conversions.ToString(90), "");
-                mExportCSV.Text = Lang.QIdVyK1vtm(Conversions.ToString(101), "");
-                mExportXML.Text = Lang.QIdVyK1vtm(Conversions.ToString(102), "");
-                mExportHTML.Text = Lang.QIdVyK1vtm(Conversions.ToString(103), "");
-                mLanguage.Text = Lang.QIdVyK1vtm(Conversions.ToString(104), "");
-                mTextSize.Text = Lang.QIdVyK1vtm(Conversions.ToString(105), "");
-                mFileSizeFormat.Text = Lang.QIdVyK1vtm(Conversions.ToString(106), "");
-                mPreview.Text = Lang.QIdVyK1vtm(Conversions.ToString(107), "");
-                mBeep.Text = Lang.QIdVyK1vtm(Conversions.ToString(108), "");
-                mScanHidden.Text = Lang.QIdVyK1vtm(Conversions.ToString(109), "");
-                mScanSysFiles.Text = Lang.QIdVyK1vtm(Conversions.ToString(110), "");
-                mAlwaysTop.Text = Lang.QIdVyK1vtm(Conversions.ToString(111), "");
-                mActivate.Text = Lang.QIdVyK1vtm(Conversions.ToString(112), "");
-                mLicenseFile.Text = Lang.QIdVyK1vtm(Conversions.ToString(113), "");
-                mOnlineHelp.Text = Lang.QIdVyK1vtm(Conversions.ToString(114), "");
-                mCheckUpdate.Text = Lang.QIdVyK1vtm(Conversions.ToString(115), "");
-                mAbout.Text = Lang.QIdVyK1vtm(Conversions.ToString(116), "");
+                mClearMark.Text = Lang.GetValue(Conversions.ToString(39), "");
+                mDelete.Text = Lang.GetValue(Conversions.ToString(40), "");
+                mMove.Text = Lang.GetValue(Conversions.ToString(41), "");
+                mCopy.Text = Lang.GetValue(Conversions.ToString(42), "");
+                mExport.Text = Lang.GetValue(Conversions.ToString(43), "");
+                lblFilter.Text = Lang.GetValue(Conversions.ToString(175), "");
+                btnRegister.Text = Lang.GetValue(Conversions.ToString(173), "");
+                Preview1.lblPreview.Text = Lang.GetValue(Conversions.ToString(49), "");
+                Preview1.lblNoPreview.Text = Lang.GetValue(Conversions.ToString(183), "");
+                mnuSave.Text = Lang.GetValue(Conversions.ToString(50), "");
+                mnuLoad.Text = Lang.GetValue(Conversions.ToString(51), "");
+                mnuExport.Text = Lang.GetValue(Conversions.ToString(52), "");
+                mnuClose.Text = Lang.GetValue(Conversions.ToString(53), "");
+                mMark.Text = Lang.GetValue(Conversions.ToString(54), "");
+                mUnMark.Text = Lang.GetValue(Conversions.ToString(55), "");
+                mCopyFiles.Text = Lang.GetValue(Conversions.ToString(56), "");
+                mMoveFiles.Text = Lang.GetValue(Conversions.ToString(57), "");
+                mRename.Text = Lang.GetValue(Conversions.ToString(58), "");
+                mDeleteFiles.Text = Lang.GetValue(Conversions.ToString(59), "");
+                mDeleteEntries.Text = Lang.GetValue(Conversions.ToString(60), "");
+                mProtect.Text = Lang.GetValue(Conversions.ToString(61), "");
+                mUnprotect.Text = Lang.GetValue(Conversions.ToString(62), "");
+                mOpenFile.Text = Lang.GetValue(Conversions.ToString(63), "");
+                mOpenFolder.Text = Lang.GetValue(Conversions.ToString(64), "");
+                mCopyFilePath.Text = Lang.GetValue(Conversions.ToString(65), "");
+                mCopyFolderPath.Text = Lang.GetValue(Conversions.ToString(66), "");
+                mFileProperties.Text = Lang.GetValue(Conversions.ToString(67), "");
+                mMarkSel.Text = Lang.GetValue(Conversions.ToString(80), "");
+                mUnMarkSel.Text = Lang.GetValue(Conversions.ToString(81), "");
+                mClearMark.Text = Lang.GetValue(Conversions.ToString(82), "");
+                mInvert.Text = Lang.GetValue(Conversions.ToString(83), "");
+                mMarkAllDupes.Text = Lang.GetValue(Conversions.ToString(84), "");
+                mSelByDate.Text = Lang.GetValue(Conversions.ToString(85), "");
+                mSelBySize.Text = Lang.GetValue(Conversions.ToString(86), "");
+                mSelByFileName.Text = Lang.GetValue(Conversions.ToString(87), "");
+                mSelByLocation.Text = Lang.GetValue(Conversions.ToString(88), "");
+                mSelByMusic.Text = Lang.GetValue(Conversions.ToString(90), "");
+                mExportCSV.Text = Lang.GetValue(Conversions.ToString(101), "");
+                mExportXML.Text = Lang.GetValue(Conversions.ToString(102), "");
+                mExportHTML.Text = Lang.GetValue(Conversions.ToString(103), "");
+                mLanguage.Text = Lang.GetValue(Conversions.ToString(104), "");
+                mTextSize.Text = Lang.GetValue(Conversions.ToString(105), "");
+                mFileSizeFormat.Text = Lang.GetValue(Conversions.ToString(106), "");
+                mPreview.Text = Lang.GetValue(Conversions.ToString(107), "");
+                mBeep.Text = Lang.GetValue(Conversions.ToString(108), "");
+                mScanHidden.Text = Lang.GetValue(Conversions.ToString(109), "");
+                mScanSysFiles.Text = Lang.GetValue(Conversions.ToString(110), "");
+                mAlwaysTop.Text = Lang.GetValue(Conversions.ToString(111), "");
+                mActivate.Text = Lang.GetValue(Conversions.ToString(112), "");
+                mLicenseFile.Text = Lang.GetValue(Conversions.ToString(113), "");
+                mOnlineHelp.Text = Lang.GetValue(Conversions.ToString(114), "");
+                mCheckUpdate.Text = Lang.GetValue(Conversions.ToString(115), "");
+                mAbout.Text = Lang.GetValue(Conversions.ToString(116), "");
                 // This clears only the local reference; AppState.Lang keeps the loaded language.
                 Lang = null;
             }

@@ -23,7 +23,7 @@ namespace DuplicateFinder {
             try {
                 // The setting defaults to true, so the check runs unless the user has turned it
                 // off.
-                if (Conversions.ToBoolean(AppState.xSettings.GetSetting(StringTable.GetString(1356), Conversions.ToString(true)))) {
+                if (Conversions.ToBoolean(AppState.xSettings.GetValue(StringTable.GetString(1356), Conversions.ToString(true)))) {
                     Uri r = new Uri(StringTable.GetString(3904) + AppState.License.GetLicenseKey() + StringTable.GetString(3908) + AppState.AppVersion);
                     // The token passed as user state comes back in UserState and decides whether
                     // the result is reported to the user.

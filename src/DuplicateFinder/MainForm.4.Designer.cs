@@ -18,24 +18,24 @@ namespace DuplicateFinder
 				flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3248), TextCompare: false);
 				if (flag)
 				{
-					mMark1.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(91), "");
-					mMark2.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(92), "");
+					mMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(91), "");
+					mMark2.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(92), "");
 				}
 				else
 				{
 					flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3260), TextCompare: false);
 					if (flag)
 					{
-						mMark1.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(93), "");
-						mMark2.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(94), "");
+						mMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(93), "");
+						mMark2.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(94), "");
 					}
 					else
 					{
 						flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3272), TextCompare: false);
 						if (flag)
 						{
-							mMark1.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(99), "");
-							mMark2.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(100), "");
+							mMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(99), "");
+							mMark2.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(100), "");
 						}
 						else
 						{
@@ -54,10 +54,10 @@ namespace DuplicateFinder
 								}
 								mSelLocation.Text = Strings.StrConv(mSelByFileName.Text, VbStrConv.ProperCase, 0);
 								mSelLocation.Tag = AppSupport.StringTable.GetString(664);
-								mPathMark1.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(204), "");
-								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetText(Conversions.ToString(70), ""), (object)Text);
-								mPathMark3.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(95), "");
-								mPathMark4.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(96), "");
+								mPathMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(204), "");
+								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), (object)Text);
+								mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(95), "");
+								mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(96), "");
 							}
 							else
 							{
@@ -78,10 +78,10 @@ namespace DuplicateFinder
 									}
 									mSelLocation.Text = mSelByLocation.Text;
 									mSelLocation.Tag = AppSupport.StringTable.GetString(3708);
-									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetText(Conversions.ToString(68), ""), (object)Text2);
-									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetText(Conversions.ToString(69), ""), (object)Text2);
-									mPathMark3.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(97), "");
-									mPathMark4.Text = FileScanner.AppState.Lang.GetText(Conversions.ToString(98), "");
+									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), (object)Text2);
+									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), (object)Text2);
+									mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(97), "");
+									mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(98), "");
 								}
 							}
 						}

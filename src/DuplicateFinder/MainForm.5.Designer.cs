@@ -157,10 +157,10 @@ namespace DuplicateFinder
                     bool valid = (fields[0] == FileScanner.AppState.License.ovXVkZnGiX()) | (FileScanner.AppState.License.nuQVecSTCG() == fields[1]);
                     if (valid)
                     {
-                            FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2244), FileScanner.AppState.License.Q78V5OnXXB());
-                            FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2248), FileScanner.AppState.License.pGyVXlKoQE());
-                            FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2252), FileScanner.AppState.License.ExYVQLOoqG());
-                            FileScanner.AppState.xSettings.D7hVUwnXye();
+                            FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2244), FileScanner.AppState.License.Q78V5OnXXB());
+                            FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2248), FileScanner.AppState.License.pGyVXlKoQE());
+                            FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2252), FileScanner.AppState.License.ExYVQLOoqG());
+                            FileScanner.AppState.xSettings.Save();
                             FileScanner.AppState.ChkLicense = true;
 
                             ApplyRegisteredState();

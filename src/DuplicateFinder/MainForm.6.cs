@@ -40,11 +40,11 @@ namespace DuplicateFinder
 
                 if (e)
                 {
-                    FileScanner.AppState.SHA1Cache.cL5VNRTpwn(AppSupport.StringTable.CXtvlDkCPA(3596), false);
+                    FileScanner.AppState.SHA1Cache.Open(AppSupport.StringTable.CXtvlDkCPA(3596), false);
                 }
                 else
                 {
-                    FileScanner.AppState.SHA1Cache.D7hVUwnXye();
+                    FileScanner.AppState.SHA1Cache.Save();
                 }
             }
             // An idle switch with an empty grid stops here, so the results tab, beep, summary
@@ -52,7 +52,7 @@ namespace DuplicateFinder
             if (!e & Grid1.dgv.RowCount == 0)
             {
 
-                _ = Interaction.MsgBox(string.Format(FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(193), ""), AppSupport.StringTable.CXtvlDkCPA(136)), MsgBoxStyle.Information, AppSupport.StringTable.CXtvlDkCPA(3600));
+                _ = Interaction.MsgBox(string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(193), ""), AppSupport.StringTable.CXtvlDkCPA(136)), MsgBoxStyle.Information, AppSupport.StringTable.CXtvlDkCPA(3600));
                 return;
             }
 
@@ -108,19 +108,19 @@ namespace DuplicateFinder
                     else
                     {
 
-                        dlg.lblMsg2.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(198), "") + AppSupport.StringTable.CXtvlDkCPA(1376) + FileScanner.AppState.FormatFileSize(vDupesSize);
+                        dlg.lblMsg2.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(198), "") + AppSupport.StringTable.CXtvlDkCPA(1376) + FileScanner.AppState.FormatFileSize(vDupesSize);
                     }
 
-                    dlg.lblTip.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(199), "");
-                    dlg.lblFree.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(200), "");
+                    dlg.lblTip.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(199), "");
+                    dlg.lblFree.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(200), "");
                     dlg.lblFree.Visible = !FileScanner.AppState.ChkLicense;
                     dlg.btnBuyNow.Visible = false;
                     _ = dlg.ShowDialog(this);
                 }
 
-                FileScanner.AppState.License.h5cVdfFZPI(FileScanner.AppState.xSettings.QIdVyK1vtm(AppSupport.StringTable.CXtvlDkCPA(2244), ""));
-                FileScanner.AppState.License.Vu7VJ7ilZb(FileScanner.AppState.xSettings.QIdVyK1vtm(AppSupport.StringTable.CXtvlDkCPA(2248), ""));
-                FileScanner.AppState.License.TTfVZWnxXH(FileScanner.AppState.xSettings.QIdVyK1vtm(AppSupport.StringTable.CXtvlDkCPA(2252), ""));
+                FileScanner.AppState.License.h5cVdfFZPI(FileScanner.AppState.xSettings.GetValue(AppSupport.StringTable.CXtvlDkCPA(2244), ""));
+                FileScanner.AppState.License.Vu7VJ7ilZb(FileScanner.AppState.xSettings.GetValue(AppSupport.StringTable.CXtvlDkCPA(2248), ""));
+                FileScanner.AppState.License.TTfVZWnxXH(FileScanner.AppState.xSettings.GetValue(AppSupport.StringTable.CXtvlDkCPA(2252), ""));
 
                 expectedKey = FileScanner.AppState.License.MOfVpg0dtn(FileScanner.AppState.License.ovXVkZnGiX() + AppSupport.StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.DhfVKmCBy8() + AppSupport.StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.nuQVecSTCG() + AppSupport.StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.PeJVnNtaFb());
                 // The summary dialog above used the previous ChkLicense value for lblFree, so a

@@ -189,7 +189,7 @@ namespace DuplicateFinder
                 if ((dialog.DialogResult == global::System.Windows.Forms.DialogResult.OK))
                 {
                     // if OK
-                    ApplyLanguage(FileScanner.AppState.xSettings.QIdVyK1vtm( AppSupport.StringTable.CXtvlDkCPA(1116),  AppSupport.StringTable.CXtvlDkCPA(480)));
+                    ApplyLanguage(FileScanner.AppState.xSettings.GetValue( AppSupport.StringTable.CXtvlDkCPA(1116),  AppSupport.StringTable.CXtvlDkCPA(480)));
                 }
             }
             finally
@@ -372,27 +372,27 @@ namespace DuplicateFinder
                 // is used. Each trio formats the folder label twice and the file label once.
                 if (global::Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(global::Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(sender, null, AppSupport.StringTable.CXtvlDkCPA(1912), new object[0], null, null, null), AppSupport.StringTable.CXtvlDkCPA(3300), false))
                 {
-                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("68",  ""), folderLabel);
-                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("69",  ""), folderLabel);
-                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("70",  ""), fileLabel);
+                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.GetValue("68",  ""), folderLabel);
+                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.GetValue("69",  ""), folderLabel);
+                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.GetValue("70",  ""), fileLabel);
                 }
                 else if (global::Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(global::Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(sender, null, AppSupport.StringTable.CXtvlDkCPA(1912), new object[0], null, null, null), AppSupport.StringTable.CXtvlDkCPA(3332), false))
                 {
-                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("71",  ""), folderLabel);
-                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("72",  ""), folderLabel);
-                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("73",  ""), fileLabel);
+                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.GetValue("71",  ""), folderLabel);
+                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.GetValue("72",  ""), folderLabel);
+                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.GetValue("73",  ""), fileLabel);
                 }
                 else if (global::Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(global::Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(sender, null, AppSupport.StringTable.CXtvlDkCPA(1912), new object[0], null, null, null), AppSupport.StringTable.CXtvlDkCPA(3432), false))
                 {
-                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("74",  ""), folderLabel);
-                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("75",  ""), folderLabel);
-                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("76",  ""), fileLabel);
+                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.GetValue("74",  ""), folderLabel);
+                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.GetValue("75",  ""), folderLabel);
+                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.GetValue("76",  ""), fileLabel);
                 }
                 else if (global::Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(global::Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(sender, null, AppSupport.StringTable.CXtvlDkCPA(1912), new object[0], null, null, null), AppSupport.StringTable.CXtvlDkCPA(3440), false))
                 {
-                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("77",  ""), folderLabel);
-                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("78",  ""), folderLabel);
-                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.QIdVyK1vtm("79",  ""), fileLabel);
+                    mMarkSel1.Text = string.Format(FileScanner.AppState.Lang.GetValue("77",  ""), folderLabel);
+                    mMarkSel2.Text = string.Format(FileScanner.AppState.Lang.GetValue("78",  ""), folderLabel);
+                    mMarkSel3.Text = string.Format(FileScanner.AppState.Lang.GetValue("79",  ""), fileLabel);
                 }
                 // The sender's Tag is stored on mMarkSel1, presumably so the later click handler
                 // knows which mode the texts were built for. It is stored even when no branch

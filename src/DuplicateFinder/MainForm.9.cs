@@ -211,7 +211,7 @@ namespace DuplicateFinder
             if (Operators.CompareString(AppState.Searched, StringTable.GetString(1704), false) == 0 | Operators.CompareString(AppState.Searched, StringTable.GetString(2096), false) == 0)
             {
                 // One of those two search kinds gets text 184 and the other gets text 185.
-                mMarkAllDupes.Text = ((Operators.CompareString(AppState.Searched, StringTable.GetString(1704), false) != 0) ? AppState.Lang.GetText(Conversions.ToString(185), "") : AppState.Lang.GetText(Conversions.ToString(184), ""));
+                mMarkAllDupes.Text = ((Operators.CompareString(AppState.Searched, StringTable.GetString(1704), false) != 0) ? AppState.Lang.GetValue(Conversions.ToString(185), "") : AppState.Lang.GetValue(Conversions.ToString(184), ""));
                 Separator2.Visible = false;
                 Separator3.Visible = false;
                 mSelByDate.Visible = false;
@@ -230,7 +230,7 @@ namespace DuplicateFinder
                 mSelByFileName.Visible = true;
                 mSelByLocation.Visible = true;
                 mSelByFileName.Visible = true;
-                mMarkAllDupes.Text = AppState.Lang.GetText(Conversions.ToString(84), "");
+                mMarkAllDupes.Text = AppState.Lang.GetValue(Conversions.ToString(84), "");
                 // The music item shows only for one search kind. For the two kinds above it is
                 // always hidden.
                 mSelByMusic.Visible = Operators.CompareString(AppState.Searched, StringTable.GetString(1712), false) == 0;
@@ -241,7 +241,7 @@ namespace DuplicateFinder
         {
             // The No button is the default, so pressing Enter on the prompt leaves the marks as
             // they are.
-            bool confirmed = Interaction.MsgBox(AppState.Lang.GetText(Conversions.ToString(188), ""), MsgBoxStyle.DefaultButton2 | MsgBoxStyle.Information | MsgBoxStyle.YesNo, StringTable.GetString(2652)) == MsgBoxResult.Yes;
+            bool confirmed = Interaction.MsgBox(AppState.Lang.GetValue(Conversions.ToString(188), ""), MsgBoxStyle.DefaultButton2 | MsgBoxStyle.Information | MsgBoxStyle.YesNo, StringTable.GetString(2652)) == MsgBoxResult.Yes;
             if (confirmed)
             {
                 // Unlike InvertMarks, this clears the mark on every entry whatever its state.

@@ -411,9 +411,9 @@ namespace DuplicateFinder3
                 return;
             }
 
-            btnOK.Text = AppState.Lang.Translate(Conversions.ToString(187), "");
-            btnMark.Text = AppState.Lang.Translate(Conversions.ToString(54), "");
-            btnUnmark.Text = AppState.Lang.Translate(Conversions.ToString(55), "");
+            btnOK.Text = AppState.Lang.GetValue(Conversions.ToString(187), "");
+            btnMark.Text = AppState.Lang.GetValue(Conversions.ToString(54), "");
+            btnUnmark.Text = AppState.Lang.GetValue(Conversions.ToString(55), "");
             // Tag is compared with a case-sensitive compare. Any value other than entry 3708,
             // including null, gets the entry 2040 label.
             if (Operators.ConditionalCompareObjectEqual(Tag, StringTable.GetString(3708), TextCompare: false))

@@ -119,12 +119,12 @@ namespace FileScanner
             string hash;
             // A stored value equal to this marker means the path has no cache entry, so the marker
             // must never be a real cache value.
-            bool cached = Operators.CompareString(SHA1Cache.QIdVyK1vtm(path, "~!@#$%^&abcdefg"), "~!@#$%^&abcdefg", false) != 0;
+            bool cached = Operators.CompareString(SHA1Cache.GetValue(path, "~!@#$%^&abcdefg"), "~!@#$%^&abcdefg", false) != 0;
             if (cached)
             {
                 // Entries are stored as "hash]_[firstCheck]_[secondCheck", so parts[0] is the hash
                 // and parts[1] and parts[2] are the two check values recorded with it.
-                string[] parts = Strings.Split(SHA1Cache.QIdVyK1vtm(path, ""), "]_[", -1, CompareMethod.Binary);
+                string[] parts = Strings.Split(SHA1Cache.GetValue(path, ""), "]_[", -1, CompareMethod.Binary);
                 // The non-short-circuit | evaluates both comparisons. A mismatch in either check
                 // value means the file may have changed, so the hash is recomputed.
                 bool changed = Operators.CompareString(firstCheck, parts[1], false) != 0 | Operators.CompareString(secondCheck, parts[2], false) != 0;
@@ -135,7 +135,7 @@ namespace FileScanner
                     hash = AppState.ComputeFileSha1(path);
                     if (Operators.CompareString(hash, "", false) != 0)
                     {
-                        SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                        SHA1Cache.SetValue(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
                     }
                     // Marks the cache as modified so it can be persisted after the scan.
                     SHA1CacheChanged = true;
@@ -150,7 +150,7 @@ namespace FileScanner
                 hash = AppState.ComputeFileSha1(path);
                 if (Operators.CompareString(hash, "", false) != 0)
                 {
-                    SHA1Cache.VthV8QQnEB(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
+                    SHA1Cache.SetValue(path, hash + "]_[" + firstCheck + "]_[" + secondCheck);
                 }
                 SHA1CacheChanged = true;
             }
@@ -299,9 +299,9 @@ namespace FileScanner
         public static bool ValidateLicense()
         {
             // Missing settings are passed as "" rather than null.
-            License.h5cVdfFZPI(xSettings.QIdVyK1vtm("License_Email", ""));
-            License.Vu7VJ7ilZb(xSettings.QIdVyK1vtm("License_UserId", ""));
-            License.TTfVZWnxXH(xSettings.QIdVyK1vtm("License_KeyCode", ""));
+            License.h5cVdfFZPI(xSettings.GetValue("License_Email", ""));
+            License.Vu7VJ7ilZb(xSettings.GetValue("License_UserId", ""));
+            License.TTfVZWnxXH(xSettings.GetValue("License_KeyCode", ""));
 
             string expected = License.MOfVpg0dtn(string.Concat(new string[] {
             License.ovXVkZnGiX(),

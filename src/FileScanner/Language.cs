@@ -23,7 +23,7 @@ namespace FileScanner
         /// <summary>
         /// Opens the store kept at path and reads its entries; a missing file gives an empty store.
         /// </summary>
-        public void cL5VNRTpwn(string path, bool readOnly)
+        public void Open(string path, bool readOnly)
         {
             filePath = Path.IsPathRooted(path) ? path : Path.Combine(DataFolder, path);
             this.readOnly = readOnly;
@@ -33,7 +33,7 @@ namespace FileScanner
         /// <summary>
         /// Loads a language file from the program's folder. The store is not saved back.
         /// </summary>
-        public void VCSVG3T7ac(string name)
+        public void LoadLanguageFile(string name)
         {
             filePath = null;
             Read(Path.IsPathRooted(name) ? name : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
@@ -56,12 +56,12 @@ namespace FileScanner
             }
         }
 
-        public string QIdVyK1vtm(string key, string defaultValue)
+        public string GetValue(string key, string defaultValue)
         {
             return entries.TryGetValue(key, out string value) ? value : defaultValue;
         }
 
-        public void VthV8QQnEB(string key, string value)
+        public void SetValue(string key, string value)
         {
             entries[key] = value ?? "";
         }
@@ -69,7 +69,7 @@ namespace FileScanner
         /// <summary>
         /// Writes the entries back to the file the store was opened from.
         /// </summary>
-        public void D7hVUwnXye()
+        public void Save()
         {
             if (filePath == null || readOnly)
             {
@@ -86,20 +86,6 @@ namespace FileScanner
 
         public IEnumerable<KeyValuePair<string, string>> Entries => entries;
 
-        public bool ReadBool(string key, bool defaultValue) => bool.TryParse(QIdVyK1vtm(key, ""), out bool value) ? value : defaultValue;
-
-        public string GetValue(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetText(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetString(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetSetting(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string Translate(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetLanguageText(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetOption(string key, string defaultValue) => QIdVyK1vtm(key, defaultValue);
-        public string GetOption(string key) => QIdVyK1vtm(key, "");
-        public void SetValue(string key, string value) => VthV8QQnEB(key, value);
-        public void SetOption(string key, string value) => VthV8QQnEB(key, value);
-        public void SetOption(string path, bool readOnly) => cL5VNRTpwn(path, readOnly);
-        public void Save() => D7hVUwnXye();
-        public void SaveOptions() => D7hVUwnXye();
+        public bool ReadBool(string key, bool defaultValue) => bool.TryParse(GetValue(key, ""), out bool value) ? value : defaultValue;
     }
 }

@@ -897,27 +897,27 @@ namespace LicenseActivation
                 Height = 330;
                 ActionButton.Tag = 0;
 
-                lblRegister.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(149), "");
-                lblMsg1.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(135), "");
-                lnkEmail.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(137), "");
-                lblDontHave.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(138), "");
-                lnkRegister.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(139), "");
-                lnkBack.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(141), "");
-                lnkPrivacy.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(142), "");
-                ActionButton.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(140), "");
-                lblName.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(143), "");
-                lblEmail.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(144), "");
-                lblRespect.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(145), "");
-                lblSendMsg.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(146), "");
-                lnkCopy.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(147), "");
-                lnkSave.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(148), "");
+                lblRegister.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(149), "");
+                lblMsg1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(135), "");
+                lnkEmail.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(137), "");
+                lblDontHave.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(138), "");
+                lnkRegister.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(139), "");
+                lnkBack.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(141), "");
+                lnkPrivacy.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(142), "");
+                ActionButton.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(140), "");
+                lblName.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(143), "");
+                lblEmail.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(144), "");
+                lblRespect.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(145), "");
+                lblSendMsg.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(146), "");
+                lnkCopy.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(147), "");
+                lnkSave.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(148), "");
             }
         }
 
         private void RegisterLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            lblRegister.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(150), "");
-            ActionButton.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(151), "");
+            lblRegister.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(150), "");
+            ActionButton.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(151), "");
             ActionButton.Tag = 1;
             TablessControl1.SelectTab(1);
             lnkBack.Visible = true;
@@ -927,8 +927,8 @@ namespace LicenseActivation
 
         private void BackLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            lblRegister.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(149), "");
-            ActionButton.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(140), "");
+            lblRegister.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(149), "");
+            ActionButton.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(140), "");
             ActionButton.Tag = 0;
             lnkBack.Visible = false;
             lnkPrivacy.Visible = false;
@@ -946,8 +946,8 @@ namespace LicenseActivation
                 }
                 else
                 {
-                    lblRegister.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(137), "");
-                    ActionButton.Text = FileScanner.AppState.Lang.QIdVyK1vtm(Conversions.ToString(153), "");
+                    lblRegister.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(137), "");
+                    ActionButton.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(153), "");
                     ActionButton.Tag = 2;
                     lnkBack.Visible = true;
                     lnkPrivacy.Visible = false;
@@ -1051,10 +1051,10 @@ namespace LicenseActivation
                             return;
                         }
                         ApplyActivatedState();
-                        FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2244), FileScanner.AppState.License.Q78V5OnXXB());
-                        FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2248), FileScanner.AppState.License.pGyVXlKoQE());
-                        FileScanner.AppState.xSettings.VthV8QQnEB(AppSupport.StringTable.CXtvlDkCPA(2252), FileScanner.AppState.License.ExYVQLOoqG());
-                        FileScanner.AppState.xSettings.D7hVUwnXye();
+                        FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2244), FileScanner.AppState.License.Q78V5OnXXB());
+                        FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2248), FileScanner.AppState.License.pGyVXlKoQE());
+                        FileScanner.AppState.xSettings.SetValue(AppSupport.StringTable.CXtvlDkCPA(2252), FileScanner.AppState.License.ExYVQLOoqG());
+                        FileScanner.AppState.xSettings.Save();
                         FileScanner.AppState.ChkLicense = true;
                         Close();
                     }

@@ -269,7 +269,7 @@ namespace ListControls
             for (int i = 0; i < boxes.Length; i++)
             {
                 boxes[i].Visible = entries[i] != 0;
-                boxes[i].Text = entries[i] == 0 ? "" : AppState.Lang.QIdVyK1vtm(entries[i].ToString(), "");
+                boxes[i].Text = entries[i] == 0 ? "" : AppState.Lang.GetValue(entries[i].ToString(), "");
             }
             if (!files && opt3.Checked)
             {
@@ -280,7 +280,7 @@ namespace ListControls
             lnkLogin.Visible = kind == StringTable.GetString(1092);
             if (!Equals(lnkLogin.Tag, 1))
             {
-                lnkLogin.Text = AppState.Lang.QIdVyK1vtm("715", "");
+                lnkLogin.Text = AppState.Lang.GetValue("715", "");
             }
         }
 

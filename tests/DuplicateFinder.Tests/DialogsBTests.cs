@@ -95,9 +95,9 @@ namespace DuplicateFinder.Tests
                     editor.btnSave_Click(null, EventArgs.Empty);
                 }
                 var again = new Language();
-                again.VCSVG3T7ac(name + StringTable.CXtvlDkCPA(520));
-                Assert.Equal("Two\nlines", again.QIdVyK1vtm("1", ""));
-                Assert.Equal("File", again.QIdVyK1vtm("0", ""));
+                again.LoadLanguageFile(name + StringTable.CXtvlDkCPA(520));
+                Assert.Equal("Two\nlines", again.GetValue("1", ""));
+                Assert.Equal("File", again.GetValue("0", ""));
             }
             finally
             {

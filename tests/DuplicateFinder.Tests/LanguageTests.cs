@@ -16,18 +16,18 @@ namespace DuplicateFinder.Tests
         {
             string path = TempFile();
             var settings = new Language();
-            settings.cL5VNRTpwn(path, false);
+            settings.Open(path, false);
             settings.SetValue("Beep", "True");
-            settings.VthV8QQnEB("/data/a=b c.txt", "hash]_[1]_[2");
-            settings.VthV8QQnEB("Message", "two\nlines");
+            settings.SetValue("/data/a=b c.txt", "hash]_[1]_[2");
+            settings.SetValue("Message", "two\nlines");
             settings.Save();
 
             var again = new Language();
-            again.SetOption(path, false);
+            again.Open(path, false);
             Assert.True(again.ReadBool("Beep", false));
-            Assert.Equal("hash]_[1]_[2", again.GetOption("/data/a=b c.txt"));
+            Assert.Equal("hash]_[1]_[2", again.GetValue("/data/a=b c.txt", ""));
             Assert.Equal("two\nlines", again.GetValue("Message", ""));
-            Assert.Equal("fallback", again.GetSetting("Missing", "fallback"));
+            Assert.Equal("fallback", again.GetValue("Missing", "fallback"));
         }
 
         [Fact]
@@ -35,10 +35,10 @@ namespace DuplicateFinder.Tests
         {
             string path = TempFile();
             var readOnly = new Language();
-            readOnly.cL5VNRTpwn(path, true);
+            readOnly.Open(path, true);
             readOnly.SetValue("k", "v");
-            readOnly.D7hVUwnXye();
-            new Language().SaveOptions();
+            readOnly.Save();
+            new Language().Save();
             Assert.False(File.Exists(path));
         }
 
@@ -50,11 +50,11 @@ namespace DuplicateFinder.Tests
             File.WriteAllText(Path.Combine(folder, "First"), "0\tFile\n1\tAction\n");
             File.WriteAllText(Path.Combine(folder, "Second"), "0\tDatei\n");
             var lang = new Language();
-            lang.VCSVG3T7ac(Path.Combine(folder, "First"));
-            Assert.Equal("Action", lang.QIdVyK1vtm("1", ""));
-            lang.VCSVG3T7ac(Path.Combine(folder, "Second"));
-            Assert.Equal("Datei", lang.GetText("0", ""));
-            Assert.Equal("", lang.Translate("1", ""));
+            lang.LoadLanguageFile(Path.Combine(folder, "First"));
+            Assert.Equal("Action", lang.GetValue("1", ""));
+            lang.LoadLanguageFile(Path.Combine(folder, "Second"));
+            Assert.Equal("Datei", lang.GetValue("0", ""));
+            Assert.Equal("", lang.GetValue("1", ""));
         }
 
         [Fact]

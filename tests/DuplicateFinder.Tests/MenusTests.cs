@@ -68,7 +68,7 @@ namespace DuplicateFinder.Tests
 
                 main.mInvert.PerformClick();
                 Assert.Equal(new[] { true, false, false }, AppState.DupesList.ConvertAll(f => f.Mark));
-                Assert.Equal(string.Format(AppState.Lang.GetLanguageText("165", ""), 1, AppState.FormatFileSize(10)), main.lblSel.Text);
+                Assert.Equal(string.Format(AppState.Lang.GetValue("165", ""), 1, AppState.FormatFileSize(10)), main.lblSel.Text);
 
                 AppState.Searched = AppSupport.StringTable.GetString(2096);
                 main.mMarkAllDupes.PerformClick();
@@ -96,13 +96,13 @@ namespace DuplicateFinder.Tests
                 AppState.Searched = AppSupport.StringTable.GetString(1692);
                 update.Invoke(main, new object[] { main.mAutoMark, System.EventArgs.Empty });
                 Assert.False(main.mSelByMusic.Available);
-                Assert.Equal(AppState.Lang.GetText("84", ""), main.mMarkAllDupes.Text);
+                Assert.Equal(AppState.Lang.GetValue("84", ""), main.mMarkAllDupes.Text);
 
                 AppState.Searched = AppSupport.StringTable.GetString(2096);
                 update.Invoke(main, new object[] { main.mAutoMark, System.EventArgs.Empty });
                 Assert.False(main.mSelByDate.Available);
                 Assert.False(main.mSelByLocation.Available);
-                Assert.Equal(AppState.Lang.GetText("185", ""), main.mMarkAllDupes.Text);
+                Assert.Equal(AppState.Lang.GetValue("185", ""), main.mMarkAllDupes.Text);
             }
             finally
             {

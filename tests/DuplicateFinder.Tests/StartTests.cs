@@ -13,15 +13,15 @@ namespace DuplicateFinder.Tests
         {
             AppState.xSettings.SetValue(AppSupport.StringTable.GetString(1116), "English");
             var shipped = new Language();
-            shipped.VCSVG3T7ac("English" + AppSupport.StringTable.GetString(520));
+            shipped.LoadLanguageFile("English" + AppSupport.StringTable.GetString(520));
 
             var main = AppForms.frmMain;
             try
             {
                 main.Show();
-                Assert.NotEqual("", shipped.QIdVyK1vtm("0", ""));
-                Assert.Equal(shipped.QIdVyK1vtm("0", ""), main.mFile.Text);
-                Assert.Equal(shipped.QIdVyK1vtm("116", ""), main.mAbout.Text);
+                Assert.NotEqual("", shipped.GetValue("0", ""));
+                Assert.Equal(shipped.GetValue("0", ""), main.mFile.Text);
+                Assert.Equal(shipped.GetValue("116", ""), main.mAbout.Text);
             }
             finally
             {
@@ -38,7 +38,7 @@ namespace DuplicateFinder.Tests
             try
             {
                 AppState.xSettings = new Language();
-                AppState.xSettings.cL5VNRTpwn(file, false);
+                AppState.xSettings.Open(file, false);
                 AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
                 using (var main = new MainForm())
                 {
@@ -48,7 +48,7 @@ namespace DuplicateFinder.Tests
                 }
 
                 AppState.xSettings = new Language();
-                AppState.xSettings.cL5VNRTpwn(file, false);
+                AppState.xSettings.Open(file, false);
                 AppState.xSettings.SetValue(StringTable.GetString(1116), "English");
                 AppState.SearchFor = null;
                 using (var main = new MainForm())

@@ -708,13 +708,13 @@ namespace App.FileSearchDialogs
         {
             // Captions come from the language table by numeric id and replace the designer text at
             // load time.
-            this.Text = AppState.Lang.GetString(Conversions.ToString(117), "");
-            this.grpMask.Text = AppState.Lang.GetString(Conversions.ToString(30), "");
-            this.grpDate.Text = AppState.Lang.GetString(Conversions.ToString(118), "");
-            this.grpSize.Text = AppState.Lang.GetString(Conversions.ToString(119), "");
+            this.Text = AppState.Lang.GetValue(Conversions.ToString(117), "");
+            this.grpMask.Text = AppState.Lang.GetValue(Conversions.ToString(30), "");
+            this.grpDate.Text = AppState.Lang.GetValue(Conversions.ToString(118), "");
+            this.grpSize.Text = AppState.Lang.GetValue(Conversions.ToString(119), "");
             // The two help lines are joined with CRLF to match the two-line layout of lblMsg.
-            this.lblMsg.Text = AppState.Lang.GetString(Conversions.ToString(122), "") + "\r\n" + AppState.Lang.GetString(Conversions.ToString(123), "");
-            this.btnOK.Text = AppState.Lang.GetString(Conversions.ToString(187), "");
+            this.lblMsg.Text = AppState.Lang.GetValue(Conversions.ToString(122), "") + "\r\n" + AppState.Lang.GetValue(Conversions.ToString(123), "");
+            this.btnOK.Text = AppState.Lang.GetValue(Conversions.ToString(187), "");
             this.txtSize1.Enabled = !this.chkSizeRange.Checked;
             this.txtSize2.Enabled = !this.chkSizeRange.Checked;
             this.txtSizeOption.Enabled = !this.chkSizeRange.Checked;

@@ -15,10 +15,10 @@ namespace tVwhOMoE40GR9rp6GA
 
         public SettingsDialog()
         {
-            lblVersion.Text = string.Format(AppState.Lang.QIdVyK1vtm("304", ""), AppState.AppVersion);
-            btnOK.Text = AppState.Lang.QIdVyK1vtm("640", "");
+            lblVersion.Text = string.Format(AppState.Lang.GetValue("304", ""), AppState.AppVersion);
+            btnOK.Text = AppState.Lang.GetValue("640", "");
             CancelButton = btnOK;
-            DialogLayout.Lay(this, AppState.Lang.QIdVyK1vtm("303", ""), new Size(284, 100), new Control[] { lblVersion }, btnOK);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("303", ""), new Size(284, 100), new Control[] { lblVersion }, btnOK);
         }
     }
 }

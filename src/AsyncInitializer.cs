@@ -2,7 +2,7 @@
 // and nothing the program does depends on it, so the hook does nothing.
 internal static class AsyncInitializer
 {
-    internal static void SLV0fFIsptsZtjvFft17()
+    internal static void Initialize()
     {
     }
 }

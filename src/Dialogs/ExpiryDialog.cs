@@ -3,13 +3,13 @@ using System.Windows.Forms;
 using FileScanner;
 using DuplicateFinder;
 
-namespace PiyFqLUTYBCShhDAKl
+namespace Dialogs
 {
     /// <summary>
     /// Says the licence's update period ended at ExpDate, which the activation sets before
     /// showing it.
     /// </summary>
-    public class ExpiryDialog : Forms2.FormBase
+    public class ExpiryDialog : Forms.FormBase
     {
         internal Label lblMsg = new Label();
         internal Button btnClose = new Button { DialogResult = DialogResult.Cancel };

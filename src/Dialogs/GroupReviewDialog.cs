@@ -11,9 +11,9 @@ namespace DuplicateFinder
     /// returnVal tells MainForm.ReviewGroups how to go on: StringTable 1036 stops the action,
     /// 1500 ends the review and goes on, anything else (Next, or closing) moves to the next group.
     /// </summary>
-    public class GroupReviewDialog : Forms2.FormBase
+    public class GroupReviewDialog : Forms.FormBase
     {
-        internal BVonB6zLf2M0yGHeWb.ResultsGridControl Grid1 = new BVonB6zLf2M0yGHeWb.ResultsGridControl { Size = new Size(600, 200) };
+        internal GridControls.ResultsGridControl Grid1 = new GridControls.ResultsGridControl { Size = new Size(600, 200) };
         internal Label lblMsg = new Label();
         internal Button btnNext = new Button { DialogResult = DialogResult.OK }, btnSkipAll = new Button(), btnCancel = new Button();
         public string returnVal;

@@ -13,7 +13,7 @@ namespace DuplicateFinder
     /// Renames the marked rows of AppState.DupesList. In the name pattern "*" stands for the
     /// current name; a file keeps its extension. MainForm refreshes the grid afterwards.
     /// </summary>
-    public class InfoDialog : Forms2.FormBase
+    public class InfoDialog : Forms.FormBase
     {
         internal Label lblMsg = new Label();
         internal TextBox txtName = new TextBox { Width = 380, Text = "*" };

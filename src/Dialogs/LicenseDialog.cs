@@ -9,7 +9,7 @@ namespace DuplicateFinder
     /// Shown in place of a file action when there is no valid licence: says a licence is needed
     /// and offers the activation form.
     /// </summary>
-    public class LicenseDialog : Forms2.FormBase
+    public class LicenseDialog : Forms.FormBase
     {
         internal Label lblMsg = new Label();
         internal Button btnActivate = new Button(), btnClose = new Button { DialogResult = DialogResult.Cancel };

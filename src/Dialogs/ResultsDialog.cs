@@ -9,7 +9,7 @@ namespace DuplicateFinder
     /// The summary shown when a scan ends. MainForm fills the labels and decides whether lblFree
     /// and btnBuyNow show.
     /// </summary>
-    public class ResultsDialog : Forms2.FormBase
+    public class ResultsDialog : Forms.FormBase
     {
         internal Label lblCount = new Label(), lblMsg1 = new Label(), lblMsg2 = new Label(), lblTip = new Label(), lblFree = new Label();
         internal Button btnBuyNow = new Button(), btnOK = new Button { DialogResult = DialogResult.OK };

@@ -11,7 +11,7 @@ namespace DuplicateFinder
     /// Says a newer version exists. MainForm sets lblMsg, UpdateDate and, in Tag, the address
     /// that btnGet opens.
     /// </summary>
-    public class UpdateNoticeDialog : Forms2.FormBase
+    public class UpdateNoticeDialog : Forms.FormBase
     {
         internal Label lblMsg = new Label(), lblDate = new Label();
         internal Button btnGet = new Button(), btnClose = new Button { DialogResult = DialogResult.Cancel };

@@ -38,13 +38,13 @@ namespace DriveSync
         /// </summary>
         static DriveClient()
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
             Scopes =
         new string[]{ DriveService.Scope.Drive };
         }
         public DriveClient()
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
             gPaths =
         new Dictionary<string, FolderNode>();
             // Del is the shared request body for UpdateFile; SyncDriveFiles sets Trashed on it
@@ -346,7 +346,7 @@ namespace DriveSync
             public string Path;
             public FolderNode()
             {
-                AsyncInitializer.SLV0fFIsptsZtjvFft17();
+                AsyncInitializer.Initialize();
             }
         }
     }

@@ -5,7 +5,7 @@ using AppSupport;
 namespace DuplicateCleaner
 {
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public partial class DuplicateActionForm : Forms2.FormBase
+    public partial class DuplicateActionForm : Forms.FormBase
     {
         private System.Windows.Forms.Timer xTimer { get; }
         private System.ComponentModel.BackgroundWorker bwWorker
@@ -501,7 +501,7 @@ namespace DuplicateCleaner
                                     FileScanner.AppState.GScan.UpdateFile(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
-                                    FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);
+                                    FileScanner.AppState.DBoxScan.DeleteFile(c.Title);
                                 }
                             }
                             else {
@@ -510,7 +510,7 @@ namespace DuplicateCleaner
                                     FileScanner.AppState.GScan.DeleteFile(c.FileID, c.FileName);
                                 }
                                 else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(FileScanner.AppState.SearchFor, StringTable.CXtvlDkCPA(1096), false) == 0) {
-                                    FileScanner.AppState.DBoxScan.WgqB9ScZoO(c.Title);
+                                    FileScanner.AppState.DBoxScan.DeleteFile(c.Title);
                                 }
                             }
                             // The row is marked removed without any existence check, because there

@@ -9,7 +9,7 @@ using FileScanner;
 namespace DuplicateFinder
 {
 	public partial class
-MainForm : Forms2.FormBase
+MainForm : Forms.FormBase
 	{
 	        private void GroupDuplicates(string sortKey)
 	{

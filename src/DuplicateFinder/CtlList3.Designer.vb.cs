@@ -8,7 +8,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using FileScanner;
-using Forms2;
+using Forms;
 
 namespace DuplicateFinder
 {

@@ -14,7 +14,7 @@ using static AppSupport.StringTable;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         private void RemoveDuplicates(object e, EventArgs g)
         {

@@ -9,7 +9,7 @@ using FileScanner;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         private void OnExportClick(object sender, EventArgs e)
         {

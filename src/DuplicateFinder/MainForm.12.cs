@@ -10,7 +10,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 using DriveSync;
 using FileScanner;
-using Forms2;
+using Forms;
 using DupeModels;
 using AppSupport;
 

@@ -5,7 +5,7 @@ using AppSupport;
 using DupeModels;
 using FileScanner;
 using FileSearch;
-using Forms2;
+using Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using RuntimeSupport;
@@ -284,7 +284,7 @@ namespace DuplicateFinder
 
 		private static Type PathHelperType()
 		{
-			return Type.GetTypeFromHandle(AssemblyTypeLocator.e53w34m968awCm9P85taUZe(16777397));
+			return Type.GetTypeFromHandle(AssemblyTypeLocator.ResolveTypeHandle(16777397));
 		}
 
 		private static object CallPathHelper(object argument)

@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Forms2;
+using Forms;
 using DupeModels;
 using AppSupport;
 using FileScanner;
@@ -13,7 +13,7 @@ using Microsoft.VisualBasic;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         internal sealed partial class DelegateCache
         {

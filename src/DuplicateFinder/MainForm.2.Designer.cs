@@ -1,6 +1,6 @@
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         internal virtual System.Windows.Forms.ContextMenuStrip ctxMark { get { return _ctxMark; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ctxMark = value; } }
 
@@ -52,7 +52,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel2 { get { return _TableLayoutPanel2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _TableLayoutPanel2 = value; } }
 
-        internal virtual BVonB6zLf2M0yGHeWb.ResultsGridControl Grid1 { get { return _Grid1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { BVonB6zLf2M0yGHeWb.ResultsGridControl.SummaryChangedHandler handler = new BVonB6zLf2M0yGHeWb.ResultsGridControl.SummaryChangedHandler(ShowSelection); BVonB6zLf2M0yGHeWb.ResultsGridControl.PathActivatedHandler handler1 = new BVonB6zLf2M0yGHeWb.ResultsGridControl.PathActivatedHandler(UpdatePreview); if (_Grid1 != null) { _Grid1.SummaryChanged -= handler; _Grid1.PathActivated -= handler1; } _Grid1 = value; if (_Grid1 != null) { _Grid1.SummaryChanged += handler; _Grid1.PathActivated += handler1; } } }
+        internal virtual GridControls.ResultsGridControl Grid1 { get { return _Grid1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { GridControls.ResultsGridControl.SummaryChangedHandler handler = new GridControls.ResultsGridControl.SummaryChangedHandler(ShowSelection); GridControls.ResultsGridControl.PathActivatedHandler handler1 = new GridControls.ResultsGridControl.PathActivatedHandler(UpdatePreview); if (_Grid1 != null) { _Grid1.SummaryChanged -= handler; _Grid1.PathActivated -= handler1; } _Grid1 = value; if (_Grid1 != null) { _Grid1.SummaryChanged += handler; _Grid1.PathActivated += handler1; } } }
 
         internal virtual System.Windows.Forms.Timer chkUpdateTmr { get { return _chkUpdateTmr; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(CheckForUpdate); if (_chkUpdateTmr != null) _chkUpdateTmr.Tick -= handler; _chkUpdateTmr = value; if (_chkUpdateTmr != null) _chkUpdateTmr.Tick += handler; } }
 

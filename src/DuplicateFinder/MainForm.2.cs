@@ -1,6 +1,6 @@
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
 
         // UserForm overrides dispose to clean up the component list.

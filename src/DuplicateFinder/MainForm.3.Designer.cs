@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FileScanner;
 using FileEntry = DupeModels.FileEntry;
-using FormBase = Forms2.FormBase;
+using FormBase = Forms.FormBase;
 using StringTable = AppSupport.StringTable;
 
 namespace DuplicateFinder

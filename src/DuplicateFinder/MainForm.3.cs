@@ -6,7 +6,7 @@ using Microsoft.VisualBasic;
 
 namespace DuplicateFinder
 {
-	public partial class MainForm : Forms2.FormBase
+	public partial class MainForm : Forms.FormBase
 	{
         internal virtual Panel Panel1
         {

@@ -7,7 +7,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DuplicateFinder
 {
-	public partial class MainForm : global::Forms2.FormBase
+	public partial class MainForm : global::Forms.FormBase
 	{
 		private void UpdateMarkLabels(object e, global::System.EventArgs g)
 		{

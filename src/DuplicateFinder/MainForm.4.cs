@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
 
         /// <summary>

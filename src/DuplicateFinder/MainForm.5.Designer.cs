@@ -9,11 +9,11 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         private void OpenLocationDialog(object sender, EventArgs e)
         {
-            using (DuplicateFinder3.LocationDialog dialog = new DuplicateFinder3.LocationDialog())
+            using (DuplicateFinder.LocationDialog dialog = new DuplicateFinder.LocationDialog())
             {
                 dialog.Tag = mSelLocation.Tag;
                 dialog.ShowDialog(this);
@@ -145,7 +145,7 @@ namespace DuplicateFinder
                     bool expired = Conversion.Val(AppSupport.StringTable.CXtvlDkCPA(372)) > Conversion.Val(fields[3]);
                     if (expired)
                     {
-                        using (PiyFqLUTYBCShhDAKl.ExpiryDialog expiryDialog = new PiyFqLUTYBCShhDAKl.ExpiryDialog())
+                        using (Dialogs.ExpiryDialog expiryDialog = new Dialogs.ExpiryDialog())
                         {
                             expiryDialog.ExpDate = fields[3];
                             expiryDialog.ShowDialog(this);
@@ -201,7 +201,7 @@ namespace DuplicateFinder
 
         private void ShowSettingsDialog(object sender, EventArgs e)
         {
-            using (tVwhOMoE40GR9rp6GA.SettingsDialog dialog = new tVwhOMoE40GR9rp6GA.SettingsDialog())
+            using (Dialogs.About.SettingsDialog dialog = new Dialogs.About.SettingsDialog())
             {
                 dialog.ShowDialog(this);
             }
@@ -247,7 +247,7 @@ namespace DuplicateFinder
                                     isAction = Operators.ConditionalCompareObjectEqual(action, AppSupport.StringTable.CXtvlDkCPA(3524), false);
                                     if (isAction)
                                     {
-                                        U93JlUqnjP1EOZoX9g.D0YBCpObyiXyiN3ksq.y5dB8CoWrD(folder + name);
+                                        Shell.FileProperties.Show(folder + name);
                                     }
                                 }
                             }
@@ -264,7 +264,7 @@ namespace DuplicateFinder
 
         private void ShowAboutBox(object sender, EventArgs e)
         {
-            using (rfiLTZ2ItTywrUA35I.AboutBox dialog = new rfiLTZ2ItTywrUA35I.AboutBox())
+            using (Dialogs.LanguageEditor.AboutBox dialog = new Dialogs.LanguageEditor.AboutBox())
             {
                 dialog.ShowDialog(this);
             }

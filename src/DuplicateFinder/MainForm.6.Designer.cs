@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         [Serializable]
         internal sealed partial class DelegateCache

@@ -8,7 +8,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace DuplicateFinder
 {
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         private void SetScanningState(bool e)
         {

@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace DuplicateFinder
 {
     public partial class MainForm
-        : Forms2.FormBase
+        : Forms.FormBase
     {
         /// <summary>
         /// Hashing only files that share a size with another file keeps the slow content reads to
@@ -136,7 +136,7 @@ namespace DuplicateFinder
                         if (flag2)
                         {
                             Preview1.lblNoPreview.Visible = false;
-                            Image im = Imaging.ThumbnailMaker.vijVt1N4dA(e, 250, 250);
+                            Image im = Imaging.ThumbnailMaker.MakeThumbnail(e, 250, 250);
                             // Thumbnails under 100 pixels on either side are centred at their own
                             // size instead of being zoomed up.
                             if (im.Height < 100 | im.Width < 100)

@@ -1,7 +1,7 @@
 namespace DuplicateFinder
 {
     
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         
         private void SaveResults(object sender, global::System.EventArgs e)

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using AppSupport;
 using DupeModels;
 using FileScanner;
-using Forms2;
+using Forms;
 using RuntimeSupport;
 namespace DuplicateFinder
 {

@@ -1,6 +1,6 @@
 namespace DuplicateFinder
 {
-    public partial class MainForm : global::Forms2.FormBase
+    public partial class MainForm : global::Forms.FormBase
     {
         [global::System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
@@ -28,7 +28,7 @@ namespace DuplicateFinder
                 this.Label1 = new global::System.Windows.Forms.Label();
                 this.TabPage2 = new global::System.Windows.Forms.TabPage();
                 this.SplitContainer1 = new global::System.Windows.Forms.SplitContainer();
-                this.Grid1 = new global::BVonB6zLf2M0yGHeWb.ResultsGridControl();
+                this.Grid1 = new global::GridControls.ResultsGridControl();
                 this.Preview1 = new global::PreviewControls.PreviewControl();
                 this.FirstTableLayout = new global::System.Windows.Forms.TableLayoutPanel();
                 this.lblFilter = new global::System.Windows.Forms.Label();

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DuplicateFinder
 {
     [DesignerGenerated]
-    public partial class MainForm : Forms2.FormBase
+    public partial class MainForm : Forms.FormBase
     {
         /// <summary>
         /// Holds the designer-created components so they can be disposed together with the form.
@@ -427,7 +427,7 @@ namespace DuplicateFinder
         private TableLayoutPanel _TableLayoutPanel2;
 
         [AccessedThroughProperty("Grid1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private BVonB6zLf2M0yGHeWb.ResultsGridControl _Grid1;
+        private GridControls.ResultsGridControl _Grid1;
 
         /// <summary>
         /// A Windows Forms Timer raises Tick on the UI thread. Its handler can therefore touch

@@ -55,7 +55,7 @@ namespace FileScanner
             }
         }
 
-        public void WgqB9ScZoO(string path)
+        public void DeleteFile(string path)
         {
             client.Files.DeleteV2Async(path).GetAwaiter().GetResult();
         }

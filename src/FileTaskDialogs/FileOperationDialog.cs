@@ -20,7 +20,7 @@ using FileScanner;
 namespace FileTaskDialogs
 {
 	[DesignerGenerated]
-	public class FileOperationDialog : Forms2.FormBase
+	public class FileOperationDialog : Forms.FormBase
 	{
 		private IContainer components;
 

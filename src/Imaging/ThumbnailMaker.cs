@@ -10,7 +10,7 @@ namespace Imaging
         /// The image at path, scaled to fit a width by height box with its proportions kept.
         /// Smaller images keep their size. The file is not held open.
         /// </summary>
-        public static Image vijVt1N4dA(string path, int width, int height)
+        public static Image MakeThumbnail(string path, int width, int height)
         {
             using (var stream = new MemoryStream(File.ReadAllBytes(path)))
             using (Image image = Image.FromStream(stream))

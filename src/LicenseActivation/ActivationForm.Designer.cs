@@ -8,7 +8,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace LicenseActivation
 {
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public class ActivationForm : Forms2.FormBase
+    public class ActivationForm : Forms.FormBase
     {
         private System.Windows.Forms.Panel _Panel1;
         private TabControls.TablessTabControl _TablessControl1;
@@ -39,7 +39,7 @@ namespace LicenseActivation
 
         public ActivationForm()
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
             Load += ActivationForm_Load;
 
             //This call is required by the designer.
@@ -1026,7 +1026,7 @@ namespace LicenseActivation
                     {
                         if (Conversion.Val(AppSupport.StringTable.CXtvlDkCPA(372)) > Conversion.Val(response[1]))
                         {
-                            using (PiyFqLUTYBCShhDAKl.ExpiryDialog expiryDialog = new PiyFqLUTYBCShhDAKl.ExpiryDialog())
+                            using (Dialogs.ExpiryDialog expiryDialog = new Dialogs.ExpiryDialog())
                             {
                                 expiryDialog.ExpDate = response[1];
                                 expiryDialog.ShowDialog();
@@ -1042,7 +1042,7 @@ namespace LicenseActivation
                     {
                         if (Conversion.Val(AppSupport.StringTable.CXtvlDkCPA(372)) > Conversion.Val(response[1]))
                         {
-                            using (PiyFqLUTYBCShhDAKl.ExpiryDialog expiryDialog2 = new PiyFqLUTYBCShhDAKl.ExpiryDialog())
+                            using (Dialogs.ExpiryDialog expiryDialog2 = new Dialogs.ExpiryDialog())
                             {
                                 expiryDialog2.ExpDate = response[1];
                                 expiryDialog2.ShowDialog();

@@ -19,6 +19,6 @@ namespace NativeHandles
 
         [DllImport("kernel32", EntryPoint = "FindClose", SetLastError = true)]
         [return: MarshalAs(UnmanagedType.Bool)]
-        internal static extern bool aF1jDaDtIb(IntPtr handle);
+        internal static extern bool FindClose(IntPtr handle);
     }
 }

@@ -15,13 +15,13 @@ namespace NativeHandles
         internal SafeFindHandle()
             : base(true)
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
         }
         protected override bool ReleaseHandle()
         {
             // The return value reports whether the native close succeeded; false makes the runtime
             // report a release failure.
-            bool released = NativeMethods.aF1jDaDtIb(handle);
+            bool released = NativeMethods.FindClose(handle);
             return released;
         }
     }

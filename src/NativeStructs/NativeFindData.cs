@@ -39,7 +39,7 @@ namespace NativeStructs
         internal string cAlternateFileName;
         public NativeFindData()
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
         }
     }
 }

@@ -10,7 +10,5 @@ namespace RuntimeSupport
     public static class AssemblyTypeLocator
     {
         public static RuntimeTypeHandle ResolveTypeHandle(int token) => typeof(AssemblyTypeLocator).Module.ResolveType(token).TypeHandle;
-
-        public static RuntimeTypeHandle e53w34m968awCm9P85taUZe(int token) => ResolveTypeHandle(token);
     }
 }

@@ -36,7 +36,7 @@ namespace DuplicateFinder.Tests
                 Assert.NotEqual(files[0].FileHASH, files[2].FileHASH);
                 Assert.Equal(3, files.Select(f => f.FileID).Distinct().Count());
 
-                AppState.DBoxScan.WgqB9ScZoO(files[1].Title);
+                AppState.DBoxScan.DeleteFile(files[1].Title);
                 Assert.False(File.Exists(Path.Combine(root, "photos", "b.txt")));
                 Assert.True(File.Exists(Path.Combine(root, "a.txt")));
             }

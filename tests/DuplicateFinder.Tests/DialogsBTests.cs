@@ -87,7 +87,7 @@ namespace DuplicateFinder.Tests
             try
             {
                 AppState.xSettings.SetValue(StringTable.GetString(1116), name);
-                using (var editor = new rfiLTZ2ItTywrUA35I.AboutBox())
+                using (var editor = new Dialogs.LanguageEditor.AboutBox())
                 {
                     DataGridViewRow row = editor.dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "1");
                     Assert.Equal("Action", row.Cells[1].Value);

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using BVonB6zLf2M0yGHeWb;
+using GridControls;
 using Binding;
 using DupeModels;
 using FileScanner;

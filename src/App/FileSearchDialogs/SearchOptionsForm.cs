@@ -8,7 +8,7 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FileScanner;
-using Forms2;
+using Forms;
 using ComboControls;
 
 namespace App.FileSearchDialogs

@@ -11,14 +11,14 @@ using Microsoft.VisualBasic.CompilerServices;
 using FileScanner;
 using StringTable = AppSupport.StringTable;
 
-namespace DuplicateFinder3
+namespace DuplicateFinder
 {
     [DesignerGenerated]
-    public class LocationDialog : Forms2.FormBase
+    public class LocationDialog : Forms.FormBase
     {
         public LocationDialog()
         {
-            AsyncInitializer.SLV0fFIsptsZtjvFft17();
+            AsyncInitializer.Initialize();
             Load += LocationDialog_Load;
             InitializeComponent();
         }

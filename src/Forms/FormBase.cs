@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Forms2
+namespace Forms
 {
     /// <summary>
     /// The base of the program's forms. lblTitle is a title line at the top of the form, shown

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DuplicateFinder;
 using FileScanner;
 
-namespace tVwhOMoE40GR9rp6GA
+namespace Dialogs.About
 {
     /// <summary>
     /// The about box: shows the program's version.

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using FileScanner;
 
-namespace BVonB6zLf2M0yGHeWb
+namespace GridControls
 {
     [DesignerGenerated()]
     public class ResultsGridControl : System.Windows.Forms.UserControl

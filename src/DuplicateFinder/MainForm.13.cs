@@ -188,10 +188,10 @@ namespace DuplicateFinder
 					var location = new FileScanner2.LocationInfo();
 					location.Path = Conversions.ToString(GetMember(item, StringTable.CXtvlDkCPA(4332)));
 					location.Mask = mask;
-					location.Size1 = size1;
-					location.Size2 = size2;
-					location.Date1 = date1;
-					location.Date2 = date2;
+					location.MinSize = size1;
+					location.MaxSize = size2;
+					location.StartDate = date1;
+					location.EndDate = date2;
 					location.PathID = Conversions.ToString(GetMember(item, StringTable.CXtvlDkCPA(4344)));
 					DScan.Locations.Add(location);
 

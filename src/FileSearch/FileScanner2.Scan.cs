@@ -60,13 +60,13 @@ namespace FileSearch {
                     return;
                 }
                 long size = CombineSize(findData.nFileSizeHigh, findData.nFileSizeLow);
-                if ((SizeRange1 > 0 && size < SizeRange1) || (SizeRange2 > 0 && size > SizeRange2)) {
+                if ((MinSize > 0 && size < MinSize) || (MaxSize > 0 && size > MaxSize)) {
                     return;
                 }
                 DateTime written = FileTimeToDate(findData.ftLastWriteTime_dwHighDateTime, findData.ftLastWriteTime_dwLowDateTime);
                 DateTime date = DateOption == DateFilterMode.Created ? FileTimeToDate(findData.ftCreationTime_dwHighDateTime, findData.ftCreationTime_dwLowDateTime)
                     : DateOption == DateFilterMode.Accessed ? FileTimeToDate(findData.ftLastAccessTime_dwHighDateTime, findData.ftLastAccessTime_dwLowDateTime) : written;
-                if (DateOption != DateFilterMode.None && (date.Date < DateRange1.Date || date.Date > DateRange2.Date)) {
+                if (DateOption != DateFilterMode.None && (date.Date < StartDate.Date || date.Date > EndDate.Date)) {
                     return;
                 }
                 LocalFileDB.Add(new FileEntry { FileName = findData.cFileName, Path = folderPath, FileSize = size, DateTime = written });

@@ -21,14 +21,14 @@ namespace FileSearch {
         public class LocationInfo {
             public string Path;
             public string Mask;
-            public long Size1;
-            public long Size2;
-            public string Date1;
-            public string Date2;
+            public long MinSize;
+            public long MaxSize;
+            public string StartDate;
+            public string EndDate;
             public string PathID;
             public LocationInfo() {
                 Mask = StringTable.GetString(900);
-                Date1 = StringTable.GetString(1952);
+                StartDate = StringTable.GetString(1952);
             }
         }
         private List<FileEntry> LocalFileDB;
@@ -52,10 +52,10 @@ namespace FileSearch {
         }
         public DateFilterMode DateOption;
 
-        public DateTime DateRange1;
-        public DateTime DateRange2 = DateTime.MaxValue;
-        public long SizeRange1;
-        public long SizeRange2;
+        public DateTime StartDate;
+        public DateTime EndDate = DateTime.MaxValue;
+        public long MinSize;
+        public long MaxSize;
         public bool CancelScan;
         [AccessedThroughProperty("bw")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -202,7 +202,7 @@ namespace FileSearch {
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e) {
-            DateTime dateRange1 = DateRange1, dateRange2 = DateRange2;
+            DateTime startDate = StartDate, endDate = EndDate;
             foreach (LocationInfo item in Locations) {
                 // ExFolders entries must be stored in lower case to match, because the location
                 // path is lowercased here.
@@ -214,17 +214,17 @@ namespace FileSearch {
                     } else {
                         // The size and date bounds are fields shared by the scan methods, so they
                         // are loaded per location before scanning.
-                        SizeRange1 = item.Size1;
-                        SizeRange2 = item.Size2;
-                        // The date bounds are the location's own only when Date1 differs from
+                        MinSize = item.MinSize;
+                        MaxSize = item.MaxSize;
+                        // The date bounds are the location's own only when StartDate differs from
                         // the default text. Otherwise, or when parsing fails, the bounds the
                         // caller set before the scan (open by default) apply.
-                        DateRange1 = dateRange1;
-                        DateRange2 = dateRange2;
+                        StartDate = startDate;
+                        EndDate = endDate;
                         try {
-                            if (Operators.CompareString(item.Date1, StringTable.GetString(1952), false) != 0) {
-                                DateRange1 = Conversions.ToDate(item.Date1);
-                                DateRange2 = Conversions.ToDate(item.Date2);
+                            if (Operators.CompareString(item.StartDate, StringTable.GetString(1952), false) != 0) {
+                                StartDate = Conversions.ToDate(item.StartDate);
+                                EndDate = Conversions.ToDate(item.EndDate);
                             }
                         } catch (Exception ex) {
                             ProjectData.SetProjectError(ex);
@@ -280,17 +280,17 @@ namespace FileSearch {
                                            where Operators.CompareString(Strings.Mid(X.Path.ToLower(), 1, Strings.Len(path)), path.ToLower(), false) == 0
                                            select X) {
                     // A bound of zero or less means that side of the size range is open.
-                    if (SizeRange1 > 0 && item.FileSize < SizeRange1) {
+                    if (MinSize > 0 && item.FileSize < MinSize) {
                         continue;
                     }
 
-                    if (SizeRange2 > 0 && item.FileSize > SizeRange2) {
+                    if (MaxSize > 0 && item.FileSize > MaxSize) {
                         continue;
                     }
 
                     // Dates are compared as formatted strings, so the range works only if that
                     // format sorts in chronological order.
-                    if (DateOption != DateFilterMode.None && (Operators.CompareString(item.DateTime.ToString(StringTable.GetString(4272)), DateRange1.ToString(StringTable.GetString(4272)), false) < 0 || Operators.CompareString(item.DateTime.ToString(StringTable.GetString(4272)), DateRange2.ToString(StringTable.GetString(4272)), false) > 0)) {
+                    if (DateOption != DateFilterMode.None && (Operators.CompareString(item.DateTime.ToString(StringTable.GetString(4272)), StartDate.ToString(StringTable.GetString(4272)), false) < 0 || Operators.CompareString(item.DateTime.ToString(StringTable.GetString(4272)), EndDate.ToString(StringTable.GetString(4272)), false) > 0)) {
                         continue;
                     }
 

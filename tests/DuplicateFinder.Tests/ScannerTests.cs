@@ -55,7 +55,7 @@ namespace DuplicateFinder.Tests
         {
             string root = MakeTree();
             var scanner = new FileScanner2();
-            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = root, Size1 = 2, Size2 = 1000, Mask = "*.txt" });
+            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = root, MinSize = 2, MaxSize = 1000, Mask = "*.txt" });
             Assert.Empty(Scan(scanner));
 
             scanner.Locations[0].Mask = "*.jpg";
@@ -64,8 +64,8 @@ namespace DuplicateFinder.Tests
             scanner.Locations[0] = new FileScanner2.LocationInfo { Path = root };
             scanner.ExFileMask = "*.jpg";
             scanner.DateOption = FileScanner2.DateFilterMode.Modified;
-            scanner.DateRange1 = new DateTime(2020, 1, 1);
-            scanner.DateRange2 = new DateTime(2020, 12, 31);
+            scanner.StartDate = new DateTime(2020, 1, 1);
+            scanner.EndDate = new DateTime(2020, 12, 31);
             Assert.Equal("big.txt", Scan(scanner).Single().FileName);
 
             scanner.ExFolders.Add(root.ToLower());
@@ -77,7 +77,7 @@ namespace DuplicateFinder.Tests
         {
             string first = MakeTree(), second = MakeTree();
             var scanner = new FileScanner2 { DateOption = FileScanner2.DateFilterMode.Modified };
-            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = first, Date1 = "2020-01-01", Date2 = "2020-12-31" });
+            scanner.Locations.Add(new FileScanner2.LocationInfo { Path = first, StartDate = "2020-01-01", EndDate = "2020-12-31" });
             scanner.Locations.Add(new FileScanner2.LocationInfo { Path = second });
             List<FileEntry> files = Scan(scanner);
             Assert.Equal("big.txt", files.Single(f => f.Path == first).FileName);

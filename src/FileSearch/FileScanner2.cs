@@ -69,18 +69,18 @@ namespace FileSearch {
             set {
                 // Swapping the worker moves the DoWork and completion handlers from the old
                 // instance to the new one, so only one worker is ever wired.
-                DoWorkEventHandler value2 = bw_DoWork;
-                RunWorkerCompletedEventHandler value3 = bw_RunWorkerCompleted;
-                BackgroundWorker bw = _bw;
-                if (bw != null) {
-                    bw.DoWork -= value2;
-                    bw.RunWorkerCompleted -= value3;
+                DoWorkEventHandler doWorkHandler = bw_DoWork;
+                RunWorkerCompletedEventHandler completedHandler = bw_RunWorkerCompleted;
+                BackgroundWorker worker = _bw;
+                if (worker != null) {
+                    worker.DoWork -= doWorkHandler;
+                    worker.RunWorkerCompleted -= completedHandler;
                 }
                 _bw = value;
-                bw = _bw;
-                if (bw != null) {
-                    bw.DoWork += value2;
-                    bw.RunWorkerCompleted += value3;
+                worker = _bw;
+                if (worker != null) {
+                    worker.DoWork += doWorkHandler;
+                    worker.RunWorkerCompleted += completedHandler;
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace FileSearch {
             }
             // Sorting puts a parent path directly before the paths nested under it, which the
             // removal loop depends on.
-            List<LocationInfo> list = Locations.OrderBy((LocationInfo Reference) => Reference.Path).ToList();
+            List<LocationInfo> sorted = Locations.OrderBy((LocationInfo location) => location.Path).ToList();
             int position = 0;
             try {
                 do {
@@ -180,20 +180,20 @@ namespace FileSearch {
                     // on every path ending with the suffix appended above. The loop ends when
                     // position + 1 runs past the list, or with one location at the first read. The
                     // resulting exception is absorbed by the catch below.
-                    while (Operators.CompareString(list[position].Path, Strings.Mid(list[position + 1].Path, 1, list[position].Path.Length), false) == 0) {
-                        list.RemoveAt(position + 1);
+                    while (Operators.CompareString(sorted[position].Path, Strings.Mid(sorted[position + 1].Path, 1, sorted[position].Path.Length), false) == 0) {
+                        sorted.RemoveAt(position + 1);
                     }
                     checked {
                         position++;
                     }
                 }
-                while (position != list.Count - 1);
+                while (position != sorted.Count - 1);
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
             Locations.Clear();
-            Locations.AddRange(list);
+            Locations.AddRange(sorted);
             // Read once on the UI thread before the worker starts, because it touches a form
             // control.
             ScanFolders = Operators.CompareString(AppState.SearchFor, StringTable.GetString(1700), false) == 0 & AppForms.frmMain.CtlList1.opt1.Checked;
@@ -276,7 +276,7 @@ namespace FileSearch {
                 }
                 // Compares the paths in lower case on both sides, so a location matches regardless
                 // of case. It keeps entries whose path begins with the location path.
-                foreach (FileEntry item in from X in AppState.CloudFileList.OrderBy((FileEntry Reference) => Reference.FileName)
+                foreach (FileEntry item in from X in AppState.CloudFileList.OrderBy((FileEntry entry) => entry.FileName)
                                            where Operators.CompareString(Strings.Mid(X.Path.ToLower(), 1, Strings.Len(path)), path.ToLower(), false) == 0
                                            select X) {
                     // A bound of zero or less means that side of the size range is open.
@@ -339,9 +339,9 @@ namespace FileSearch {
             // array. The empty trailing piece matches only an empty name.
             if (Strings.InStr(mask, StringTable.GetString(3768)) == 0)
                 mask += StringTable.GetString(3768);
-            string[] array = Strings.Split(mask, StringTable.GetString(3768));
-            for (int i = 0; i < array.Length; i = checked(i + 1)) {
-                string pattern = array[i];
+            string[] patterns = Strings.Split(mask, StringTable.GetString(3768));
+            for (int i = 0; i < patterns.Length; i = checked(i + 1)) {
+                string pattern = patterns[i];
                 // The file name is lowercased but the pattern is not, and the compare is binary.
                 // Only lowercase patterns can match names with letters.
                 if (LikeOperator.LikeString(fileName.ToLower(), pattern, CompareMethod.Binary)) {

@@ -76,8 +76,7 @@ namespace FileScanner
         {
             get
             {
-                ScanForm form = _DBoxScan;
-                return form;
+                return _DBoxScan;
             }
             // Only the setter takes the type-level lock, so the getter can read while a set is in
             // progress.
@@ -204,8 +203,7 @@ namespace FileScanner
                 value /= unit;
                 index = checked(index + 1);
             }
-            string result = string.Format("{0} {1}", Math.Round(value, 2), units[index]);
-            return result;
+            return string.Format("{0} {1}", Math.Round(value, 2), units[index]);
         }
 
         public static string GetParentFolder(string path)

@@ -265,8 +265,7 @@ namespace FileSearch {
                 string doneText = StringTable.GetString(4264);
                 progressHandler(ref doneText);
             }
-            ScanCompletedHandler completedHandler = ScanCompletedEvent;
-            completedHandler?.Invoke();
+            ScanCompletedEvent?.Invoke();
         }
 
         private void ScanCloudFiles(string path) {
@@ -309,8 +308,7 @@ namespace FileSearch {
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                Interaction.MsgBox(ex2.Message, MsgBoxStyle.OkOnly, StringTable.GetString(4284));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, StringTable.GetString(4284));
                 ProjectData.ClearProjectError();
             }
         }
@@ -413,14 +411,12 @@ namespace FileSearch {
         private static long MakeFileTime(uint high, uint low) {
             // high is widened to long before shifting, because a uint shifted by 32 would be
             // shifted by 0 instead. For example, high = 1 and low = 5 gives 4294967301.
-            long result = (long)high << 32 | low;
-            return result;
+            return (long)high << 32 | low;
         }
 
         private void vTimer_Tick(object sender, EventArgs e) {
-            ProgressHandler handler = ProgressReportEvent;
             // Status is passed by reference, so a handler can change the shared text.
-            handler?.Invoke(ref Status);
+            ProgressReportEvent?.Invoke(ref Status);
         }
     }
 }

@@ -21,8 +21,7 @@ namespace NativeHandles
         {
             // The return value reports whether the native close succeeded; false makes the runtime
             // report a release failure.
-            bool released = NativeMethods.FindClose(handle);
-            return released;
+            return NativeMethods.FindClose(handle);
         }
     }
 }

@@ -440,13 +440,13 @@ namespace DuplicateFinder
                     // is tested against the file name. Otherwise it is tested against the path.
                     if (Operators.ConditionalCompareObjectEqual(Tag, StringTable.GetString(664), TextCompare: false))
                     {
-                        enumerable = from item in (IEnumerable<DupeModels.FileEntry>)AppState.DupesList
+                        enumerable = from item in AppState.DupesList
                                      where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.FileName), NormalizeCase(txt1.Text), CompareMethod.Binary))
                                      select item;
                     }
                     else
                     {
-                        enumerable = from item in (IEnumerable<DupeModels.FileEntry>)AppState.DupesList
+                        enumerable = from item in AppState.DupesList
                                      where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.Path), NormalizeCase(txt1.Text), CompareMethod.Binary))
                                      select item;
                     }

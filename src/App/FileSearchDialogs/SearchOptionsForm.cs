@@ -754,7 +754,7 @@ namespace App.FileSearchDialogs
             if (Operators.CompareString(this.cmbDate.Text, "All", false) == 0)
                 this.fDate = "All";
             else
-                this.fDate = string.Format("{0},{1},{2}", (object)this.txtDate1.Text, (object)this.txtDate2.Text, (object)this.cmbDate.Text);
+                this.fDate = string.Format("{0},{1},{2}", this.txtDate1.Text, this.txtDate2.Text, this.cmbDate.Text);
             // The designer sets btnOK.DialogResult to Cancel, so OK is set here explicitly. If
             // FormClosing cancels the close, the form stays open with fSize and fDate already set.
             this.DialogResult = DialogResult.OK;

@@ -51,15 +51,15 @@ namespace DuplicateFinder
         [AccessedThroughProperty("btnOK")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Button? _btnOK;
-        [AccessedThroughProperty("chk1")]
+        [AccessedThroughProperty("chkIgnoreCase")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CheckBox? _chk1;
+        private CheckBox? _chkIgnoreCase;
         [AccessedThroughProperty("Label1")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Label? _Label1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [AccessedThroughProperty("txt1")]
-        private TextBox? _txt1;
+        [AccessedThroughProperty("txtPattern")]
+        private TextBox? _txtPattern;
         [AccessedThroughProperty("ToolTip1")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolTip? _ToolTip1;
@@ -86,9 +86,9 @@ namespace DuplicateFinder
                 var resources = new ComponentResourceManager(typeof(LocationDialog));
                 Panel1 = new Panel();
                 Label2 = new Label();
-                chk1 = new CheckBox();
+                chkIgnoreCase = new CheckBox();
                 Label1 = new Label();
-                txt1 = new TextBox();
+                txtPattern = new TextBox();
                 border2 = new Panel();
                 btnMark = new Button();
                 btnUnmark = new Button();
@@ -102,9 +102,9 @@ namespace DuplicateFinder
                 // 
                 Panel1.BackColor = Color.White;
                 Panel1.Controls.Add(Label2);
-                Panel1.Controls.Add(chk1);
+                Panel1.Controls.Add(chkIgnoreCase);
                 Panel1.Controls.Add(Label1);
-                Panel1.Controls.Add(txt1);
+                Panel1.Controls.Add(txtPattern);
                 Panel1.Controls.Add(border2);
                 Panel1.Dock = DockStyle.Fill;
                 Panel1.Location = new Point(3, 30);
@@ -121,16 +121,16 @@ namespace DuplicateFinder
                 Label2.TabIndex = 212;
                 Label2.Text = StringTable.GetString(3964);
                 // 
-                // chk1
+                // chkIgnoreCase
                 // 
-                chk1.AutoSize = true;
-                chk1.ForeColor = Color.FromArgb(64, 64, 64);
-                chk1.Location = new Point(389, 87);
-                chk1.Name = StringTable.GetString(1796);
-                chk1.Size = new Size(88, 19);
-                chk1.TabIndex = 210;
-                chk1.Text = StringTable.GetString(3968);
-                chk1.UseVisualStyleBackColor = true;
+                chkIgnoreCase.AutoSize = true;
+                chkIgnoreCase.ForeColor = Color.FromArgb(64, 64, 64);
+                chkIgnoreCase.Location = new Point(389, 87);
+                chkIgnoreCase.Name = StringTable.GetString(1796);
+                chkIgnoreCase.Size = new Size(88, 19);
+                chkIgnoreCase.TabIndex = 210;
+                chkIgnoreCase.Text = StringTable.GetString(3968);
+                chkIgnoreCase.UseVisualStyleBackColor = true;
                 // 
                 // Label1
                 // 
@@ -143,17 +143,17 @@ namespace DuplicateFinder
                 Label1.TabIndex = 209;
                 Label1.Text = StringTable.GetString(3708);
                 // 
-                // txt1
+                // txtPattern
                 // 
-                txt1.BackColor = Color.AliceBlue;
-                txt1.Font = new Font(StringTable.GetString(88), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                txt1.ForeColor = Color.Black;
-                txt1.Location = new Point(20, 55);
-                txt1.MinimumSize = new Size(10, 10);
-                txt1.Name = StringTable.GetString(3972);
-                txt1.Size = new Size(457, 25);
-                txt1.TabIndex = 207;
-                ToolTip1.SetToolTip(txt1, resources.GetString(StringTable.GetString(3976)));
+                txtPattern.BackColor = Color.AliceBlue;
+                txtPattern.Font = new Font(StringTable.GetString(88), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                txtPattern.ForeColor = Color.Black;
+                txtPattern.Location = new Point(20, 55);
+                txtPattern.MinimumSize = new Size(10, 10);
+                txtPattern.Name = StringTable.GetString(3972);
+                txtPattern.Size = new Size(457, 25);
+                txtPattern.TabIndex = 207;
+                ToolTip1.SetToolTip(txtPattern, resources.GetString(StringTable.GetString(3976)));
                 // 
                 // border2
                 // 
@@ -280,17 +280,17 @@ namespace DuplicateFinder
             }
         }
 
-        internal virtual CheckBox chk1
+        internal virtual CheckBox chkIgnoreCase
         {
             get
             {
-                return _chk1;
+                return _chkIgnoreCase;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _chk1 = value;
+                _chkIgnoreCase = value;
             }
         }
 
@@ -308,17 +308,17 @@ namespace DuplicateFinder
             }
         }
 
-        internal virtual TextBox txt1
+        internal virtual TextBox txtPattern
         {
             get
             {
-                return _txt1;
+                return _txtPattern;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _txt1 = value;
+                _txtPattern = value;
             }
         }
 
@@ -432,40 +432,40 @@ namespace DuplicateFinder
             {
                 // A blank or whitespace-only pattern does nothing at all, and the grid is not
                 // refreshed.
-                if (Operators.CompareString(Strings.Trim(txt1.Text), "", TextCompare: false) != 0)
+                if (Operators.CompareString(Strings.Trim(txtPattern.Text), "", TextCompare: false) != 0)
                 {
-                    IEnumerable<DupeModels.FileEntry>? enumerable;
+                    IEnumerable<DupeModels.FileEntry>? matches;
 
                     // Tag picks the field that is matched. When it equals entry 664, the pattern
                     // is tested against the file name. Otherwise it is tested against the path.
                     if (Operators.ConditionalCompareObjectEqual(Tag, StringTable.GetString(664), TextCompare: false))
                     {
-                        enumerable = from item in AppState.DupesList
-                                     where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.FileName), NormalizeCase(txt1.Text), CompareMethod.Binary))
-                                     select item;
+                        matches = from item in AppState.DupesList
+                                  where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.FileName), NormalizeCase(txtPattern.Text), CompareMethod.Binary))
+                                  select item;
                     }
                     else
                     {
-                        enumerable = from item in AppState.DupesList
-                                     where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.Path), NormalizeCase(txt1.Text), CompareMethod.Binary))
-                                     select item;
+                        matches = from item in AppState.DupesList
+                                  where Conversions.ToBoolean(LikeOperator.LikeObject(NormalizeCase(item.Path), NormalizeCase(txtPattern.Text), CompareMethod.Binary))
+                                  select item;
                     }
 
-                    // The queries are lazy. txt1.Text and chk1 are read again for each item while
+                    // The queries are lazy. txtPattern.Text and chkIgnoreCase are read again for each item while
                     // this loop runs, not when the query is built.
-                    foreach (var item2 in enumerable)
+                    foreach (var entry in matches)
                     {
                         // Only entries whose late-bound member (table entry 2036) equals 0 are
                         // changed. All other matches are left as they are, even though they fit
                         // the pattern.
-                        if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(item2, null, StringTable.GetString(2036), Array.Empty<object>(), null, null, null), 0, TextCompare: false))
+                        if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(entry, null, StringTable.GetString(2036), Array.Empty<object>(), null, null, null), 0, TextCompare: false))
                         {
                             // Both buttons share this handler, so the sender decides the value
                             // written. It is true only when the sender's member named by entry
                             // 2036's neighbour, entry 1912, equals entry 3980, the same entry used
                             // as btnMark's Name. Any other sender, such as btnUnmark, writes
                             // false.
-                            NewLateBinding.LateSet(item2, null, StringTable.GetString(656), new object[1] { Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), Array.Empty<object>(), null, null, null), StringTable.GetString(3980), TextCompare: false) }, null, null);
+                            NewLateBinding.LateSet(entry, null, StringTable.GetString(656), new object[1] { Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), Array.Empty<object>(), null, null, null), StringTable.GetString(3980), TextCompare: false) }, null, null);
                         }
                     }
 
@@ -477,14 +477,14 @@ namespace DuplicateFinder
         }
 
         /// <summary>
-        /// Returns object because LikeObject takes object operands. With chk1 checked, both sides
+        /// Returns object because LikeObject takes object operands. With chkIgnoreCase checked, both sides
         /// are lowercased before the Binary compare, which makes the match case-insensitive. For
         /// example, "*.JPG" matches "a.jpg" only when checked.
         /// </summary>
         private object NormalizeCase(string s)
         {
             object result;
-            if (chk1.Checked)
+            if (chkIgnoreCase.Checked)
             {
                 result = Strings.LCase(s);
             }

@@ -8,23 +8,23 @@ namespace DuplicateCleaner
         {
             base.Load += new System.EventHandler(this.DuplicateActionForm_Load);
             this.xTimer = new System.Windows.Forms.Timer();
-            this.xTimer.Tick += new System.EventHandler(this.Timer1_Tick);
+            this.xTimer.Tick += new System.EventHandler(this.xTimer_Tick);
             this.bwWorker = new System.ComponentModel.BackgroundWorker();
             this.bwWorker2 = new System.ComponentModel.BackgroundWorker();
             this.InitializeComponent();
         }
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
             try
             {
-                if (e && this.components != null)
+                if (disposing && this.components != null)
                 {
                     this.components.Dispose();
                 }
             }
             finally
             {
-                base.Dispose(e);
+                base.Dispose(disposing);
             }
         }
 
@@ -279,15 +279,15 @@ namespace DuplicateCleaner
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler value2 = new System.EventHandler(this.btn1_Click);
+                System.EventHandler handler = new System.EventHandler(this.btn1_Click);
                 if (this._btn1 != null)
                 {
-                    this._btn1.Click -= value2;
+                    this._btn1.Click -= handler;
                 }
                 this._btn1 = value;
                 if (this._btn1 != null)
                 {
-                    this._btn1.Click += value2;
+                    this._btn1.Click += handler;
                 }
             }
         }
@@ -301,15 +301,15 @@ namespace DuplicateCleaner
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler value2 = new System.EventHandler(this.btnCancel_Click);
+                System.EventHandler handler = new System.EventHandler(this.btnCancel_Click);
                 if (this._btnCancel != null)
                 {
-                    this._btnCancel.Click -= value2;
+                    this._btnCancel.Click -= handler;
                 }
                 this._btnCancel = value;
                 if (this._btnCancel != null)
                 {
-                    this._btnCancel.Click += value2;
+                    this._btnCancel.Click += handler;
                 }
             }
         }

@@ -21,18 +21,18 @@ namespace DuplicateCleaner
                 // New delegates are built on every set. Delegates for the same target and method
                 // compare equal, so -= still detaches the handlers from the old worker, and a
                 // worker swap never leaves DoWork or RunWorkerCompleted attached twice.
-                System.ComponentModel.DoWorkEventHandler value2 = this.DoWork;
-                System.ComponentModel.RunWorkerCompletedEventHandler value3 = this.RunWorkerCompleted;
+                System.ComponentModel.DoWorkEventHandler doWorkHandler = this.DoWork;
+                System.ComponentModel.RunWorkerCompletedEventHandler completedHandler = this.RunWorkerCompleted;
                 if (this._bwWorker != null)
                 {
-                    this._bwWorker.DoWork -= value2;
-                    this._bwWorker.RunWorkerCompleted -= value3;
+                    this._bwWorker.DoWork -= doWorkHandler;
+                    this._bwWorker.RunWorkerCompleted -= completedHandler;
                 }
                 this._bwWorker = value;
                 if (this._bwWorker != null)
                 {
-                    this._bwWorker.DoWork += value2;
-                    this._bwWorker.RunWorkerCompleted += value3;
+                    this._bwWorker.DoWork += doWorkHandler;
+                    this._bwWorker.RunWorkerCompleted += completedHandler;
                 }
             }
         }
@@ -49,18 +49,18 @@ namespace DuplicateCleaner
             set
             {
                 // Same swap pattern as bwWorker, for the cloud-cleanup worker.
-                System.ComponentModel.DoWorkEventHandler value2 = this.bwWorker2_DoWork;
-                System.ComponentModel.RunWorkerCompletedEventHandler value3 = this.bwWorker2_RunWorkerCompleted;
+                System.ComponentModel.DoWorkEventHandler doWorkHandler = this.bwWorker2_DoWork;
+                System.ComponentModel.RunWorkerCompletedEventHandler completedHandler = this.bwWorker2_RunWorkerCompleted;
                 if (this._bwWorker2 != null)
                 {
-                    this._bwWorker2.DoWork -= value2;
-                    this._bwWorker2.RunWorkerCompleted -= value3;
+                    this._bwWorker2.DoWork -= doWorkHandler;
+                    this._bwWorker2.RunWorkerCompleted -= completedHandler;
                 }
                 this._bwWorker2 = value;
                 if (this._bwWorker2 != null)
                 {
-                    this._bwWorker2.DoWork += value2;
-                    this._bwWorker2.RunWorkerCompleted += value3;
+                    this._bwWorker2.DoWork += doWorkHandler;
+                    this._bwWorker2.RunWorkerCompleted += completedHandler;
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace DuplicateCleaner
             this.DoCancel = true;
         }
 
-        private void Timer1_Tick(object sender, System.EventArgs e)
+        private void xTimer_Tick(object sender, System.EventArgs e)
         {
             // Workers write Status from their own thread and never touch controls. This UI-thread
             // timer copies Status into the label.
@@ -241,7 +241,7 @@ namespace DuplicateCleaner
                 string chk = HashMd5(EmptyIfNull(FileScanner.AppState.License.ovXVkZnGiX() + StringTable.CXtvlDkCPA(156) + sha + StringTable.CXtvlDkCPA(156) + FileScanner.AppState.License.vWfVi5H5bI() + StringTable.CXtvlDkCPA(156) +
                                                                      salt));
 
-                int t = 0;
+                int rowNumber = 0;
                 var firstQuery = FileScanner.AppState.DupesList.Where(x => x.Mark && (x.RowState == 0));
                 if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(myLic, chk, false) != 0))
                 {
@@ -254,10 +254,10 @@ namespace DuplicateCleaner
                     {
                         break;
                     }
-                    t = t + 1;
-                    // The percentage is truncated. For example, t = 3 with TotalCount = 8 gives
+                    rowNumber = rowNumber + 1;
+                    // The percentage is truncated. For example, rowNumber = 3 with TotalCount = 8 gives
                     // Int(37.5) = 37.
-                    this.Status = string.Format(StringTable.CXtvlDkCPA(1084), WhatAction, t, TotalCount, Microsoft.VisualBasic.Conversion.Int(t / (double)TotalCount * 100));
+                    this.Status = string.Format(StringTable.CXtvlDkCPA(1084), WhatAction, rowNumber, TotalCount, Microsoft.VisualBasic.Conversion.Int(rowNumber / (double)TotalCount * 100));
                     try {
                         if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2232), false) == 0)
                         {
@@ -478,15 +478,15 @@ namespace DuplicateCleaner
 
                 // The cloud list is filtered the same way as local rows: marked and in RowState 0.
                 System.Collections.Generic.IEnumerable<DupeModels.FileEntry> firstQuery = FileScanner.AppState.DupesList.Where(x => x.Mark && (x.RowState == 0));
-                int t = 0;
+                int rowNumber = 0;
                 foreach (DupeModels.FileEntry c in firstQuery)
                 {
                     if(DoCancel)
                     {
                         break; 
                     }
-                    t = t + 1;
-                    this.Status = string.Format(StringTable.CXtvlDkCPA(1084), WhatAction, t, TotalCount, Microsoft.VisualBasic.Conversion.Int(t / (double)TotalCount * 100));
+                    rowNumber = rowNumber + 1;
+                    this.Status = string.Format(StringTable.CXtvlDkCPA(1084), WhatAction, rowNumber, TotalCount, Microsoft.VisualBasic.Conversion.Int(rowNumber / (double)TotalCount * 100));
                     try {
                         // Only delete does anything for cloud rows. Other actions just advance the
                         // progress count.

@@ -294,15 +294,15 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler value2 = new EventHandler(this.chk2_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chk2_CheckedChanged);
 				bool flag = this._chk2 != null;
 				if (flag) {
-					this._chk2.CheckedChanged -= value2;
+					this._chk2.CheckedChanged -= handler;
 				}
 				this._chk2 = value;
 				bool flag2 = this._chk2 != null;
 				if (flag2) {
-					this._chk2.CheckedChanged += value2;
+					this._chk2.CheckedChanged += handler;
 				}
 			}
 		}
@@ -313,15 +313,15 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler value2 = new EventHandler(this.chk1_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chk1_CheckedChanged);
 				bool flag = this._chk1 != null;
 				if (flag) {
-					this._chk1.CheckedChanged -= value2;
+					this._chk1.CheckedChanged -= handler;
 				}
 				this._chk1 = value;
 				bool flag2 = this._chk1 != null;
 				if (flag2) {
-					this._chk1.CheckedChanged += value2;
+					this._chk1.CheckedChanged += handler;
 				}
 			}
 		}
@@ -352,15 +352,15 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler value2 = new EventHandler(this.btn1_Click);
+				EventHandler handler = new EventHandler(this.btn1_Click);
 				bool flag = this._btn1 != null;
 				if (flag) {
-					this._btn1.Click -= value2;
+					this._btn1.Click -= handler;
 				}
 				this._btn1 = value;
 				bool flag2 = this._btn1 != null;
 				if (flag2) {
-					this._btn1.Click += value2;
+					this._btn1.Click += handler;
 				}
 			}
 		}
@@ -371,15 +371,15 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler value2 = new EventHandler(this.btnCancel_Click);
+				EventHandler handler = new EventHandler(this.btnCancel_Click);
 				bool flag = this._btnCancel != null;
 				if (flag) {
-					this._btnCancel.Click -= value2;
+					this._btnCancel.Click -= handler;
 				}
 				this._btnCancel = value;
 				bool flag2 = this._btnCancel != null;
 				if (flag2) {
-					this._btnCancel.Click += value2;
+					this._btnCancel.Click += handler;
 				}
 			}
 		}
@@ -420,15 +420,15 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler value2 = new EventHandler(this.xTimer_Tick);
+				EventHandler handler = new EventHandler(this.xTimer_Tick);
 				bool flag = this._xTimer != null;
 				if (flag) {
-					this._xTimer.Tick -= value2;
+					this._xTimer.Tick -= handler;
 				}
 				this._xTimer = value;
 				bool flag2 = this._xTimer != null;
 				if (flag2) {
-					this._xTimer.Tick += value2;
+					this._xTimer.Tick += handler;
 				}
 			}
 		}
@@ -439,18 +439,18 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				DoWorkEventHandler value2 = new DoWorkEventHandler(this.bwWorker_DoWork);
-				RunWorkerCompletedEventHandler value3 = new RunWorkerCompletedEventHandler(this.bwWorker_RunWorkerCompleted);
+				DoWorkEventHandler doWorkHandler = new DoWorkEventHandler(this.bwWorker_DoWork);
+				RunWorkerCompletedEventHandler completedHandler = new RunWorkerCompletedEventHandler(this.bwWorker_RunWorkerCompleted);
 				bool flag = this._bwWorker != null;
 				if (flag) {
-					this._bwWorker.DoWork -= value2;
-					this._bwWorker.RunWorkerCompleted -= value3;
+					this._bwWorker.DoWork -= doWorkHandler;
+					this._bwWorker.RunWorkerCompleted -= completedHandler;
 				}
 				this._bwWorker = value;
 				bool flag2 = this._bwWorker != null;
 				if (flag2) {
-					this._bwWorker.DoWork += value2;
-					this._bwWorker.RunWorkerCompleted += value3;
+					this._bwWorker.DoWork += doWorkHandler;
+					this._bwWorker.RunWorkerCompleted += completedHandler;
 				}
 			}
 		}
@@ -461,23 +461,23 @@ namespace FileTaskDialogs
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				DoWorkEventHandler value2 = new DoWorkEventHandler(this.bwWorker2_DoWork);
-				RunWorkerCompletedEventHandler value3 = new RunWorkerCompletedEventHandler(this.bwWorker2_RunWorkerCompleted);
+				DoWorkEventHandler doWorkHandler = new DoWorkEventHandler(this.bwWorker2_DoWork);
+				RunWorkerCompletedEventHandler completedHandler = new RunWorkerCompletedEventHandler(this.bwWorker2_RunWorkerCompleted);
 				bool flag = this._bwWorker2 != null;
 				if (flag) {
-					this._bwWorker2.DoWork -= value2;
-					this._bwWorker2.RunWorkerCompleted -= value3;
+					this._bwWorker2.DoWork -= doWorkHandler;
+					this._bwWorker2.RunWorkerCompleted -= completedHandler;
 				}
 				this._bwWorker2 = value;
 				bool flag2 = this._bwWorker2 != null;
 				if (flag2) {
-					this._bwWorker2.DoWork += value2;
-					this._bwWorker2.RunWorkerCompleted += value3;
+					this._bwWorker2.DoWork += doWorkHandler;
+					this._bwWorker2.RunWorkerCompleted += completedHandler;
 				}
 			}
 		}
 
-		private void FileOperationDialog_Load(object e, EventArgs s)
+		private void FileOperationDialog_Load(object sender, EventArgs e)
 		{
 			// totalCount includes marked rows in state 0 or 4, but both workers process only state
 			// 0. The "n/total" progress can therefore stay below the total. For example, 10 marked
@@ -531,7 +531,7 @@ namespace FileTaskDialogs
 			}
 		}
 
-		private void chk1_CheckedChanged(object e, EventArgs s)
+		private void chk1_CheckedChanged(object sender, EventArgs e)
 		{
 			// In delete mode chk1 (recycle bin) and chk2 (permanent) are kept opposite. Setting
 			// the other box to the value it already has raises no second CheckedChanged, so the
@@ -542,7 +542,7 @@ namespace FileTaskDialogs
 			}
 		}
 
-		private void chk2_CheckedChanged(object e, EventArgs s)
+		private void chk2_CheckedChanged(object sender, EventArgs e)
 		{
 			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
 			// Picture and message are refreshed only here. A click on chk1 reaches this code
@@ -560,21 +560,21 @@ namespace FileTaskDialogs
 			}
 		}
 
-		private void btnCancel_Click(object e, EventArgs s)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			// Worker loops read this flag before each row. The row in progress still runs to its
 			// end.
 			this.cancelRequested = true;
 		}
 
-		private void xTimer_Tick(object e, EventArgs s)
+		private void xTimer_Tick(object sender, EventArgs e)
 		{
 			// Workers write progressText from their own thread. This UI-thread timer copies it
 			// into the label, so workers never touch lblPercent directly.
 			this.lblPercent.Text = this.progressText;
 		}
 
-		private void btn1_Click(object e, EventArgs s)
+		private void btn1_Click(object sender, EventArgs e)
 		{
 			AppState.License.h5cVdfFZPI(AppState.xSettings.GetValue(StringTable.Get(1852), ""));
 			AppState.License.Vu7VJ7ilZb(AppState.xSettings.GetValue(StringTable.Get(1856), ""));
@@ -609,13 +609,13 @@ namespace FileTaskDialogs
 			}
 		}
 
-		private void bwWorker_DoWork(object e, DoWorkEventArgs s)
+		private void bwWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			string text = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1852), ""));
 			string x = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1856), ""));
 			string y = this.DecryptSetting(AppState.xSettings.GetValue(StringTable.Get(1860), ""));
 			string text2 = this.ComputeMd5(this.EmptyIfNull(AppState.License.ovXVkZnGiX() + StringTable.Get(156) + x + StringTable.Get(156) + AppState.License.vWfVi5H5bI() + StringTable.Get(156) + y));
-			int num = 0;
+			int rowNumber = 0;
 			IEnumerable<FileEntry> enumerable = from r in AppState.DupesList
 			where r.Mark && r.RowState == 0
 			select r;
@@ -628,12 +628,12 @@ namespace FileTaskDialogs
 				if (flag3) {
 					break;
 				}
-				// num is 1-based, so the first row shows 1. For example, row 3 of 12 gives
+				// rowNumber is 1-based, so the first row shows 1. For example, row 3 of 12 gives
 				// "[DELETE] (3/12 , 25%)", where 25 is Int(3/12*100).
-				num = checked(num + 1);
+				rowNumber = checked(rowNumber + 1);
 				this.progressText = string.Format("{0} ({1}/{2} , {3}%)", new object[] {
-					this.operationMode, num,
-					this.totalCount, Conversion.Int((double)num / (double)this.totalCount * 100.0)
+					this.operationMode, rowNumber,
+					this.totalCount, Conversion.Int((double)rowNumber / (double)this.totalCount * 100.0)
 				});
 				try {
 					bool flag4 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
@@ -687,7 +687,7 @@ namespace FileTaskDialogs
 			}
 		}
 
-		private void bwWorker_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+		private void bwWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			// The progress timer stops with the run, so it does not tick on after the close.
 			this.xTimer.Enabled = false;
@@ -705,34 +705,34 @@ namespace FileTaskDialogs
 		}
 
 		/// <summary>
-		/// e is the source folder and s the file name. With chk1 the target mirrors the source
+		/// path is the source folder and fileName the file name. With chk1 the target mirrors the source
 		/// folder under targetFolder. Otherwise the name is appended straight to targetFolder.
 		/// </summary>
-		private void TransferFile(string e, string s)
+		private void TransferFile(string path, string fileName)
 		{
 			bool flag = this.chk1.Checked;
-			string text;
+			string newPath;
 			if (flag) {
-				text = this.BuildTargetFolder(this.targetFolder, e);
+				newPath = this.BuildTargetFolder(this.targetFolder, path);
 				// An empty result means the folder could not be made, so the file stays where it is.
-				if (Operators.CompareString(text, "", false) == 0) {
+				if (Operators.CompareString(newPath, "", false) == 0) {
 					return;
 				}
 			} else {
-				text = this.targetFolder;
+				newPath = this.targetFolder;
 			}
-			e += s;
-			string text2 = text + s;
-			int num = 0;
+			path += fileName;
+			string newFileName = newPath + fileName;
+			int count = 0;
 			// An existing target name is never overwritten. A counter from 1 upward is formatted
 			// with the folder and name through StringTable 1868 until the name is free. Only files
 			// are tested, not folders.
-			while (File.Exists(text2)) {
-				num = checked(num + 1);
-				text2 = string.Format(
+			while (File.Exists(newFileName)) {
+				count = checked(count + 1);
+				newFileName = string.Format(
 					StringTable.Get(1868),
-					text,
-					num, s
+					newPath,
+					count, fileName
 				);
 			}
 			try {
@@ -740,16 +740,16 @@ namespace FileTaskDialogs
 				if (flag2) {
 					bool flag3 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 					if (flag3) {
-						Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
-						Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					}
 				} else {
 					bool flag4 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
 					if (flag4) {
-						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
-						Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(e, text2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+						Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					}
 				}
 			} catch (Exception ex) {
@@ -760,31 +760,31 @@ namespace FileTaskDialogs
 		}
 
 		/// <summary>
-		/// Joins e (root, given a trailing StringTable 1872 if it lacks one) with s minus every
+		/// Joins rootPath (root, given a trailing StringTable 1872 if it lacks one) with sourcePath minus every
 		/// StringTable 1876. It returns the folder part of that path, with 1872 appended, and
 		/// creates the folder if missing.
 		/// </summary>
-		private string BuildTargetFolder(string e, string s)
+		private string BuildTargetFolder(string rootPath, string sourcePath)
 		{
 			string result;
 			try {
-				string text = "";
-				bool flag = !e.EndsWith(StringTable.Get(1872));
+				string folderPath = "";
+				bool flag = !rootPath.EndsWith(StringTable.Get(1872));
 				if (flag) {
-					e += StringTable.Get(1872);
+					rootPath += StringTable.Get(1872);
 				}
-				s = s.Replace(StringTable.Get(1876), "");
-				// FileInfo keeps only the folder part, so any text in s after its last separator
+				sourcePath = sourcePath.Replace(StringTable.Get(1876), "");
+				// FileInfo keeps only the folder part, so any text in sourcePath after its last separator
 				// is dropped.
-				FileInfo fileInfo = new FileInfo(e + s);
+				FileInfo fileInfo = new FileInfo(rootPath + sourcePath);
 				bool flag2 = !fileInfo.Directory.Exists;
 				if (flag2) {
-					text = fileInfo.Directory.FullName;
-					Directory.CreateDirectory(text);
+					folderPath = fileInfo.Directory.FullName;
+					Directory.CreateDirectory(folderPath);
 				} else {
-					text = fileInfo.Directory.FullName;
+					folderPath = fileInfo.Directory.FullName;
 				}
-				result = text + StringTable.Get(1872);
+				result = folderPath + StringTable.Get(1872);
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
@@ -795,12 +795,12 @@ namespace FileTaskDialogs
 			return result;
 		}
 
-		private void bwWorker2_DoWork(object e, DoWorkEventArgs s)
+		private void bwWorker2_DoWork(object sender, DoWorkEventArgs e)
 		{
 			this.ProcessPendingRows();
 		}
 
-		private void bwWorker2_RunWorkerCompleted(object e, RunWorkerCompletedEventArgs s)
+		private void bwWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			this.xTimer.Enabled = false;
 			base.Close();
@@ -813,19 +813,19 @@ namespace FileTaskDialogs
 		/// </summary>
 		public void ProcessPendingRows()
 		{
-			IEnumerable<FileEntry> enumerable = from r in AppState.DupesList
+			IEnumerable<FileEntry> rows = from r in AppState.DupesList
 			where r.Mark && r.RowState == 0
 			select r;
-			int num = 0;
-			foreach (FileEntry row in enumerable) {
+			int rowNumber = 0;
+			foreach (FileEntry row in rows) {
 				bool flag = this.cancelRequested;
 				if (flag) {
 					break;
 				}
-				num = checked(num + 1);
+				rowNumber = checked(rowNumber + 1);
 				this.progressText = string.Format("{0} ({1}/{2} , {3}%)", new object[] {
-					this.operationMode, checked(num), this.totalCount,
-					Conversion.Int((double)checked(num) / (double)this.totalCount * 100.0)
+					this.operationMode, checked(rowNumber), this.totalCount,
+					Conversion.Int((double)checked(rowNumber) / (double)this.totalCount * 100.0)
 				});
 				try {
 					bool flag2 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;

@@ -103,8 +103,7 @@ namespace DuplicateCleaner
 
                     // The first branch is the delete action. The second covers move and copy,
                     // which share checkbox texts and differ only in icon and message.
-                    string r = this.WhatAction;
-                    if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(r, StringTable.CXtvlDkCPA(2232), false) == 0)
+                    if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2232), false) == 0)
                     {
                         // In delete mode chk1 chooses the recycle bin over permanent removal, and
                         // chk2 removes folders left empty. Both start checked.
@@ -114,7 +113,7 @@ namespace DuplicateCleaner
                         this.chk2.Text = FileScanner.AppState.Lang.GetValue("208", "");
                         this.pic1.Image = this.ImageList1.Images[0];
                         this.lblMsg.Text = string.Format(FileScanner.AppState.Lang.GetValue("125", ""), TotalCount);
-                    } else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(r, StringTable.CXtvlDkCPA(2236), false) == 0 || Microsoft.VisualBasic.CompilerServices.Operators.CompareString(r, StringTable.CXtvlDkCPA(2240), false) == 0) {
+                    } else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2236), false) == 0 || Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2240), false) == 0) {
                         this.chk1.Text = FileScanner.AppState.Lang.GetValue("131", "");
                         this.chk2.Text = FileScanner.AppState.Lang.GetValue("132", "");
                         this.chk1.Checked = true;

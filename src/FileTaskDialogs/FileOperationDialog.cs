@@ -295,13 +295,11 @@ namespace FileTaskDialogs
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler handler = new EventHandler(this.chk2_CheckedChanged);
-				bool flag = this._chk2 != null;
-				if (flag) {
+				if (this._chk2 != null) {
 					this._chk2.CheckedChanged -= handler;
 				}
 				this._chk2 = value;
-				bool flag2 = this._chk2 != null;
-				if (flag2) {
+				if (this._chk2 != null) {
 					this._chk2.CheckedChanged += handler;
 				}
 			}
@@ -314,13 +312,11 @@ namespace FileTaskDialogs
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler handler = new EventHandler(this.chk1_CheckedChanged);
-				bool flag = this._chk1 != null;
-				if (flag) {
+				if (this._chk1 != null) {
 					this._chk1.CheckedChanged -= handler;
 				}
 				this._chk1 = value;
-				bool flag2 = this._chk1 != null;
-				if (flag2) {
+				if (this._chk1 != null) {
 					this._chk1.CheckedChanged += handler;
 				}
 			}
@@ -353,13 +349,11 @@ namespace FileTaskDialogs
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler handler = new EventHandler(this.btn1_Click);
-				bool flag = this._btn1 != null;
-				if (flag) {
+				if (this._btn1 != null) {
 					this._btn1.Click -= handler;
 				}
 				this._btn1 = value;
-				bool flag2 = this._btn1 != null;
-				if (flag2) {
+				if (this._btn1 != null) {
 					this._btn1.Click += handler;
 				}
 			}
@@ -372,13 +366,11 @@ namespace FileTaskDialogs
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler handler = new EventHandler(this.btnCancel_Click);
-				bool flag = this._btnCancel != null;
-				if (flag) {
+				if (this._btnCancel != null) {
 					this._btnCancel.Click -= handler;
 				}
 				this._btnCancel = value;
-				bool flag2 = this._btnCancel != null;
-				if (flag2) {
+				if (this._btnCancel != null) {
 					this._btnCancel.Click += handler;
 				}
 			}
@@ -421,13 +413,11 @@ namespace FileTaskDialogs
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler handler = new EventHandler(this.xTimer_Tick);
-				bool flag = this._xTimer != null;
-				if (flag) {
+				if (this._xTimer != null) {
 					this._xTimer.Tick -= handler;
 				}
 				this._xTimer = value;
-				bool flag2 = this._xTimer != null;
-				if (flag2) {
+				if (this._xTimer != null) {
 					this._xTimer.Tick += handler;
 				}
 			}
@@ -441,14 +431,12 @@ namespace FileTaskDialogs
 			set {
 				DoWorkEventHandler doWorkHandler = new DoWorkEventHandler(this.bwWorker_DoWork);
 				RunWorkerCompletedEventHandler completedHandler = new RunWorkerCompletedEventHandler(this.bwWorker_RunWorkerCompleted);
-				bool flag = this._bwWorker != null;
-				if (flag) {
+				if (this._bwWorker != null) {
 					this._bwWorker.DoWork -= doWorkHandler;
 					this._bwWorker.RunWorkerCompleted -= completedHandler;
 				}
 				this._bwWorker = value;
-				bool flag2 = this._bwWorker != null;
-				if (flag2) {
+				if (this._bwWorker != null) {
 					this._bwWorker.DoWork += doWorkHandler;
 					this._bwWorker.RunWorkerCompleted += completedHandler;
 				}
@@ -463,14 +451,12 @@ namespace FileTaskDialogs
 			set {
 				DoWorkEventHandler doWorkHandler = new DoWorkEventHandler(this.bwWorker2_DoWork);
 				RunWorkerCompletedEventHandler completedHandler = new RunWorkerCompletedEventHandler(this.bwWorker2_RunWorkerCompleted);
-				bool flag = this._bwWorker2 != null;
-				if (flag) {
+				if (this._bwWorker2 != null) {
 					this._bwWorker2.DoWork -= doWorkHandler;
 					this._bwWorker2.RunWorkerCompleted -= completedHandler;
 				}
 				this._bwWorker2 = value;
-				bool flag2 = this._bwWorker2 != null;
-				if (flag2) {
+				if (this._bwWorker2 != null) {
 					this._bwWorker2.DoWork += doWorkHandler;
 					this._bwWorker2.RunWorkerCompleted += completedHandler;
 				}
@@ -489,8 +475,7 @@ namespace FileTaskDialogs
 			this.totalCount = Conversions.ToInteger(NewLateBinding.LateGet(obj, null, "Count", new object[0], null, null, null));
 			// With nothing marked, the dialog reports it and closes during Load. Because of this,
 			// totalCount is never zero when a worker divides by it.
-			bool flag = this.totalCount == 0;
-			if (flag) {
+			if (this.totalCount == 0) {
 				Interaction.MsgBox(AppState.Lang.GetValue(Conversions.ToString(186), ""), MsgBoxStyle.Exclamation, "OFDb.txr");
 				base.Close();
 			} else {
@@ -498,9 +483,7 @@ namespace FileTaskDialogs
 				this.lblWarning.Text = AppState.Lang.GetValue(Conversions.ToString(124), "");
 				this.btn1.Text = AppState.Lang.GetValue(Conversions.ToString(133), "");
 				this.btnCancel.Text = AppState.Lang.GetValue(Conversions.ToString(134), "");
-				string a = this.operationMode;
-				bool flag2 = Operators.CompareString(a, "[DELETE]", false) == 0;
-				if (flag2) {
+				if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0) {
 					this.chk1.Checked = true;
 					this.chk2.Checked = false;
 					this.chk1.Text = AppState.Lang.GetValue(Conversions.ToString(129), "");
@@ -510,16 +493,14 @@ namespace FileTaskDialogs
 				} else {
 					// Any mode other than "[DELETE]", "[MOVE]" or "[B/KUP]" keeps the designer
 					// texts, the unset picture and the unchecked boxes.
-					bool flag3 = Operators.CompareString(a, "[MOVE]", false) == 0 || Operators.CompareString(a, "[B/KUP]", false) == 0;
-					if (flag3) {
+					if (Operators.CompareString(this.operationMode, "[MOVE]", false) == 0 || Operators.CompareString(this.operationMode, "[B/KUP]", false) == 0) {
 						this.chk1.Text = AppState.Lang.GetValue(Conversions.ToString(131), "");
 						this.chk2.Text = AppState.Lang.GetValue(Conversions.ToString(132), "");
 						// In move/backup mode the boxes are independent. chk1 rebuilds the source
 						// folder path under targetFolder, and chk2 opens targetFolder when the
 						// work ends.
 						this.chk1.Checked = (this.chk2.Checked = true);
-						bool flag4 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
-						if (flag4) {
+						if (Operators.CompareString(this.operationMode, "[MOVE]", false) == 0) {
 							this.pic1.Image = this.ImageList1.Images[2];
 							this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(127), ""), this.totalCount, this.targetFolder);
 						} else {
@@ -536,21 +517,18 @@ namespace FileTaskDialogs
 			// In delete mode chk1 (recycle bin) and chk2 (permanent) are kept opposite. Setting
 			// the other box to the value it already has raises no second CheckedChanged, so the
 			// handlers stop after one bounce.
-			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
-			if (flag) {
+			if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0) {
 				this.chk2.Checked = !this.chk1.Checked;
 			}
 		}
 
 		private void chk2_CheckedChanged(object sender, EventArgs e)
 		{
-			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
 			// Picture and message are refreshed only here. A click on chk1 reaches this code
 			// through the chk2.Checked change it causes.
-			if (flag) {
+			if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0) {
 				this.chk1.Checked = !this.chk2.Checked;
-				bool flag2 = this.chk1.Checked;
-				if (flag2) {
+				if (this.chk1.Checked) {
 					this.pic1.Image = this.ImageList1.Images[0];
 					this.lblMsg.Text = string.Format(AppState.Lang.GetValue(Conversions.ToString(125), ""), this.totalCount);
 				} else {
@@ -624,8 +602,7 @@ namespace FileTaskDialogs
 				enumerable = null;
 			}
 			foreach (FileEntry row in enumerable) {
-				bool flag3 = this.cancelRequested;
-				if (flag3) {
+				if (this.cancelRequested) {
 					break;
 				}
 				// rowNumber is 1-based, so the first row shows 1. For example, row 3 of 12 gives
@@ -636,22 +613,18 @@ namespace FileTaskDialogs
 					this.totalCount, Conversion.Int((double)rowNumber / (double)this.totalCount * 100.0)
 				});
 				try {
-					bool flag4 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
-					if (flag4) {
-						bool flag5 = this.chk1.Checked;
-						if (flag5) {
+					if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0) {
+						if (this.chk1.Checked) {
 							// For "[Dropbox]" sources each row is a folder, so the directory
 							// variants are used. Path and FileName are concatenated directly, so
 							// Path must end with a separator.
-							bool flag6 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
-							if (flag6) {
+							if (Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0) {
 								Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
 							} else {
 								Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
 							}
 						} else {
-							bool flag7 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
-							if (flag7) {
+							if (Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0) {
 								Microsoft.VisualBasic.FileIO.FileSystem.DeleteDirectory(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
 							} else {
 								Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(row.Path + row.FileName, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently, UICancelOption.DoNothing);
@@ -663,17 +636,14 @@ namespace FileTaskDialogs
 					// Delete and move clear a row's mark and set state 2 only when the source is
 					// gone afterwards. A failed row stays marked in state 0. Copy/backup never
 					// changes row state.
-					bool flag8 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0 | Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
-					if (flag8) {
-						bool flag9 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
-						if (flag9) {
+					if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0 | Operators.CompareString(this.operationMode, "[MOVE]", false) == 0) {
+						if (Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0) {
 							if (!Directory.Exists(row.Path + row.FileName)) {
 								row.RowState = 2;
 								row.Mark = false;
 							}
 						} else {
-							bool flag10 = !File.Exists(row.Path + row.FileName);
-							if (flag10) {
+							if (!File.Exists(row.Path + row.FileName)) {
 								row.RowState = 2;
 								row.Mark = false;
 							}
@@ -681,7 +651,6 @@ namespace FileTaskDialogs
 					}
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -693,8 +662,7 @@ namespace FileTaskDialogs
 			this.xTimer.Enabled = false;
 			// chk2 means "open target folder" only outside delete mode. This also runs after a
 			// cancelled run.
-			bool flag = Operators.CompareString(this.operationMode, "[DELETE]", false) != 0 && this.chk2.Checked;
-			if (flag) {
+			if (Operators.CompareString(this.operationMode, "[DELETE]", false) != 0 && this.chk2.Checked) {
 				Process process = new Process();
 				process.StartInfo.UseShellExecute = true;
 				process.StartInfo.Arguments = this.targetFolder;
@@ -710,9 +678,8 @@ namespace FileTaskDialogs
 		/// </summary>
 		private void TransferFile(string path, string fileName)
 		{
-			bool flag = this.chk1.Checked;
 			string newPath;
-			if (flag) {
+			if (this.chk1.Checked) {
 				newPath = this.BuildTargetFolder(this.targetFolder, path);
 				// An empty result means the folder could not be made, so the file stays where it is.
 				if (Operators.CompareString(newPath, "", false) == 0) {
@@ -736,17 +703,14 @@ namespace FileTaskDialogs
 				);
 			}
 			try {
-				bool flag2 = Operators.CompareString(this.operationMode, "[MOVE]", false) == 0;
-				if (flag2) {
-					bool flag3 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
-					if (flag3) {
+				if (Operators.CompareString(this.operationMode, "[MOVE]", false) == 0) {
+					if (Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0) {
 						Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
 						Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					}
 				} else {
-					bool flag4 = Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0;
-					if (flag4) {
+					if (Operators.CompareString(AppState.SearchFor, "[Dropbox]", false) == 0) {
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 					} else {
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(path, newFileName, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
@@ -754,7 +718,6 @@ namespace FileTaskDialogs
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -769,16 +732,14 @@ namespace FileTaskDialogs
 			string result;
 			try {
 				string folderPath = "";
-				bool flag = !rootPath.EndsWith(StringTable.Get(1872));
-				if (flag) {
+				if (!rootPath.EndsWith(StringTable.Get(1872))) {
 					rootPath += StringTable.Get(1872);
 				}
 				sourcePath = sourcePath.Replace(StringTable.Get(1876), "");
 				// FileInfo keeps only the folder part, so any text in sourcePath after its last separator
 				// is dropped.
 				FileInfo fileInfo = new FileInfo(rootPath + sourcePath);
-				bool flag2 = !fileInfo.Directory.Exists;
-				if (flag2) {
+				if (!fileInfo.Directory.Exists) {
 					folderPath = fileInfo.Directory.FullName;
 					Directory.CreateDirectory(folderPath);
 				} else {
@@ -787,7 +748,6 @@ namespace FileTaskDialogs
 				result = folderPath + StringTable.Get(1872);
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				// On any failure the result is empty, and the caller then leaves the file alone.
 				result = "";
 				ProjectData.ClearProjectError();
@@ -818,20 +778,17 @@ namespace FileTaskDialogs
 			select r;
 			int rowNumber = 0;
 			foreach (FileEntry row in rows) {
-				bool flag = this.cancelRequested;
-				if (flag) {
+				if (this.cancelRequested) {
 					break;
 				}
 				rowNumber = checked(rowNumber + 1);
 				this.progressText = string.Format("{0} ({1}/{2} , {3}%)", new object[] {
-					this.operationMode, checked(rowNumber), this.totalCount,
-					Conversion.Int((double)checked(rowNumber) / (double)this.totalCount * 100.0)
+					this.operationMode, rowNumber, this.totalCount,
+					Conversion.Int((double)rowNumber / (double)this.totalCount * 100.0)
 				});
 				try {
-					bool flag2 = Operators.CompareString(this.operationMode, "[DELETE]", false) == 0;
-					if (flag2) {
-						bool flag3 = this.chk1.Checked;
-						if (flag3) {
+					if (Operators.CompareString(this.operationMode, "[DELETE]", false) == 0) {
+						if (this.chk1.Checked) {
 							AppState.GScan.UpdateFile(row.FileID, row.FileName);
 						} else {
 							AppState.GScan.DeleteFile(row.FileID, row.FileName);
@@ -848,7 +805,6 @@ namespace FileTaskDialogs
 					}
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
 					ProjectData.ClearProjectError();
 				}
 			}

@@ -316,9 +316,9 @@ namespace DuplicateCleaner
                 if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.WhatAction, StringTable.CXtvlDkCPA(2232), false) == 0) && chk2.Checked)
                 {
                     try {
-                        var zqueryfolders =
+                        var removedFolders =
                             FileScanner.AppState.DupesList.Where(x => x.RowState == 2).Select(c => c.Path).Distinct();
-                        foreach (string s in zqueryfolders)
+                        foreach (string s in removedFolders)
                         {
                             // Any exception, such as a folder that no longer exists, ends the
                             // whole pass, not just that folder.
@@ -366,7 +366,7 @@ namespace DuplicateCleaner
                 // Otherwise every item lands directly in ActionPath.
                 if ((chk1.Checked))
                 {
-                    NewPath = this.GernerateCopyFileName(this.ActionPath, Path);
+                    NewPath = this.BuildTargetFolder(this.ActionPath, Path);
                     // An empty result means the folder could not be made, so the item stays where
                     // it is.
                     if (NewPath == "")
@@ -419,7 +419,7 @@ namespace DuplicateCleaner
         /// Returns the target folder with a trailing separator, creating it if needed. Any
         /// exception returns an empty string, and MoveOrCopy then leaves the item alone.
         /// </summary>
-        private string GernerateCopyFileName(string FullPath, string FilePath)
+        private string BuildTargetFolder(string FullPath, string FilePath)
         {
             string result;
             try {

@@ -36,8 +36,7 @@ namespace ComboControls
             {
                 index = 0;
             }
-            int num = index;
-            string v = Conversions.ToString(this.Items[num]);
+            string v = Conversions.ToString(this.Items[index]);
             checked
             {
                 // A selected separator gets neither highlight nor text, so it shows blank.
@@ -61,7 +60,7 @@ namespace ComboControls
                 }
                 if (Operators.CompareString(v, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
                 {
-                    e.Graphics.DrawString(Conversions.ToString(this.Items[num]), this.Font, Brushes.Black, e.Bounds.X + 2, (float)e.Bounds.Y);
+                    e.Graphics.DrawString(Conversions.ToString(this.Items[index]), this.Font, Brushes.Black, e.Bounds.X + 2, (float)e.Bounds.Y);
                 }
             }
         }

@@ -81,8 +81,7 @@ namespace DriveSync
             }
             // The service is built only after a credential exists, and every step below depends on
             // it.
-            DriveClient client = this;
-            client.GService =
+            GService =
         new DriveService(new BaseClientService.Initializer
         {
             HttpClientInitializer = credential,
@@ -291,8 +290,7 @@ namespace DriveSync
                     // A cycle that never reaches a self-parented node would loop forever; a
                     // missing parent throws instead.
                     FolderNode parent = gPaths[node.Parent];
-                    bool isRoot = Operators.CompareString(parent.ID, parent.Parent, false) == 0;
-                    if (isRoot)
+                    if (Operators.CompareString(parent.ID, parent.Parent, false) == 0)
                     {
                         rootId = parent.ID;
                         break;
@@ -311,14 +309,11 @@ namespace DriveSync
             int lastIndex = checked(ids.Count - 1);
             for (int index = 0; index <= lastIndex; index = checked(index + 1))
             {
-                TreeNodeCollection children;
                 if (index != 0)
-                    children = current.Nodes;
+                    nodes = current.Nodes;
                 else
-                    children = AppForms.frmPickFolder.TreeView1.Nodes;
-                nodes = children;
-                bool exists = nodes.ContainsKey(ids[index]);
-                if (exists)
+                    nodes = AppForms.frmPickFolder.TreeView1.Nodes;
+                if (nodes.ContainsKey(ids[index]))
                 {
                     current = nodes[ids[index]];
                 }
@@ -326,8 +321,7 @@ namespace DriveSync
                 {
                     // An entry with an empty name is not added, so current keeps its previous node
                     // and the next child is attached there.
-                    bool hasName = Operators.CompareString(names[index].ToString(), "", false) != 0;
-                    if (hasName)
+                    if (Operators.CompareString(names[index].ToString(), "", false) != 0)
                     {
                         current = nodes.Add(ids[index], names[index]);
                         current.Tag = ids[index];

@@ -36,29 +36,29 @@ namespace ComboControls
             {
                 index = 0;
             }
-            string v = Conversions.ToString(this.Items[index]);
+            string itemText = Conversions.ToString(this.Items[index]);
             checked
             {
                 // A selected separator gets neither highlight nor text, so it shows blank.
                 if ((e.State & DrawItemState.Selected) != DrawItemState.None)
                 {
-                    if (Operators.CompareString(v, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
+                    if (Operators.CompareString(itemText, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
                     {
                         e.Graphics.FillRectangle(Brushes.Lavender, e.Bounds);
                     }
                 }
-                else if (Operators.CompareString(v, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) == 0)
+                else if (Operators.CompareString(itemText, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) == 0)
                 {
                     // The line sits at half the item height, rounded to even: 15 gives 8, 13 gives
                     // 6.
-                    int num2 = (int)Math.Round((double)e.Bounds.Height / 2.0);
-                    e.Graphics.FillRectangle(SystemBrushes.HotTrack, e.Bounds.X, e.Bounds.Y + num2, e.Bounds.Width, 2);
+                    int lineOffset = (int)Math.Round((double)e.Bounds.Height / 2.0);
+                    e.Graphics.FillRectangle(SystemBrushes.HotTrack, e.Bounds.X, e.Bounds.Y + lineOffset, e.Bounds.Width, 2);
                 }
                 else
                 {
                     e.Graphics.FillRectangle(SystemBrushes.Window, e.Bounds);
                 }
-                if (Operators.CompareString(v, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
+                if (Operators.CompareString(itemText, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
                 {
                     e.Graphics.DrawString(Conversions.ToString(this.Items[index]), this.Font, Brushes.Black, e.Bounds.X + 2, (float)e.Bounds.Y);
                 }

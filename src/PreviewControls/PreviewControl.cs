@@ -158,17 +158,17 @@ namespace PreviewControls
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(this.btnPreview_Click);
+                EventHandler handler = new EventHandler(this.btnPreview_Click);
                 Button btnPreview = this._btnPreview;
                 if (btnPreview != null)
                 {
-                    btnPreview.Click -= value2;
+                    btnPreview.Click -= handler;
                 }
                 this._btnPreview = value;
                 btnPreview = this._btnPreview;
                 if (btnPreview != null)
                 {
-                    btnPreview.Click += value2;
+                    btnPreview.Click += handler;
                 }
             }
         }
@@ -232,10 +232,10 @@ namespace PreviewControls
             // The handler list is copied to a local so that a handler removed on another thread
             // between the check and the call cannot leave a null to invoke. Subscribers get the
             // button as sender, not this control.
-            PreviewControl.PreviewChangedHandler previewCloseEventEvent = this.PreviewCloseEvent;
-            if (previewCloseEventEvent != null)
+            PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
+            if (handlers != null)
             {
-                previewCloseEventEvent(RuntimeHelpers.GetObjectValue(sender), e);
+                handlers(RuntimeHelpers.GetObjectValue(sender), e);
             }
         }
 
@@ -248,27 +248,27 @@ namespace PreviewControls
         {
             add
             {
-                PreviewControl.PreviewChangedHandler previewCloseEventEvent = this.PreviewCloseEvent;
+                PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
                 PreviewControl.PreviewChangedHandler previous;
                 do
                 {
-                    previous = previewCloseEventEvent;
-                    PreviewControl.PreviewChangedHandler value2 = (PreviewControl.PreviewChangedHandler)Delegate.Combine(previous, value);
-                    previewCloseEventEvent = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, value2, previous);
+                    previous = handlers;
+                    PreviewControl.PreviewChangedHandler updated = (PreviewControl.PreviewChangedHandler)Delegate.Combine(previous, value);
+                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, updated, previous);
                 }
-                while (previewCloseEventEvent != previous);
+                while (handlers != previous);
             }
             remove
             {
-                PreviewControl.PreviewChangedHandler previewCloseEventEvent = this.PreviewCloseEvent;
+                PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
                 PreviewControl.PreviewChangedHandler previous;
                 do
                 {
-                    previous = previewCloseEventEvent;
-                    PreviewControl.PreviewChangedHandler value2 = (PreviewControl.PreviewChangedHandler)Delegate.Remove(previous, value);
-                    previewCloseEventEvent = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, value2, previous);
+                    previous = handlers;
+                    PreviewControl.PreviewChangedHandler updated = (PreviewControl.PreviewChangedHandler)Delegate.Remove(previous, value);
+                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, updated, previous);
                 }
-                while (previewCloseEventEvent != previous);
+                while (handlers != previous);
             }
         }
 

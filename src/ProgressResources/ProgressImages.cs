@@ -24,14 +24,14 @@ namespace ProgressResources
         /// <summary>
         /// Max, and any value outside the enum, takes the last entry.
         /// </summary>
-        public static string GetStatusText(ProgressImages.ProgressState Stu)
+        public static string GetStatusText(ProgressImages.ProgressState state)
         {
             string result;
-            if (Stu == ProgressImages.ProgressState.Min)
+            if (state == ProgressImages.ProgressState.Min)
             {
                 result = AppSupport.StringTable.GetString(2184);
             }
-            else if (Stu == ProgressImages.ProgressState.Progressing)
+            else if (state == ProgressImages.ProgressState.Progressing)
             {
                 result = AppSupport.StringTable.GetString(2188);
             }

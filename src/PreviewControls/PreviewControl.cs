@@ -220,7 +220,7 @@ namespace PreviewControls
         private Label _lblNoPreview;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private PreviewControl.PreviewChangedHandler PreviewCloseEvent;
+        private PreviewControl.PreviewChangedHandler PreviewChangedEvent;
 
         public PreviewControl()
         {
@@ -232,7 +232,7 @@ namespace PreviewControls
             // The handler list is copied to a local so that a handler removed on another thread
             // between the check and the call cannot leave a null to invoke. Subscribers get the
             // button as sender, not this control.
-            PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
+            PreviewControl.PreviewChangedHandler handlers = this.PreviewChangedEvent;
             if (handlers != null)
             {
                 handlers(RuntimeHelpers.GetObjectValue(sender), e);
@@ -248,25 +248,25 @@ namespace PreviewControls
         {
             add
             {
-                PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
+                PreviewControl.PreviewChangedHandler handlers = this.PreviewChangedEvent;
                 PreviewControl.PreviewChangedHandler previous;
                 do
                 {
                     previous = handlers;
                     PreviewControl.PreviewChangedHandler updated = (PreviewControl.PreviewChangedHandler)Delegate.Combine(previous, value);
-                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, updated, previous);
+                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewChangedEvent, updated, previous);
                 }
                 while (handlers != previous);
             }
             remove
             {
-                PreviewControl.PreviewChangedHandler handlers = this.PreviewCloseEvent;
+                PreviewControl.PreviewChangedHandler handlers = this.PreviewChangedEvent;
                 PreviewControl.PreviewChangedHandler previous;
                 do
                 {
                     previous = handlers;
                     PreviewControl.PreviewChangedHandler updated = (PreviewControl.PreviewChangedHandler)Delegate.Remove(previous, value);
-                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewCloseEvent, updated, previous);
+                    handlers = Interlocked.CompareExchange<PreviewControl.PreviewChangedHandler>(ref this.PreviewChangedEvent, updated, previous);
                 }
                 while (handlers != previous);
             }

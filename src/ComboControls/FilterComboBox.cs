@@ -51,7 +51,7 @@ namespace ComboControls
                 {
                     // The line sits at half the item height, rounded to even: 15 gives 8, 13 gives
                     // 6.
-                    int lineOffset = (int)Math.Round((double)e.Bounds.Height / 2.0);
+                    int lineOffset = (int)Math.Round(e.Bounds.Height / 2.0);
                     e.Graphics.FillRectangle(SystemBrushes.HotTrack, e.Bounds.X, e.Bounds.Y + lineOffset, e.Bounds.Width, 2);
                 }
                 else
@@ -60,7 +60,7 @@ namespace ComboControls
                 }
                 if (Operators.CompareString(itemText, "ㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡㅡ", false) != 0)
                 {
-                    e.Graphics.DrawString(Conversions.ToString(this.Items[index]), this.Font, Brushes.Black, e.Bounds.X + 2, (float)e.Bounds.Y);
+                    e.Graphics.DrawString(Conversions.ToString(this.Items[index]), this.Font, Brushes.Black, e.Bounds.X + 2, e.Bounds.Y);
                 }
             }
         }

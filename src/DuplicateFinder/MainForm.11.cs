@@ -256,7 +256,7 @@ namespace DuplicateFinder
 
                 TabPage1.Text = Lang.GetValue(Conversions.ToString(26), "");
                 TabPage2.Text = Lang.GetValue(Conversions.ToString(174), "");
-                CtlList1.GroupBox2.Text = Lang.GetValue(Conversions.ToString(27), "");
+                CtlList1.grpPaths.Text = Lang.GetValue(Conversions.ToString(27), "");
                 CtlList1.lstPaths.Columns[0].Text = Lang.GetValue(Conversions.ToString(28), "");
                 CtlList1.lstPaths.Columns[1].Text = Lang.GetValue(Conversions.ToString(29), "");
                 CtlList1.lstPaths.Columns[2].Text = Lang.GetValue(Conversions.ToString(30), "");

@@ -30,7 +30,7 @@ namespace ListControls
         internal RadioButton opt1, opt2, opt3;
         internal CheckBox chk1, chk2, chk3, chk4;
         internal Label lblSearchFor, lblSearchMethod, lblSearchFilter;
-        internal GroupBox GroupBox2;
+        internal GroupBox grpPaths;
         internal ListView lstPaths;
         internal Button btn_lAddPath, btn_lRemove, btn_ClearAll, btn_lPaste;
         internal LinkLabel lnkLogin;
@@ -67,7 +67,7 @@ namespace ListControls
             chk2 = new CheckBox();
             chk3 = new CheckBox();
             chk4 = new CheckBox();
-            GroupBox2 = new GroupBox();
+            grpPaths = new GroupBox();
             lstPaths = new ListView();
             btn_lAddPath = new Button();
             btn_lRemove = new Button();
@@ -76,7 +76,7 @@ namespace ListControls
             pnlSearchFor.SuspendLayout();
             pnlSearchMethod.SuspendLayout();
             pnlSearchFilter.SuspendLayout();
-            GroupBox2.SuspendLayout();
+            grpPaths.SuspendLayout();
             SuspendLayout();
             // 
             // lblSearchFor, lblSearchMethod, lblSearchFilter
@@ -155,19 +155,19 @@ namespace ListControls
             chk3.Name = nameof(chk3);
             chk4.Name = nameof(chk4);
             // 
-            // GroupBox2
+            // grpPaths
             // 
-            GroupBox2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            GroupBox2.Controls.Add(lstPaths);
-            GroupBox2.Controls.Add(btn_lAddPath);
-            GroupBox2.Controls.Add(btn_lRemove);
-            GroupBox2.Controls.Add(btn_ClearAll);
-            GroupBox2.Controls.Add(btn_lPaste);
-            GroupBox2.Location = new Point(8, 152);
-            GroupBox2.Name = nameof(GroupBox2);
-            GroupBox2.Size = new Size(800, 200);
-            GroupBox2.TabIndex = 6;
-            GroupBox2.TabStop = false;
+            grpPaths.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            grpPaths.Controls.Add(lstPaths);
+            grpPaths.Controls.Add(btn_lAddPath);
+            grpPaths.Controls.Add(btn_lRemove);
+            grpPaths.Controls.Add(btn_ClearAll);
+            grpPaths.Controls.Add(btn_lPaste);
+            grpPaths.Location = new Point(8, 152);
+            grpPaths.Name = nameof(grpPaths);
+            grpPaths.Size = new Size(800, 200);
+            grpPaths.TabIndex = 6;
+            grpPaths.TabStop = false;
             // 
             // lstPaths: the path, then the kind, mask, size and date of each location.
             // 
@@ -213,7 +213,7 @@ namespace ListControls
             // 
             // FileListControl
             // 
-            Controls.AddRange(new Control[] { lblSearchFor, pnlSearchFor, lblSearchMethod, pnlSearchMethod, lblSearchFilter, pnlSearchFilter, GroupBox2 });
+            Controls.AddRange(new Control[] { lblSearchFor, pnlSearchFor, lblSearchMethod, pnlSearchMethod, lblSearchFilter, pnlSearchFilter, grpPaths });
             Name = nameof(FileListControl);
             Size = new Size(816, 358);
             pnlSearchFor.ResumeLayout(false);
@@ -222,7 +222,7 @@ namespace ListControls
             pnlSearchMethod.PerformLayout();
             pnlSearchFilter.ResumeLayout(false);
             pnlSearchFilter.PerformLayout();
-            GroupBox2.ResumeLayout(false);
+            grpPaths.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();
         }

@@ -119,37 +119,37 @@ namespace GridControls
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value1 = new EventHandler(this.dgv_DataSourceChanged);
-                EventHandler value2 = new EventHandler(this.dgv_Sorted);
-                DataGridViewRowPostPaintEventHandler value3 = new DataGridViewRowPostPaintEventHandler(this.dgv_RowPostPaint);
-                DataGridViewCellFormattingEventHandler value4 = new DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
-                DataGridViewCellPaintingEventHandler value5 = new DataGridViewCellPaintingEventHandler(this.dgv_CellPainting);
-                DataGridViewCellMouseEventHandler value6 = new DataGridViewCellMouseEventHandler(this.dgv_CellMouseUp);
-                KeyEventHandler value7 = new KeyEventHandler(this.dgv_KeyUp);
-                DataGridViewCellEventHandler value8 = new DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
+                EventHandler dataSourceChangedHandler = new EventHandler(this.dgv_DataSourceChanged);
+                EventHandler sortedHandler = new EventHandler(this.dgv_Sorted);
+                DataGridViewRowPostPaintEventHandler rowPostPaintHandler = new DataGridViewRowPostPaintEventHandler(this.dgv_RowPostPaint);
+                DataGridViewCellFormattingEventHandler cellFormattingHandler = new DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+                DataGridViewCellPaintingEventHandler cellPaintingHandler = new DataGridViewCellPaintingEventHandler(this.dgv_CellPainting);
+                DataGridViewCellMouseEventHandler cellMouseUpHandler = new DataGridViewCellMouseEventHandler(this.dgv_CellMouseUp);
+                KeyEventHandler keyUpHandler = new KeyEventHandler(this.dgv_KeyUp);
+                DataGridViewCellEventHandler cellDoubleClickHandler = new DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
                 if (((_dgv != null)))
                 {
-                    this._dgv.DataSourceChanged -= value1;
-                    this._dgv.Sorted -= value2;
-                    this._dgv.RowPostPaint -= value3;
-                    this._dgv.CellFormatting -= value4;
-                    this._dgv.CellPainting -= value5;
-                    this._dgv.CellMouseUp -= value6;
-                    this._dgv.KeyUp -= value7;
-                    this._dgv.CellDoubleClick -= value8;
+                    this._dgv.DataSourceChanged -= dataSourceChangedHandler;
+                    this._dgv.Sorted -= sortedHandler;
+                    this._dgv.RowPostPaint -= rowPostPaintHandler;
+                    this._dgv.CellFormatting -= cellFormattingHandler;
+                    this._dgv.CellPainting -= cellPaintingHandler;
+                    this._dgv.CellMouseUp -= cellMouseUpHandler;
+                    this._dgv.KeyUp -= keyUpHandler;
+                    this._dgv.CellDoubleClick -= cellDoubleClickHandler;
                 }
 
                 this._dgv = value;
                 if (((_dgv != null)))
                 {
-                    this._dgv.DataSourceChanged += value1;
-                    this._dgv.Sorted += value2;
-                    this._dgv.RowPostPaint += value3;
-                    this._dgv.CellFormatting += value4;
-                    this._dgv.CellPainting += value5;
-                    this._dgv.CellMouseUp += value6;
-                    this._dgv.KeyUp += value7;
-                    this._dgv.CellDoubleClick += value8;
+                    this._dgv.DataSourceChanged += dataSourceChangedHandler;
+                    this._dgv.Sorted += sortedHandler;
+                    this._dgv.RowPostPaint += rowPostPaintHandler;
+                    this._dgv.CellFormatting += cellFormattingHandler;
+                    this._dgv.CellPainting += cellPaintingHandler;
+                    this._dgv.CellMouseUp += cellMouseUpHandler;
+                    this._dgv.KeyUp += keyUpHandler;
+                    this._dgv.CellDoubleClick += cellDoubleClickHandler;
                 }
             }
         }
@@ -256,21 +256,21 @@ namespace GridControls
         {
             if (AppState.Searched != "ThumbCache")
             {
-                int x = 0;
-                Color bc = Color.Lavender;
+                int group = 0;
+                Color backColor = Color.Lavender;
                 foreach (DataGridViewRow r in this.ResultsGrid.Rows)
                 {
-                    if (Operators.ConditionalCompareObjectNotEqual(x, r.Cells["Grp"].Value, false))
+                    if (Operators.ConditionalCompareObjectNotEqual(group, r.Cells["Grp"].Value, false))
                     {
-                        x = Conversions.ToInteger(r.Cells["Grp"].Value);
-                        if (bc == Color.White)
+                        group = Conversions.ToInteger(r.Cells["Grp"].Value);
+                        if (backColor == Color.White)
                         {
-                            bc = Color.Lavender;
+                            backColor = Color.Lavender;
                         } else {
-                            bc = Color.White;
+                            backColor = Color.White;
                         }
                     }
-                    r.DefaultCellStyle.BackColor = bc;
+                    r.DefaultCellStyle.BackColor = backColor;
                 }
             }
         }
@@ -470,9 +470,9 @@ namespace GridControls
 
         public void RefreshSummary()
         {
-            var query1 = from r in AppState.DupesList where r.Mark select r;
-            var query2 = new { Sum = query1.Sum(r => r.FileSize), Count = query1.Count() };
-            SummaryChanged?.Invoke(string.Format(AppState.Lang.GetValue("165", ""), query2.Count, AppState.FormatFileSize(query2.Sum)));
+            var markedFiles = from r in AppState.DupesList where r.Mark select r;
+            var totals = new { Sum = markedFiles.Sum(r => r.FileSize), Count = markedFiles.Count() };
+            SummaryChanged?.Invoke(string.Format(AppState.Lang.GetValue("165", ""), totals.Count, AppState.FormatFileSize(totals.Sum)));
             this.ResultsGrid.Refresh();
         }
         

@@ -485,7 +485,7 @@ namespace GridControls
                 else
                 {
                     path = Conversions.ToString(this.ResultsGrid.SelectedRows[0].Cells["Path"].Value);
-                    path = Conversions.ToString((path + this.ResultsGrid.SelectedRows[0].Cells["FileName"].Value));
+                    path = path + this.ResultsGrid.SelectedRows[0].Cells["FileName"].Value;
                 }
                 Process.Start(path);
             }

@@ -102,9 +102,9 @@ namespace DriveSync
                 AppForms.frmMain.lblStatus2.Text = StringTable.CXtvlDkCPA(4188);
                 return;
             }
-            AppForms.frmPickFolder.TreeView1.Nodes.Clear();
+            AppForms.frmPickFolder.tvFolders.Nodes.Clear();
             // Building a path also adds the folder's branch to the picker tree, so this loop fills
-            // TreeView1 as a side effect.
+            // tvFolders as a side effect.
             foreach (KeyValuePair<string, FolderNode> entry in gPaths)
             {
                 try
@@ -315,7 +315,7 @@ namespace DriveSync
                 if (index != 0)
                     children = current.Nodes;
                 else
-                    children = AppForms.frmPickFolder.TreeView1.Nodes;
+                    children = AppForms.frmPickFolder.tvFolders.Nodes;
                 nodes = children;
                 bool exists = nodes.ContainsKey(ids[index]);
                 if (exists)

@@ -300,9 +300,9 @@ namespace ListControls
             if (AppState.SearchFor == StringTable.GetString(1092))
             {
                 DriveFolderPicker picker = AppForms.frmPickFolder;
-                if (picker.ShowDialog(this) == DialogResult.OK && picker.TreeView1.SelectedNode != null)
+                if (picker.ShowDialog(this) == DialogResult.OK && picker.tvFolders.SelectedNode != null)
                 {
-                    AddPath(picker.TreeView1.SelectedNode.FullPath, Conversions.ToString(picker.TreeView1.SelectedNode.Tag));
+                    AddPath(picker.tvFolders.SelectedNode.FullPath, Conversions.ToString(picker.tvFolders.SelectedNode.Tag));
                 }
             }
             else if (AppState.SearchFor == StringTable.GetString(1096))

@@ -11,7 +11,7 @@ namespace DuplicateFinder
     /// </summary>
     public class ResultsDialog : Forms.FormBase
     {
-        internal Label lblCount = new Label(), lblMsg1 = new Label(), lblMsg2 = new Label(), lblTip = new Label(), lblFree = new Label();
+        internal Label lblCount = new Label(), lblResult = new Label(), lblTotals = new Label(), lblTip = new Label(), lblFree = new Label();
         internal Button btnBuyNow = new Button(), btnOK = new Button { DialogResult = DialogResult.OK };
 
         public ResultsDialog()
@@ -21,7 +21,7 @@ namespace DuplicateFinder
             // The same text and path as the main window's register button.
             btnBuyNow.Text = AppState.Lang.GetValue("173", "");
             btnBuyNow.Click += btnBuyNow_Click;
-            DialogLayout.Lay(this, AppState.Lang.GetValue("643", ""), new Size(460, 260), new Control[] { lblCount, lblMsg1, lblMsg2, lblTip, lblFree }, btnOK, btnBuyNow);
+            DialogLayout.Lay(this, AppState.Lang.GetValue("643", ""), new Size(460, 260), new Control[] { lblCount, lblResult, lblTotals, lblTip, lblFree }, btnOK, btnBuyNow);
         }
 
         private void btnBuyNow_Click(object sender, EventArgs e)

@@ -96,19 +96,19 @@ namespace DuplicateFinder
                     dlg.lblCount.Text = Conversions.ToString(vDupesCnt);
                     // The count and the fixed text after it are removed from the result line,
                     // because the dialog shows the count in its own label.
-                    dlg.lblMsg1.Text = lblResult1.Text.Replace(Conversions.ToString(vDupesCnt) + AppSupport.StringTable.CXtvlDkCPA(2424), "");
+                    dlg.lblResult.Text = lblResult1.Text.Replace(Conversions.ToString(vDupesCnt) + AppSupport.StringTable.CXtvlDkCPA(2424), "");
 
                     bool showTotals = Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(2096), false) == 0;
 
                     if (showTotals)
                     {
 
-                        dlg.lblMsg2.Text = string.Format(AppSupport.StringTable.CXtvlDkCPA(3592), vTotFiles, vDupesCnt, FileScanner.AppState.FormatFileSize(vDupesSize));
+                        dlg.lblTotals.Text = string.Format(AppSupport.StringTable.CXtvlDkCPA(3592), vTotFiles, vDupesCnt, FileScanner.AppState.FormatFileSize(vDupesSize));
                     }
                     else
                     {
 
-                        dlg.lblMsg2.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(198), "") + AppSupport.StringTable.CXtvlDkCPA(1376) + FileScanner.AppState.FormatFileSize(vDupesSize);
+                        dlg.lblTotals.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(198), "") + AppSupport.StringTable.CXtvlDkCPA(1376) + FileScanner.AppState.FormatFileSize(vDupesSize);
                     }
 
                     dlg.lblTip.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(199), "");

@@ -101,9 +101,9 @@ namespace DriveSync
                 AppForms.frmMain.lblStatus2.Text = StringTable.CXtvlDkCPA(4188);
                 return;
             }
-            AppForms.frmPickFolder.TreeView1.Nodes.Clear();
+            AppForms.frmPickFolder.tvFolders.Nodes.Clear();
             // Building a path also adds the folder's branch to the picker tree, so this loop fills
-            // TreeView1 as a side effect.
+            // tvFolders as a side effect.
             foreach (KeyValuePair<string, FolderNode> entry in gPaths)
             {
                 try
@@ -312,7 +312,7 @@ namespace DriveSync
                 if (index != 0)
                     nodes = current.Nodes;
                 else
-                    nodes = AppForms.frmPickFolder.TreeView1.Nodes;
+                    nodes = AppForms.frmPickFolder.tvFolders.Nodes;
                 if (nodes.ContainsKey(ids[index]))
                 {
                     current = nodes[ids[index]];

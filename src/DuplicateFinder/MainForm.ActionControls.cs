@@ -888,17 +888,17 @@ namespace DuplicateFinder
             }
         }
 
-        internal virtual ToolStripSeparator ToolStripMenuItem3
+        internal virtual ToolStripSeparator FilePropertiesSeparator
         {
             get
             {
-                return _ToolStripMenuItem3;
+                return _FilePropertiesSeparator;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _ToolStripMenuItem3 = value;
+                _FilePropertiesSeparator = value;
             }
         }
 
@@ -1038,17 +1038,17 @@ namespace DuplicateFinder
             }
         }
 
-        internal virtual ToolStripSeparator ToolStripMenuItem1
+        internal virtual ToolStripSeparator ScanOptionsSeparator
         {
             get
             {
-                return _ToolStripMenuItem1;
+                return _ScanOptionsSeparator;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _ToolStripMenuItem1 = value;
+                _ScanOptionsSeparator = value;
             }
         }
 

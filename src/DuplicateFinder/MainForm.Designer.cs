@@ -78,7 +78,7 @@ namespace DuplicateFinder
                 this.AlwaysTopSeparator = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mScanHidden = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mScanSysFiles = new global::System.Windows.Forms.ToolStripMenuItem();
-                this.ToolStripMenuItem1 = new global::System.Windows.Forms.ToolStripSeparator();
+                this.ScanOptionsSeparator = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mAlwaysTop = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mTools = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mHash = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -103,10 +103,10 @@ namespace DuplicateFinder
                 this.mSelByFileName = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mSelByLocation = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mSelLocation = new global::System.Windows.Forms.ToolStripMenuItem();
-                this.ToolStripMenuItem5 = new global::System.Windows.Forms.ToolStripSeparator();
+                this.LocationSeparator1 = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mPathMark3 = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mPathMark4 = new global::System.Windows.Forms.ToolStripMenuItem();
-                this.ToolStripMenuItem6 = new global::System.Windows.Forms.ToolStripSeparator();
+                this.LocationSeparator2 = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mPathMark1 = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mPathMark2 = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.Separator3 = new global::System.Windows.Forms.ToolStripSeparator();
@@ -130,7 +130,7 @@ namespace DuplicateFinder
                 this.mASep2 = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mDeleteFiles = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mDeleteEntries = new global::System.Windows.Forms.ToolStripMenuItem();
-                this.ToolStripMenuItem2 = new global::System.Windows.Forms.ToolStripSeparator();
+                this.ProtectSeparator = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mProtect = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mUnprotect = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mProtectSel = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -141,7 +141,7 @@ namespace DuplicateFinder
                 this.mASep4 = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mCopyFilePath = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.mCopyFolderPath = new global::System.Windows.Forms.ToolStripMenuItem();
-                this.ToolStripMenuItem3 = new global::System.Windows.Forms.ToolStripSeparator();
+                this.FilePropertiesSeparator = new global::System.Windows.Forms.ToolStripSeparator();
                 this.mFileProperties = new global::System.Windows.Forms.ToolStripMenuItem();
                 this.ctxExport = new global::System.Windows.Forms.ContextMenuStrip(this.components);
                 this.mExportCSV = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -759,7 +759,7 @@ namespace DuplicateFinder
             this.AlwaysTopSeparator,
             this.mScanHidden,
             this.mScanSysFiles,
-            this.ToolStripMenuItem1,
+            this.ScanOptionsSeparator,
             this.mAlwaysTop});
                 this.mSettings.Name = AppSupport.StringTable.GetString(2892);
                 this.mSettings.Size = new global::System.Drawing.Size(61, 20);
@@ -909,10 +909,10 @@ namespace DuplicateFinder
                 this.mScanSysFiles.Size = new global::System.Drawing.Size(234, 24);
                 this.mScanSysFiles.Text = AppSupport.StringTable.GetString(3024);
                 // 
-                // ToolStripMenuItem1
+                // ScanOptionsSeparator
                 // 
-                this.ToolStripMenuItem1.Name = AppSupport.StringTable.GetString(1860);
-                this.ToolStripMenuItem1.Size = new global::System.Drawing.Size(231, 6);
+                this.ScanOptionsSeparator.Name = AppSupport.StringTable.GetString(1860);
+                this.ScanOptionsSeparator.Size = new global::System.Drawing.Size(231, 6);
                 // 
                 // mAlwaysTop
                 // 
@@ -1093,10 +1093,10 @@ namespace DuplicateFinder
                 // 
                 this.mSelByLocation.DropDownItems.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
             this.mSelLocation,
-            this.ToolStripMenuItem5,
+            this.LocationSeparator1,
             this.mPathMark3,
             this.mPathMark4,
-            this.ToolStripMenuItem6,
+            this.LocationSeparator2,
             this.mPathMark1,
             this.mPathMark2});
                 this.mSelByLocation.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
@@ -1112,11 +1112,11 @@ namespace DuplicateFinder
                 this.mSelLocation.Size = new global::System.Drawing.Size(281, 22);
                 this.mSelLocation.Text = AppSupport.StringTable.GetString(3196);
                 // 
-                // ToolStripMenuItem5
+                // LocationSeparator1
                 // 
-                this.ToolStripMenuItem5.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
-                this.ToolStripMenuItem5.Name = AppSupport.StringTable.GetString(3200);
-                this.ToolStripMenuItem5.Size = new global::System.Drawing.Size(278, 6);
+                this.LocationSeparator1.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
+                this.LocationSeparator1.Name = AppSupport.StringTable.GetString(3200);
+                this.LocationSeparator1.Size = new global::System.Drawing.Size(278, 6);
                 // 
                 // mPathMark3
                 // 
@@ -1132,11 +1132,11 @@ namespace DuplicateFinder
                 this.mPathMark4.Size = new global::System.Drawing.Size(281, 22);
                 this.mPathMark4.Text = AppSupport.StringTable.GetString(3216);
                 // 
-                // ToolStripMenuItem6
+                // LocationSeparator2
                 // 
-                this.ToolStripMenuItem6.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
-                this.ToolStripMenuItem6.Name = AppSupport.StringTable.GetString(3220);
-                this.ToolStripMenuItem6.Size = new global::System.Drawing.Size(278, 6);
+                this.LocationSeparator2.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
+                this.LocationSeparator2.Name = AppSupport.StringTable.GetString(3220);
+                this.LocationSeparator2.Size = new global::System.Drawing.Size(278, 6);
                 // 
                 // mPathMark1
                 // 
@@ -1212,7 +1212,7 @@ namespace DuplicateFinder
             this.mASep2,
             this.mDeleteFiles,
             this.mDeleteEntries,
-            this.ToolStripMenuItem2,
+            this.ProtectSeparator,
             this.mProtect,
             this.mUnprotect,
             this.mProtectSel,
@@ -1223,7 +1223,7 @@ namespace DuplicateFinder
             this.mASep4,
             this.mCopyFilePath,
             this.mCopyFolderPath,
-            this.ToolStripMenuItem3,
+            this.FilePropertiesSeparator,
             this.mFileProperties});
                 this.ctxAction.Name = AppSupport.StringTable.GetString(3128);
                 this.ctxAction.Size = new global::System.Drawing.Size(233, 436);
@@ -1338,10 +1338,10 @@ namespace DuplicateFinder
                 this.mDeleteEntries.Size = new global::System.Drawing.Size(232, 22);
                 this.mDeleteEntries.Text = AppSupport.StringTable.GetString(3420);
                 // 
-                // ToolStripMenuItem2
+                // ProtectSeparator
                 // 
-                this.ToolStripMenuItem2.Name = AppSupport.StringTable.GetString(3424);
-                this.ToolStripMenuItem2.Size = new global::System.Drawing.Size(229, 6);
+                this.ProtectSeparator.Name = AppSupport.StringTable.GetString(3424);
+                this.ProtectSeparator.Size = new global::System.Drawing.Size(229, 6);
                 // 
                 // mProtect
                 // 
@@ -1418,10 +1418,10 @@ namespace DuplicateFinder
                 this.mCopyFolderPath.Size = new global::System.Drawing.Size(232, 22);
                 this.mCopyFolderPath.Text = AppSupport.StringTable.GetString(3516);
                 // 
-                // ToolStripMenuItem3
+                // FilePropertiesSeparator
                 // 
-                this.ToolStripMenuItem3.Name = AppSupport.StringTable.GetString(3520);
-                this.ToolStripMenuItem3.Size = new global::System.Drawing.Size(229, 6);
+                this.FilePropertiesSeparator.Name = AppSupport.StringTable.GetString(3520);
+                this.FilePropertiesSeparator.Size = new global::System.Drawing.Size(229, 6);
                 // 
                 // mFileProperties
                 // 

@@ -28,7 +28,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripSeparator Separator3 { get { return markSeparator3; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { markSeparator3 = value; } }
 
-        internal virtual System.Windows.Forms.ToolStripSeparator ToolStripMenuItem2 { get { return _ToolStripMenuItem2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ToolStripMenuItem2 = value; } }
+        internal virtual System.Windows.Forms.ToolStripSeparator ProtectSeparator { get { return _ProtectSeparator; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ProtectSeparator = value; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mUnprotect { get { return _mUnprotect; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(PrepareMarkSelectionMenu); if (_mUnprotect != null) _mUnprotect.DropDownOpened -= handler; _mUnprotect = value; if (_mUnprotect != null) _mUnprotect.DropDownOpened += handler; } }
 
@@ -62,13 +62,13 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark4 { get { return _mPathMark4; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenSelectedEntry); if (_mPathMark4 != null) _mPathMark4.Click -= handler; _mPathMark4 = value; if (_mPathMark4 != null) _mPathMark4.Click += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripSeparator ToolStripMenuItem5 { get { return _ToolStripMenuItem5; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ToolStripMenuItem5 = value; } }
+        internal virtual System.Windows.Forms.ToolStripSeparator LocationSeparator1 { get { return _LocationSeparator1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _LocationSeparator1 = value; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark1 { get { return _mPathMark1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ApplyMarkAction); if (_mPathMark1 != null) _mPathMark1.Click -= handler; _mPathMark1 = value; if (_mPathMark1 != null) _mPathMark1.Click += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark2 { get { return _mPathMark2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ApplyMarkAction); if (_mPathMark2 != null) _mPathMark2.Click -= handler; _mPathMark2 = value; if (_mPathMark2 != null) _mPathMark2.Click += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripSeparator ToolStripMenuItem6 { get { return _ToolStripMenuItem6; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _ToolStripMenuItem6 = value; } }
+        internal virtual System.Windows.Forms.ToolStripSeparator LocationSeparator2 { get { return _LocationSeparator2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _LocationSeparator2 = value; } }
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mSelByFileName { get { return _mSelByFileName; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(UpdateMarkLabels); if (_mSelByFileName != null) _mSelByFileName.DropDownOpened -= handler; _mSelByFileName = value; if (_mSelByFileName != null) _mSelByFileName.DropDownOpened += handler; } }
 

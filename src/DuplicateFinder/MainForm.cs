@@ -323,8 +323,8 @@ namespace DuplicateFinder
         [AccessedThroughProperty("mCopyFolderPath"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mCopyFolderPath;
 
-        [AccessedThroughProperty("ToolStripMenuItem3"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ToolStripSeparator _ToolStripMenuItem3;
+        [AccessedThroughProperty("FilePropertiesSeparator"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ToolStripSeparator _FilePropertiesSeparator;
 
         [AccessedThroughProperty("mFileProperties"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mFileProperties;
@@ -341,8 +341,8 @@ namespace DuplicateFinder
         [AccessedThroughProperty("mScanSysFiles"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mScanSysFiles;
 
-        [AccessedThroughProperty("ToolStripMenuItem1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ToolStripSeparator _ToolStripMenuItem1;
+        [AccessedThroughProperty("ScanOptionsSeparator"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ToolStripSeparator _ScanOptionsSeparator;
 
         [AccessedThroughProperty("mOnlineHelp"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mOnlineHelp;
@@ -390,8 +390,8 @@ namespace DuplicateFinder
         [AccessedThroughProperty("Separator3"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripSeparator markSeparator3;
 
-        [AccessedThroughProperty("ToolStripMenuItem2"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ToolStripSeparator _ToolStripMenuItem2;
+        [AccessedThroughProperty("ProtectSeparator"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ToolStripSeparator _ProtectSeparator;
 
         [AccessedThroughProperty("mUnprotect"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mUnprotect;
@@ -445,8 +445,8 @@ namespace DuplicateFinder
         [AccessedThroughProperty("mPathMark4"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mPathMark4;
 
-        [AccessedThroughProperty("ToolStripMenuItem5"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ToolStripSeparator _ToolStripMenuItem5;
+        [AccessedThroughProperty("LocationSeparator1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ToolStripSeparator _LocationSeparator1;
 
         [AccessedThroughProperty("mPathMark1"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mPathMark1;
@@ -454,8 +454,8 @@ namespace DuplicateFinder
         [AccessedThroughProperty("mPathMark2"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mPathMark2;
 
-        [AccessedThroughProperty("ToolStripMenuItem6"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ToolStripSeparator _ToolStripMenuItem6;
+        [AccessedThroughProperty("LocationSeparator2"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ToolStripSeparator _LocationSeparator2;
 
         [AccessedThroughProperty("mSelByFileName"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ToolStripMenuItem _mSelByFileName;

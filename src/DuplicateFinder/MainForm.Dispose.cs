@@ -5,13 +5,13 @@ namespace DuplicateFinder
 
         // UserForm overrides dispose to clean up the component list.
         [System.Diagnostics.DebuggerNonUserCode()]
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
             try
             {
                 // Components are only released on an explicit Dispose call, never from the
                 // finalizer.
-                if (e && components != null)
+                if (disposing && components != null)
                 {
                     components.Dispose();
                 }
@@ -20,7 +20,7 @@ namespace DuplicateFinder
             {
                 // Runs in finally so the base form still releases its handle even if disposing the
                 // components throws.
-                base.Dispose(e);
+                base.Dispose(disposing);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace DuplicateFinder
 {
     public partial class MainForm : Forms.FormBase
     {
-        private void RemoveDuplicates(object e, EventArgs g)
+        private void RemoveDuplicates(object sender, EventArgs e)
         {
             try
             {
@@ -46,7 +46,7 @@ namespace DuplicateFinder
             }
         }
 
-        private void HandleActionClick(object e, EventArgs g)
+        private void HandleActionClick(object sender, EventArgs e)
         {
             // Uses the non-short-circuit |, so the version is read even when ChkLicense is false.
             // Conversion.Val reads only a leading number and gives 0 for non-numeric text.
@@ -73,7 +73,7 @@ namespace DuplicateFinder
             {
                 // The sender's property is read by late binding, so any sender exposing it can
                 // route here. Two values lead to the same action.
-                bool by = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(616), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3408), TextCompare: false)));
+                bool by = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(616), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3408), TextCompare: false)));
                 if (by)
                 {
                     // A false result from ReviewGroups means the review was cancelled, and no
@@ -89,7 +89,7 @@ namespace DuplicateFinder
                 }
                 else
                 {
-                    bool cy = Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3396), TextCompare: false);
+                    bool cy = Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3396), TextCompare: false);
                     if (cy)
                     {
                         using (var h = new InfoDialog())
@@ -97,7 +97,7 @@ namespace DuplicateFinder
                     }
                     else
                     {
-                        bool dx = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
+                        bool dx = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
                         if (dx)
                         {
                             // As before the delete, a cancelled review stops here.
@@ -117,7 +117,7 @@ namespace DuplicateFinder
                                     // A separator is appended to the chosen folder before it is
                                     // passed on.
                                     rzzz.ActionPath = d.SelectedPath + GetString(2264);
-                                    var iii = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, GetString(1912), new object[0], null, null, null), GetString(3384), false)));
+                                    var iii = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), false)));
                                     // The same two sender values tested above pick the first
                                     // action. Every other value picks the second.
                                     if (iii)

@@ -116,12 +116,12 @@ namespace DuplicateFinder
 
         }
 
-        private void ShowSelection(string e)
+        private void ShowSelection(string summary)
         {
-            lblSel.Text = e;
+            lblSel.Text = summary;
         }
 
-        private void UpdatePreview(string e)
+        private void UpdatePreview(string path)
         {
             if (AppSupport.StringTable.q6hvuxGDv1(448))
             {
@@ -132,11 +132,11 @@ namespace DuplicateFinder
                     bool flag = Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1096), false) == 0 | Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1092), false) == 0 | !mPreview.Checked;
                     if (!flag)
                     {
-                        bool flag2 = FileScanner.AppState.PicFormats.Contains(FileScanner.AppState.GetFileNameFromPath(e).ToLower());
+                        bool flag2 = FileScanner.AppState.PicFormats.Contains(FileScanner.AppState.GetFileNameFromPath(path).ToLower());
                         if (flag2)
                         {
                             Preview1.lblNoPreview.Visible = false;
-                            Image im = Imaging.ThumbnailMaker.MakeThumbnail(e, 250, 250);
+                            Image im = Imaging.ThumbnailMaker.MakeThumbnail(path, 250, 250);
                             // Thumbnails under 100 pixels on either side are centred at their own
                             // size instead of being zoomed up.
                             if (im.Height < 100 | im.Width < 100)

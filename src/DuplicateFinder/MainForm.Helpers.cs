@@ -16,7 +16,7 @@ using AppSupport;
 
 namespace DuplicateFinder {
     public partial class MainForm : FormBase {
-        private void CheckForUpdate(object e, EventArgs g) {
+        private void CheckForUpdate(object sender, EventArgs e) {
             // The timer is switched off first so the check runs once per start; nothing here turns
             // it back on.
             chkUpdateTmr.Enabled = false;
@@ -38,24 +38,24 @@ namespace DuplicateFinder {
             }
         }
 
-        private void ShowOptionsDialog(object e, EventArgs g) {
+        private void ShowOptionsDialog(object sender, EventArgs e) {
             using (SettingsDialog i = new SettingsDialog()) {
                 i.ShowDialog(this);
             }
         }
 
-        private void ShowAboutDialog(object e, EventArgs g) {
+        private void ShowAboutDialog(object sender, EventArgs e) {
             using (OptionsDialog i = new OptionsDialog()) {
                 i.ShowDialog(this);
             }
         }
 
-        private void OnUpdateInfoDownloaded(object e, DownloadStringCompletedEventArgs g) {
+        private void OnUpdateInfoDownloaded(object sender, DownloadStringCompletedEventArgs e) {
             try {
                 // Reply fields are read by position: 0 is the status, 1 goes to the dialog Tag, 2
                 // into the message, 3 is the update date. A short reply throws IndexOutOfRange,
                 // which lands in the catch below.
-                string[] r = Strings.Split(g.Result, StringTable.GetString(156));
+                string[] r = Strings.Split(e.Result, StringTable.GetString(156));
                 if (Operators.CompareString(r[0], StringTable.GetString(3920), false) == 0) {
                     UpdateNoticeDialog s = AppForms.GetUpdateNoticeDialog();
                     s.Tag = r[1];
@@ -66,14 +66,14 @@ namespace DuplicateFinder {
                 } else if (Operators.CompareString(r[0], StringTable.GetString(3932), false) == 0) {
                     // The "no update" message and the failure message appear only when UserState
                     // matches this token, so background checks stay silent.
-                    if (Operators.ConditionalCompareObjectEqual(g.UserState, StringTable.GetString(3912), false)) {
+                    if (Operators.ConditionalCompareObjectEqual(e.UserState, StringTable.GetString(3912), false)) {
                         Interaction.MsgBox(StringTable.GetString(3936), MsgBoxStyle.Information, "");
                     }
                 }
             } catch (Exception r) {
                 ProjectData.SetProjectError(r);
                 Exception s = r;
-                if (Operators.ConditionalCompareObjectEqual(g.UserState, StringTable.GetString(3912), false)) {
+                if (Operators.ConditionalCompareObjectEqual(e.UserState, StringTable.GetString(3912), false)) {
                     Interaction.MsgBox(StringTable.GetString(3940), MsgBoxStyle.Information, StringTable.GetString(712));
                 }
 
@@ -145,35 +145,35 @@ namespace DuplicateFinder {
             return result;
         }
 
-        private bool IsFilteredPath(FileEntry e) {
+        private bool IsFilteredPath(FileEntry entry) {
             // Path and file name are joined without a separator, so Path must already end with
             // one.
-            bool result = IsProtectedFolder(e.Path + e.FileName);
+            bool result = IsProtectedFolder(entry.Path + entry.FileName);
             return result;
         }
 
-        private bool IsFilteredFileA(FileEntry e) {
-            bool result = MatchesFilterPatterns(e.FileName, StringTable.GetString(3944));
+        private bool IsFilteredFileA(FileEntry entry) {
+            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3944));
             return result;
         }
 
-        private bool IsFilteredFileB(FileEntry e) {
-            bool result = MatchesFilterPatterns(e.FileName, StringTable.GetString(3948));
+        private bool IsFilteredFileB(FileEntry entry) {
+            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3948));
             return result;
         }
 
-        private bool IsFilteredFileC(FileEntry e) {
-            bool result = MatchesFilterPatterns(e.FileName, StringTable.GetString(3952));
+        private bool IsFilteredFileC(FileEntry entry) {
+            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3952));
             return result;
         }
 
-        private bool IsFilteredFileD(FileEntry e) {
-            bool result = MatchesFilterPatterns(e.FileName, StringTable.GetString(3956));
+        private bool IsFilteredFileD(FileEntry entry) {
+            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3956));
             return result;
         }
 
-        private bool IsFilteredFileE(FileEntry e) {
-            bool result = MatchesFilterPatterns(e.FileName, StringTable.GetString(3960));
+        private bool IsFilteredFileE(FileEntry entry) {
+            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3960));
             return result;
         }
 

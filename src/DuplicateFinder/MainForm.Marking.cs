@@ -22,14 +22,14 @@ namespace DuplicateFinder
         /// mode, and mMarkSel1.Tag picks the action. At least one grid row must be selected, or
         /// SelectedRows[0] throws.
         /// </summary>
-        private void ApplySelectionMarks(object e, EventArgs g)
+        private void ApplySelectionMarks(object sender, EventArgs e)
         {
             var filter = new MarkFilter(null);
             IEnumerable<FileEntry> matches = null;
 
             // One sender value compares only the file name. Every other value builds a path prefix
             // from a different column of the selected row.
-            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(e, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3320), false))
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3320), false))
             {
 
                 // The file name is lower-cased, so this comparison depends on how the filter
@@ -56,7 +56,7 @@ namespace DuplicateFinder
 
             // The property is read again here. Each mode value maps to one of three filter
             // predicates.
-            object mode = NewLateBinding.LateGet(e, null, StringTable.GetString(1912), new object[0], null, null, null);
+            object mode = NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), new object[0], null, null, null);
 
             // Two different sender values share each predicate: exact path here, prefix match in
             // the next branch.
@@ -119,9 +119,9 @@ namespace DuplicateFinder
         /// directly instead of on entries found by a filter. With no rows selected, nothing
         /// changes.
         /// </summary>
-        private void ApplyGridMarks(object e, EventArgs g)
+        private void ApplyGridMarks(object sender, EventArgs e)
         {
-            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(e, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3452), false))
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3452), false))
             {
                 foreach (object row in Grid1.dgv.SelectedRows)
                 {
@@ -149,7 +149,7 @@ namespace DuplicateFinder
                     }
                 }
             }
-            else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(e, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3464), false))
+            else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3464), false))
             {
                 foreach (object row in Grid1.dgv.SelectedRows)
                 {
@@ -192,7 +192,7 @@ namespace DuplicateFinder
                             StringTable.GetString(656)
                         }, null, null, null), null, StringTable.GetString(2144), new object[]
                         {
-                            Operators.CompareObjectEqual(NewLateBinding.LateGet(e, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3344), false)
+                            Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, StringTable.GetString(1912), new object[0], null, null, null), StringTable.GetString(3344), false)
                         }, null, null, false, true);
                     }
                 }
@@ -204,7 +204,7 @@ namespace DuplicateFinder
         /// Rebuilds the menu for the kind of the last search. The two listed search kinds hide all
         /// the select-by items.
         /// </summary>
-        private void UpdateMarkMenu(object e, EventArgs g)
+        private void UpdateMarkMenu(object sender, EventArgs e)
         {
             // The single | evaluates both comparisons. The result is the same as a short-circuit
             // or.
@@ -237,7 +237,7 @@ namespace DuplicateFinder
             }
         }
 
-        private void ClearAllMarks(object e, EventArgs g)
+        private void ClearAllMarks(object sender, EventArgs e)
         {
             // The No button is the default, so pressing Enter on the prompt leaves the marks as
             // they are.
@@ -253,7 +253,7 @@ namespace DuplicateFinder
             }
         }
 
-        private void InvertMarks(object e, EventArgs g)
+        private void InvertMarks(object sender, EventArgs e)
         {
             foreach (FileEntry entry in AppState.DupesList)
             {
@@ -266,7 +266,7 @@ namespace DuplicateFinder
             Grid1.RefreshGrid();
         }
 
-        private void MarkAllDupes(object e, EventArgs g)
+        private void MarkAllDupes(object sender, EventArgs e)
         {
             // One search kind marks every entry outright. The other kinds delegate to
             // GroupDuplicates, using a key chosen by the search kind.

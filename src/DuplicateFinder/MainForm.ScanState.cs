@@ -10,17 +10,17 @@ namespace DuplicateFinder
 {
     public partial class MainForm : Forms.FormBase
     {
-        private void SetScanningState(bool e)
+        private void SetScanningState(bool scanning)
         {
             if (AppSupport.StringTable.q6hvuxGDv1(420))
                 return;
-            CtlList1.Enabled = !e;
-            btnStart.Visible = !e;
-            lblDrag.Visible = !e;
-            btnCancel.Visible = e;
-            lblStatus1.Visible = e;
-            lblStatus2.Visible = e;
-            lblTime.Visible = e;
+            CtlList1.Enabled = !scanning;
+            btnStart.Visible = !scanning;
+            lblDrag.Visible = !scanning;
+            btnCancel.Visible = scanning;
+            lblStatus1.Visible = scanning;
+            lblStatus2.Visible = scanning;
+            lblTime.Visible = scanning;
             bool useCache;
             if (Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1692), false) == 0)
             {
@@ -38,7 +38,7 @@ namespace DuplicateFinder
             if (useCache)
             {
 
-                if (e)
+                if (scanning)
                 {
                     FileScanner.AppState.SHA1Cache.Open(AppSupport.StringTable.CXtvlDkCPA(3596), false);
                 }
@@ -49,14 +49,14 @@ namespace DuplicateFinder
             }
             // An idle switch with an empty grid stops here, so the results tab, beep, summary
             // dialog and licence recheck never happen when nothing was found.
-            if (!e & Grid1.dgv.RowCount == 0)
+            if (!scanning & Grid1.dgv.RowCount == 0)
             {
 
                 _ = Interaction.MsgBox(string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(193), ""), AppSupport.StringTable.CXtvlDkCPA(136)), MsgBoxStyle.Information, AppSupport.StringTable.CXtvlDkCPA(3600));
                 return;
             }
 
-            if (!e)
+            if (!scanning)
             {
                 bool hidePreview;
                 if (Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1692), false) == 0 | Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(2096), false) == 0 | Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1700), false) == 0 & CtlList1.opt2.Checked)
@@ -77,7 +77,7 @@ namespace DuplicateFinder
 
             // One tab page means the results tab is currently detached. This guard adds it only
             // once per scan.
-            if (!e & TabControl1.TabPages.Count == 1)
+            if (!scanning & TabControl1.TabPages.Count == 1)
             {
 
                 TabControl1.TabPages.Add(rTab);

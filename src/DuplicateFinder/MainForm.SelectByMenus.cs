@@ -9,12 +9,12 @@ namespace DuplicateFinder
 {
 	public partial class MainForm : global::Forms.FormBase
 	{
-		private void UpdateMarkLabels(object e, global::System.EventArgs g)
+		private void UpdateMarkLabels(object sender, global::System.EventArgs e)
 		{
 			bool flag = !AppSupport.StringTable.IsBlocked(492);
 			if (flag)
 			{
-				object tag = NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null);
+				object tag = NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null);
 				flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3248), TextCompare: false);
 				if (flag)
 				{
@@ -87,16 +87,16 @@ namespace DuplicateFinder
 						}
 					}
 				}
-				mMark1.Tag = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null));
+				mMark1.Tag = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null));
 			}
 		}
 
-		private void ApplyMarkAction(object e, global::System.EventArgs g)
+		private void ApplyMarkAction(object sender, global::System.EventArgs e)
 		{
 			bool flag = !AppSupport.StringTable.IsBlocked(496);
 			if (flag)
 			{
-				string Left = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
+				string Left = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
 				if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3712), false) == 0)
 				{
 					List<DupeModels.FileEntry> list = FileScanner.AppState.DupesList;
@@ -137,26 +137,26 @@ namespace DuplicateFinder
 				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3716), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					NewLateBinding.LateSet(e, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3320) }, null, null);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
-					NewLateBinding.LateSet(e, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3232) }, null, null);
+					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3320) }, null, null);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
+					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3232) }, null, null);
 				}
 				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3720), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 				}
 				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3724), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 				}
 			}
 		}
 
-		private void OpenSelectedEntry(object e, global::System.EventArgs g)
+		private void OpenSelectedEntry(object sender, global::System.EventArgs e)
 		{
-			GroupDuplicates(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
+			GroupDuplicates(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
 		}
 	}
 }

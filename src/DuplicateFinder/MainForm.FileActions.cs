@@ -73,58 +73,58 @@ namespace DuplicateFinder
             {
                 // The sender's property is read by late binding, so any sender exposing it can
                 // route here. Two values lead to the same action.
-                bool by = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(616), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3408), TextCompare: false)));
-                if (by)
+                bool reviewAndAct = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(616), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3408), TextCompare: false)));
+                if (reviewAndAct)
                 {
                     // A false result from ReviewGroups means the review was cancelled, and no
                     // action form opens.
-                    bool cb = Operators.ConditionalCompareObjectEqual(ReviewGroups(), false, TextCompare: false);
-                    if (cb)
+                    bool cancelled = Operators.ConditionalCompareObjectEqual(ReviewGroups(), false, TextCompare: false);
+                    if (cancelled)
                         return;
-                    using (var c = new DuplicateCleaner.DuplicateActionForm())
+                    using (var actionForm = new DuplicateCleaner.DuplicateActionForm())
                     {
-                        c.WhatAction = GetString(2232);
-                        c.ShowDialog(this);
+                        actionForm.WhatAction = GetString(2232);
+                        actionForm.ShowDialog(this);
                     }
                 }
                 else
                 {
-                    bool cy = Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3396), TextCompare: false);
-                    if (cy)
+                    bool showInfo = Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3396), TextCompare: false);
+                    if (showInfo)
                     {
-                        using (var h = new InfoDialog())
-                            h.ShowDialog(this);
+                        using (var infoDialog = new InfoDialog())
+                            infoDialog.ShowDialog(this);
                     }
                     else
                     {
-                        bool dx = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
-                        if (dx)
+                        bool reviewFirst = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), TextCompare: false)));
+                        if (reviewFirst)
                         {
                             // As before the delete, a cancelled review stops here.
                             if (Operators.ConditionalCompareObjectEqual(ReviewGroups(), false, TextCompare: false))
                                 return;
                         }
 
-                        using (var d = new FolderBrowserDialog())
+                        using (var folderDialog = new FolderBrowserDialog())
                         {
-                            d.ShowNewFolderButton = true;
-                            d.Description = GetString(3796);
-                            bool fb = d.ShowDialog() == DialogResult.OK;
-                            if (fb)
+                            folderDialog.ShowNewFolderButton = true;
+                            folderDialog.Description = GetString(3796);
+                            bool folderChosen = folderDialog.ShowDialog() == DialogResult.OK;
+                            if (folderChosen)
                             {
-                                using (var rzzz = new DuplicateCleaner.DuplicateActionForm())
+                                using (var actionForm = new DuplicateCleaner.DuplicateActionForm())
                                 {
                                     // A separator is appended to the chosen folder before it is
                                     // passed on.
-                                    rzzz.ActionPath = d.SelectedPath + GetString(2264);
-                                    var iii = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), false)));
+                                    actionForm.ActionPath = folderDialog.SelectedPath + GetString(2264);
+                                    var firstAction = Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(2792), TextCompare: false), Operators.CompareObjectEqual(NewLateBinding.LateGet(sender, null, GetString(1912), new object[0], null, null, null), GetString(3384), false)));
                                     // The same two sender values tested above pick the first
                                     // action. Every other value picks the second.
-                                    if (iii)
-                                        rzzz.WhatAction = GetString(2236);
+                                    if (firstAction)
+                                        actionForm.WhatAction = GetString(2236);
                                     else
-                                        rzzz.WhatAction = GetString(2240);
-                                    rzzz.ShowDialog(this);
+                                        actionForm.WhatAction = GetString(2240);
+                                    actionForm.ShowDialog(this);
                                 }
                             }
                         }
@@ -148,34 +148,34 @@ namespace DuplicateFinder
                 var ds = FileScanner.AppState.DupesList;
                 // Groups hold every entry, so a group is reviewed only when all of it is marked.
                 var res = ds.GroupBy(n => n.Grp, (key, group) => new { GroupId = key, Group = group });
-                bool @bool = true;
+                bool proceed = true;
                 foreach (var iGroup in res)
                 {
-                    int num = 0;
+                    int markedCount = 0;
                     foreach (var zInfo in (iGroup.Group))
                         if (zInfo.Mark)
-                            num = checked(num + 1);
-                    bool gg = ((num == iGroup.Group.Count()) | ((num == 1) & (iGroup.Group.Count() == 1)));
-                    if (gg)
+                            markedCount = checked(markedCount + 1);
+                    bool reviewGroup = ((markedCount == iGroup.Group.Count()) | ((markedCount == 1) & (iGroup.Group.Count() == 1)));
+                    if (reviewGroup)
                     {
-                        using (var vvv = new GroupReviewDialog())
+                        using (var dialog = new GroupReviewDialog())
                         {
-                            vvv.Grid1.dgv.DataSource = iGroup.Group;
-                            vvv.ShowDialog(this);
+                            dialog.Grid1.dgv.DataSource = iGroup.Group;
+                            dialog.ShowDialog(this);
                             // This reply aborts the whole review and makes the caller stop.
-                            bool bb = Operators.CompareString(vvv.returnVal, GetString(1036), false) == 0;
-                            if (bb)
+                            bool abort = Operators.CompareString(dialog.returnVal, GetString(1036), false) == 0;
+                            if (abort)
                             {
-                                @bool = false;
+                                proceed = false;
                                 break;
                             }
 
                             // This reply ends the review early but still lets the caller proceed.
                             // Any other reply moves on to the next group.
-                            bool cc = Operators.CompareString(vvv.returnVal, GetString(1500), false) == 0;
-                            if (cc)
+                            bool stopReview = Operators.CompareString(dialog.returnVal, GetString(1500), false) == 0;
+                            if (stopReview)
                             {
-                                @bool = true;
+                                proceed = true;
                                 break;
                             }
                         }
@@ -183,7 +183,7 @@ namespace DuplicateFinder
                 }
 
                 Grid1.RefreshGrid();
-                result = @bool;
+                result = proceed;
             }
 
             return result;

@@ -42,8 +42,8 @@ namespace DuplicateFinder
                         if (DoCancel) { break; }
 
                         file.FileHASH = FileScanner.AppState.ComputeFileHmacSha1(file.Path + file.FileName);
-                        var gridRows = ++checkedCount;
-                        vStatus1 = AppSupport.StringTable.CXtvlDkCPA(3608) + Conversions.ToString(gridRows) + AppSupport.StringTable.CXtvlDkCPA(3612) + Conversions.ToString(vTotFiles) + AppSupport.StringTable.CXtvlDkCPA(3616) + string.Format(AppSupport.StringTable.CXtvlDkCPA(3620), gridRows / (double)vTotFiles * 100d);
+                        var hashed = ++checkedCount;
+                        vStatus1 = AppSupport.StringTable.CXtvlDkCPA(3608) + Conversions.ToString(hashed) + AppSupport.StringTable.CXtvlDkCPA(3612) + Conversions.ToString(vTotFiles) + AppSupport.StringTable.CXtvlDkCPA(3616) + string.Format(AppSupport.StringTable.CXtvlDkCPA(3620), hashed / (double)vTotFiles * 100d);
                     }
                     // A cancel inside the group leaves files unhashed; they are not grouped.
                     if (DoCancel) { break; }
@@ -67,7 +67,7 @@ namespace DuplicateFinder
                                 .Where(gr => gr.Group.Count() > 1))
                         {
                             bool found = false;
-                            var found2 = 0;
+                            var protectedCount = 0;
                             foreach (var file in dupGrp.Group)
                             {
                                 foreach (var x in FileScanner.AppState.ProtectFolders)
@@ -79,7 +79,7 @@ namespace DuplicateFinder
                                     {
                                         file.RowState = 4;
                                         found = true;
-                                        found2 = ++found2;
+                                        protectedCount = ++protectedCount;
                                         break;
                                     }
                                 }
@@ -89,7 +89,7 @@ namespace DuplicateFinder
                             if (!found) { continue; }
                             // A set lying entirely inside protected folders is skipped as well; at
                             // least one copy must be outside them.
-                            if (dupGrp.Group.Count() == found2) { continue; }
+                            if (dupGrp.Group.Count() == protectedCount) { continue; }
                             grp = ++grp;
                             var topfile = true;
                             // Every file in a listed set gets the same group number so the list
@@ -129,17 +129,17 @@ namespace DuplicateFinder
                 {
                     // No preview when the search state matches either of these two strings, or
                     // when previews are switched off.
-                    bool flag = Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1096), false) == 0 | Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1092), false) == 0 | !mPreview.Checked;
-                    if (!flag)
+                    bool noPreview = Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1096), false) == 0 | Operators.CompareString(FileScanner.AppState.Searched, AppSupport.StringTable.CXtvlDkCPA(1092), false) == 0 | !mPreview.Checked;
+                    if (!noPreview)
                     {
-                        bool flag2 = FileScanner.AppState.PicFormats.Contains(FileScanner.AppState.GetFileNameFromPath(path).ToLower());
-                        if (flag2)
+                        bool isPicture = FileScanner.AppState.PicFormats.Contains(FileScanner.AppState.GetFileNameFromPath(path).ToLower());
+                        if (isPicture)
                         {
                             Preview1.lblNoPreview.Visible = false;
-                            Image im = Imaging.ThumbnailMaker.MakeThumbnail(path, 250, 250);
+                            Image thumbnail = Imaging.ThumbnailMaker.MakeThumbnail(path, 250, 250);
                             // Thumbnails under 100 pixels on either side are centred at their own
                             // size instead of being zoomed up.
-                            if (im.Height < 100 | im.Width < 100)
+                            if (thumbnail.Height < 100 | thumbnail.Width < 100)
                             {
                                 Preview1.imgPreview.SizeMode = PictureBoxSizeMode.CenterImage;
                             }
@@ -148,7 +148,7 @@ namespace DuplicateFinder
                                 Preview1.imgPreview.SizeMode = PictureBoxSizeMode.Zoom;
                             }
                             Preview1.imgPreview.Image?.Dispose();
-                            Preview1.imgPreview.Image = im;
+                            Preview1.imgPreview.Image = thumbnail;
                         }
                         else
                         {

@@ -24,29 +24,29 @@ namespace DuplicateFinder {
                 // The setting defaults to true, so the check runs unless the user has turned it
                 // off.
                 if (Conversions.ToBoolean(AppState.xSettings.GetValue(StringTable.GetString(1356), Conversions.ToString(true)))) {
-                    Uri r = new Uri(StringTable.GetString(3904) + AppState.License.GetLicenseKey() + StringTable.GetString(3908) + AppState.AppVersion);
+                    Uri uri = new Uri(StringTable.GetString(3904) + AppState.License.GetLicenseKey() + StringTable.GetString(3908) + AppState.AppVersion);
                     // The token passed as user state comes back in UserState and decides whether
                     // the result is reported to the user.
-                    UpdateInfo.DownloadStringAsync(r, StringTable.GetString(3916));
+                    UpdateInfo.DownloadStringAsync(uri, StringTable.GetString(3916));
                 }
-            } catch (Exception x) {
+            } catch (Exception ex) {
                 // Any failure in building the address or starting the download is dropped without
                 // telling the user.
-                ProjectData.SetProjectError(x);
-                Exception s = x;
+                ProjectData.SetProjectError(ex);
+                Exception s = ex;
                 ProjectData.ClearProjectError();
             }
         }
 
         private void ShowOptionsDialog(object sender, EventArgs e) {
-            using (SettingsDialog i = new SettingsDialog()) {
-                i.ShowDialog(this);
+            using (SettingsDialog dialog = new SettingsDialog()) {
+                dialog.ShowDialog(this);
             }
         }
 
         private void ShowAboutDialog(object sender, EventArgs e) {
-            using (OptionsDialog i = new OptionsDialog()) {
-                i.ShowDialog(this);
+            using (OptionsDialog dialog = new OptionsDialog()) {
+                dialog.ShowDialog(this);
             }
         }
 
@@ -55,24 +55,24 @@ namespace DuplicateFinder {
                 // Reply fields are read by position: 0 is the status, 1 goes to the dialog Tag, 2
                 // into the message, 3 is the update date. A short reply throws IndexOutOfRange,
                 // which lands in the catch below.
-                string[] r = Strings.Split(e.Result, StringTable.GetString(156));
-                if (Operators.CompareString(r[0], StringTable.GetString(3920), false) == 0) {
-                    UpdateNoticeDialog s = AppForms.GetUpdateNoticeDialog();
-                    s.Tag = r[1];
-                    s.lblMsg.Text = StringTable.GetString(3924) + r[2] + StringTable.GetString(3928);
-                    s.UpdateDate = r[3];
-                    s.ShowDialog(this);
-                    s.Close();
-                } else if (Operators.CompareString(r[0], StringTable.GetString(3932), false) == 0) {
+                string[] reply = Strings.Split(e.Result, StringTable.GetString(156));
+                if (Operators.CompareString(reply[0], StringTable.GetString(3920), false) == 0) {
+                    UpdateNoticeDialog dialog = AppForms.GetUpdateNoticeDialog();
+                    dialog.Tag = reply[1];
+                    dialog.lblMsg.Text = StringTable.GetString(3924) + reply[2] + StringTable.GetString(3928);
+                    dialog.UpdateDate = reply[3];
+                    dialog.ShowDialog(this);
+                    dialog.Close();
+                } else if (Operators.CompareString(reply[0], StringTable.GetString(3932), false) == 0) {
                     // The "no update" message and the failure message appear only when UserState
                     // matches this token, so background checks stay silent.
                     if (Operators.ConditionalCompareObjectEqual(e.UserState, StringTable.GetString(3912), false)) {
                         Interaction.MsgBox(StringTable.GetString(3936), MsgBoxStyle.Information, "");
                     }
                 }
-            } catch (Exception r) {
-                ProjectData.SetProjectError(r);
-                Exception s = r;
+            } catch (Exception ex) {
+                ProjectData.SetProjectError(ex);
+                Exception s = ex;
                 if (Operators.ConditionalCompareObjectEqual(e.UserState, StringTable.GetString(3912), false)) {
                     Interaction.MsgBox(StringTable.GetString(3940), MsgBoxStyle.Information, StringTable.GetString(712));
                 }

@@ -23,10 +23,10 @@ namespace DuplicateFinder
         {
             int thisGrp = 0;
 
-            Language rb = new Language();
+            Language tagCache = new Language();
             bool need2save = false;
 
-            rb.Open("ReadOnly", false);
+            tagCache.Open("ReadOnly", false);
 
             int Cnt = 0;
 
@@ -36,11 +36,11 @@ namespace DuplicateFinder
 
                 bool needChk = true;
 
-                if (rb.GetValue(file.Path + file.FileName, "-") != "-")
+                if (tagCache.GetValue(file.Path + file.FileName, "-") != "-")
                 {
                     try
                     {
-                        string[] thisOpt = Strings.Split(rb.GetValue(file.Path + file.FileName, ""), ";", -1, CompareMethod.Binary);
+                        string[] thisOpt = Strings.Split(tagCache.GetValue(file.Path + file.FileName, ""), ";", -1, CompareMethod.Binary);
                         // A cached entry is reused only when size and timestamp both still match
                         // the file on disk; any change forces a fresh read and hash. A short or
                         // malformed entry throws here and also falls through to a fresh read.
@@ -112,7 +112,7 @@ namespace DuplicateFinder
                         // hash;size;date;title;artist;album;genre;length;bitrate, matching the
                         // indexes read above. A tag value containing ';' shifts the later fields
                         // on the next run.
-                        rb.SetValue(
+                        tagCache.SetValue(
                                file.Path + file.FileName,
                                string.Format("{0};{1};{2};{3};{4};{5};{6};{7};{8}",
                                     file.FileHASH,
@@ -174,7 +174,7 @@ namespace DuplicateFinder
             }
 
             if (need2save)
-                rb.Save();
+                tagCache.Save();
         }
 
         /// <summary>

@@ -42,10 +42,10 @@ namespace DuplicateFinder
 							flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3172), TextCompare: false);
 							if (flag)
 							{
-								string Text = "";
+								string fileLabel = "";
 								try
 								{
-									Text = AppSupport.StringTable.GetString(2000) + FileScanner.AppState.GetFileNameFromPath(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(664)].Value)).ToLower() + AppSupport.StringTable.GetString(2000);
+									fileLabel = AppSupport.StringTable.GetString(2000) + FileScanner.AppState.GetFileNameFromPath(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(664)].Value)).ToLower() + AppSupport.StringTable.GetString(2000);
 								}
 								catch (System.Exception ex)
 								{
@@ -55,7 +55,7 @@ namespace DuplicateFinder
 								mSelLocation.Text = Strings.StrConv(mSelByFileName.Text, VbStrConv.ProperCase, 0);
 								mSelLocation.Tag = AppSupport.StringTable.GetString(664);
 								mPathMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(204), "");
-								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), (object)Text);
+								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), (object)fileLabel);
 								mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(95), "");
 								mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(96), "");
 							}
@@ -64,12 +64,12 @@ namespace DuplicateFinder
 								flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3184), TextCompare: false);
 								if (flag)
 								{
-									string[] array;
-									string Text2 = "";
+									string[] folderParts;
+									string folderLabel = "";
 									try
 									{
-										array = Strings.Split(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(668)].Value), AppSupport.StringTable.GetString(2264), -1, CompareMethod.Binary);
-										Text2 = AppSupport.StringTable.GetString(2000) + array[checked(((IEnumerable<string>)array).Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
+										folderParts = Strings.Split(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(668)].Value), AppSupport.StringTable.GetString(2264), -1, CompareMethod.Binary);
+										folderLabel = AppSupport.StringTable.GetString(2000) + folderParts[checked(((IEnumerable<string>)folderParts).Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
 									}
 									catch (System.Exception ex3)
 									{
@@ -78,8 +78,8 @@ namespace DuplicateFinder
 									}
 									mSelLocation.Text = mSelByLocation.Text;
 									mSelLocation.Tag = AppSupport.StringTable.GetString(3708);
-									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), (object)Text2);
-									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), (object)Text2);
+									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), (object)folderLabel);
+									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), (object)folderLabel);
 									mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(97), "");
 									mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(98), "");
 								}
@@ -96,8 +96,8 @@ namespace DuplicateFinder
 			bool flag = !AppSupport.StringTable.IsBlocked(496);
 			if (flag)
 			{
-				string Left = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
-				if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3712), false) == 0)
+				string actionKey = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
+				if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3712), false) == 0)
 				{
 					List<DupeModels.FileEntry> list = FileScanner.AppState.DupesList;
 					Func<DupeModels.FileEntry, bool> predicate;
@@ -134,19 +134,19 @@ namespace DuplicateFinder
 					}
 					Grid1.RefreshSummary();
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3716), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3716), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
 					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3320) }, null, null);
 					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3232) }, null, null);
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3720), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3720), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
 					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3724), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3724), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
 					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);

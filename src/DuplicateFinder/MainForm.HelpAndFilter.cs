@@ -78,7 +78,6 @@ namespace DuplicateFinder
 
         private bool MatchesFilterPatterns(string fileName, string patterns)
         {
-            bool result;
             bool matched = false;
             string[] patternList = Strings.Split(patterns, AppSupport.StringTable.CXtvlDkCPA(3768), -1, (Constants.vbBinaryCompare));
             int index = 0;
@@ -95,8 +94,7 @@ namespace DuplicateFinder
                 index = (checked(index + 1));
             }
 
-            result = matched;
-            return result;
+            return matched;
         }
 
         private void ShowInfoDialog(object sender, EventArgs e)

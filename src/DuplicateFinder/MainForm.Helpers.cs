@@ -33,7 +33,6 @@ namespace DuplicateFinder {
                 // Any failure in building the address or starting the download is dropped without
                 // telling the user.
                 ProjectData.SetProjectError(ex);
-                Exception s = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -72,7 +71,6 @@ namespace DuplicateFinder {
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception s = ex;
                 if (Operators.ConditionalCompareObjectEqual(e.UserState, StringTable.GetString(3912), false)) {
                     Interaction.MsgBox(StringTable.GetString(3940), MsgBoxStyle.Information, StringTable.GetString(712));
                 }
@@ -148,33 +146,27 @@ namespace DuplicateFinder {
         private bool IsFilteredPath(FileEntry entry) {
             // Path and file name are joined without a separator, so Path must already end with
             // one.
-            bool result = IsProtectedFolder(entry.Path + entry.FileName);
-            return result;
+            return IsProtectedFolder(entry.Path + entry.FileName);
         }
 
         private bool IsFilteredFileA(FileEntry entry) {
-            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3944));
-            return result;
+            return MatchesFilterPatterns(entry.FileName, StringTable.GetString(3944));
         }
 
         private bool IsFilteredFileB(FileEntry entry) {
-            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3948));
-            return result;
+            return MatchesFilterPatterns(entry.FileName, StringTable.GetString(3948));
         }
 
         private bool IsFilteredFileC(FileEntry entry) {
-            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3952));
-            return result;
+            return MatchesFilterPatterns(entry.FileName, StringTable.GetString(3952));
         }
 
         private bool IsFilteredFileD(FileEntry entry) {
-            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3956));
-            return result;
+            return MatchesFilterPatterns(entry.FileName, StringTable.GetString(3956));
         }
 
         private bool IsFilteredFileE(FileEntry entry) {
-            bool result = MatchesFilterPatterns(entry.FileName, StringTable.GetString(3960));
-            return result;
+            return MatchesFilterPatterns(entry.FileName, StringTable.GetString(3960));
         }
 
         private async Task StartAsyncOperation() {

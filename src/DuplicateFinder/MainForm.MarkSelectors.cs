@@ -224,14 +224,12 @@ namespace DuplicateFinder
             /// </summary>
             internal bool IsMarked(DupeModels.FileEntry entry)
             {
-                bool marked = entry.Mark;
-                return marked;
+                return entry.Mark;
             }
             internal bool IsUnmarked(DupeModels.FileEntry entry)
             {
                 // The complement of IsMarked, used to select the copies being kept.
-                bool unmarked = !entry.Mark;
-                return unmarked;
+                return !entry.Mark;
             }
             internal bool IsDeletedRow(DupeModels.FileEntry entry)
             {

@@ -55,7 +55,7 @@ namespace DuplicateFinder
 								mSelLocation.Text = Strings.StrConv(mSelByFileName.Text, VbStrConv.ProperCase, 0);
 								mSelLocation.Tag = AppSupport.StringTable.GetString(664);
 								mPathMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(204), "");
-								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), (object)fileLabel);
+								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), fileLabel);
 								mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(95), "");
 								mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(96), "");
 							}
@@ -69,7 +69,7 @@ namespace DuplicateFinder
 									try
 									{
 										folderParts = Strings.Split(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(668)].Value), AppSupport.StringTable.GetString(2264), -1, CompareMethod.Binary);
-										folderLabel = AppSupport.StringTable.GetString(2000) + folderParts[checked(((IEnumerable<string>)folderParts).Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
+										folderLabel = AppSupport.StringTable.GetString(2000) + folderParts[checked(folderParts.Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
 									}
 									catch (System.Exception ex3)
 									{
@@ -78,8 +78,8 @@ namespace DuplicateFinder
 									}
 									mSelLocation.Text = mSelByLocation.Text;
 									mSelLocation.Tag = AppSupport.StringTable.GetString(3708);
-									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), (object)folderLabel);
-									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), (object)folderLabel);
+									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), folderLabel);
+									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), folderLabel);
 									mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(97), "");
 									mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(98), "");
 								}

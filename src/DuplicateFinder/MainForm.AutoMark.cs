@@ -27,39 +27,39 @@ MainForm : Forms.FormBase
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3728))
 			{
-				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetDateTimeValue).ThenByDescending(DelegateCache.Instance.GetRowStateValue).GroupBy(DelegateCache.Instance.GetGroupIdValue, DelegateCache.Instance.CreateGroupIdGroupingValue);
+				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetDateTimeForOldest).ThenByDescending(DelegateCache.Instance.GetRowStateForOldest).GroupBy(DelegateCache.Instance.GetGroupIdForOldest, DelegateCache.Instance.CreateGroupIdGroupingForOldest);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3732))
 			{
-				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetFileSize2).ThenByDescending(DelegateCache.Instance.GetRowStateCode).GroupBy(DelegateCache.Instance.GetGroupIdCode, DelegateCache.Instance.CreateGroupIdGroupingCode);
+				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetFileSizeForSmallest).ThenByDescending(DelegateCache.Instance.GetRowStateForSmallest).GroupBy(DelegateCache.Instance.GetGroupIdForSmallest, DelegateCache.Instance.CreateGroupIdGroupingForSmallest);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3736))
 			{
-				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetFileSizeValue2).ThenByDescending(DelegateCache.Instance.GetRowStateFlag).GroupBy(DelegateCache.Instance.GetGroupIdFlag, DelegateCache.Instance.CreateGroupIdGroupingFlag);
+				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetFileSizeForLargest).ThenByDescending(DelegateCache.Instance.GetRowStateForLargest).GroupBy(DelegateCache.Instance.GetGroupIdForLargest, DelegateCache.Instance.CreateGroupIdGroupingForLargest);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3740))
 			{
-				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetLength).ThenByDescending(DelegateCache.Instance.GetRowStateKind).GroupBy(DelegateCache.Instance.GetGroupIdKind, DelegateCache.Instance.CreateGroupIdGroupingKind);
+				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetLength).ThenByDescending(DelegateCache.Instance.GetRowStateForLength).GroupBy(DelegateCache.Instance.GetGroupIdForLength, DelegateCache.Instance.CreateGroupIdGroupingForLength);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3744))
 			{
-				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetBitrateValue).ThenByDescending(DelegateCache.Instance.GetRowStateMode).GroupBy(DelegateCache.Instance.GetGroupIdMode, DelegateCache.Instance.CreateGroupIdGroupingMode);
+				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetBitrateValue).ThenByDescending(DelegateCache.Instance.GetRowStateForBitrate).GroupBy(DelegateCache.Instance.GetGroupIdForBitrate, DelegateCache.Instance.CreateGroupIdGroupingForBitrate);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3748))
 			{
-				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetFileNameLengthValue).ThenByDescending(DelegateCache.Instance.GetRowStateTag).GroupBy(DelegateCache.Instance.GetGroupIdTag, DelegateCache.Instance.CreateGroupIdGroupingTag);
+				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetFileNameLengthForShortestName).ThenByDescending(DelegateCache.Instance.GetRowStateForShortestName).GroupBy(DelegateCache.Instance.GetGroupIdForShortestName, DelegateCache.Instance.CreateGroupIdGroupingForShortestName);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3752))
 			{
-				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetFileNameSize).ThenByDescending(DelegateCache.Instance.GetRowStateIndex).GroupBy(DelegateCache.Instance.GetGroupIdIndex, DelegateCache.Instance.CreateGroupIdGroupingIndex);
+				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetFileNameLengthForLongestName).ThenByDescending(DelegateCache.Instance.GetRowStateForLongestName).GroupBy(DelegateCache.Instance.GetGroupIdForLongestName, DelegateCache.Instance.CreateGroupIdGroupingForLongestName);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3756))
 			{
-				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetPathLength).ThenByDescending(DelegateCache.Instance.GetRowStateToken).GroupBy(DelegateCache.Instance.GetGroupIdToken, DelegateCache.Instance.CreateGroupIdGroupingToken);
+				groups = AppState.DupesList.OrderBy(DelegateCache.Instance.GetPathLength).ThenByDescending(DelegateCache.Instance.GetRowStateForShortestPath).GroupBy(DelegateCache.Instance.GetGroupIdForShortestPath, DelegateCache.Instance.CreateGroupIdGroupingForShortestPath);
 			}
 			else if (sortKey == StringTable.CXtvlDkCPA(3760))
 			{
-				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetPathLengthValue).ThenByDescending(DelegateCache.Instance.GetRowStateLabel).GroupBy(DelegateCache.Instance.GetGroupIdLabel, DelegateCache.Instance.CreateGroupIdGroupingLabel);
+				groups = AppState.DupesList.OrderByDescending(DelegateCache.Instance.GetPathLengthForLongestPath).ThenByDescending(DelegateCache.Instance.GetRowStateForLongestPath).GroupBy(DelegateCache.Instance.GetGroupIdForLongestPath, DelegateCache.Instance.CreateGroupIdGroupingForLongestPath);
 			}
 
 			// An unrecognised sort key leaves groups null, so nothing is marked and the grid is

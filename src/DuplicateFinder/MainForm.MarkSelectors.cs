@@ -68,51 +68,51 @@ namespace DuplicateFinder
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal DateTime GetDateTimeValue(DupeModels.FileEntry entry)
+            internal DateTime GetDateTimeForOldest(DupeModels.FileEntry entry)
             {
                 return entry.DateTime;
             }
-            internal byte GetRowStateValue(DupeModels.FileEntry entry)
+            internal byte GetRowStateForOldest(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdValue(DupeModels.FileEntry entry)
+            internal int GetGroupIdForOldest(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingValue(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForOldest(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal long GetFileSize2(DupeModels.FileEntry entry)
+            internal long GetFileSizeForSmallest(DupeModels.FileEntry entry)
             {
                 return entry.FileSize;
             }
-            internal byte GetRowStateCode(DupeModels.FileEntry entry)
+            internal byte GetRowStateForSmallest(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdCode(DupeModels.FileEntry entry)
+            internal int GetGroupIdForSmallest(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingCode(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForSmallest(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal long GetFileSizeValue2(DupeModels.FileEntry entry)
+            internal long GetFileSizeForLargest(DupeModels.FileEntry entry)
             {
                 return entry.FileSize;
             }
-            internal byte GetRowStateFlag(DupeModels.FileEntry entry)
+            internal byte GetRowStateForLargest(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdFlag(DupeModels.FileEntry entry)
+            internal int GetGroupIdForLargest(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingFlag(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForLargest(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
@@ -123,15 +123,15 @@ namespace DuplicateFinder
             {
                 return entry.Length;
             }
-            internal byte GetRowStateKind(DupeModels.FileEntry entry)
+            internal byte GetRowStateForLength(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdKind(DupeModels.FileEntry entry)
+            internal int GetGroupIdForLength(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingKind(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForLength(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
@@ -142,47 +142,47 @@ namespace DuplicateFinder
                 // 0 instead of throwing.
                 return Microsoft.VisualBasic.Conversion.Val(entry.Bitrate);
             }
-            internal byte GetRowStateMode(DupeModels.FileEntry entry)
+            internal byte GetRowStateForBitrate(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdMode(DupeModels.FileEntry entry)
+            internal int GetGroupIdForBitrate(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingMode(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForBitrate(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal int GetFileNameLengthValue(DupeModels.FileEntry entry)
+            internal int GetFileNameLengthForShortestName(DupeModels.FileEntry entry)
             {
                 return Microsoft.VisualBasic.Strings.Len(entry.FileName);
             }
-            internal byte GetRowStateTag(DupeModels.FileEntry entry)
+            internal byte GetRowStateForShortestName(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdTag(DupeModels.FileEntry entry)
+            internal int GetGroupIdForShortestName(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingTag(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForShortestName(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal int GetFileNameSize(DupeModels.FileEntry entry)
+            internal int GetFileNameLengthForLongestName(DupeModels.FileEntry entry)
             {
                 return Microsoft.VisualBasic.Strings.Len(entry.FileName);
             }
-            internal byte GetRowStateIndex(DupeModels.FileEntry entry)
+            internal byte GetRowStateForLongestName(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdIndex(DupeModels.FileEntry entry)
+            internal int GetGroupIdForLongestName(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingIndex(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForLongestName(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
@@ -191,31 +191,31 @@ namespace DuplicateFinder
                 // Path length in characters, with a null path giving 0, the same as an empty one.
                 return Microsoft.VisualBasic.Strings.Len(entry.Path);
             }
-            internal byte GetRowStateToken(DupeModels.FileEntry entry)
+            internal byte GetRowStateForShortestPath(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdToken(DupeModels.FileEntry entry)
+            internal int GetGroupIdForShortestPath(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingToken(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForShortestPath(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }
-            internal int GetPathLengthValue(DupeModels.FileEntry entry)
+            internal int GetPathLengthForLongestPath(DupeModels.FileEntry entry)
             {
                 return Microsoft.VisualBasic.Strings.Len(entry.Path);
             }
-            internal byte GetRowStateLabel(DupeModels.FileEntry entry)
+            internal byte GetRowStateForLongestPath(DupeModels.FileEntry entry)
             {
                 return entry.RowState;
             }
-            internal int GetGroupIdLabel(DupeModels.FileEntry entry)
+            internal int GetGroupIdForLongestPath(DupeModels.FileEntry entry)
             {
                 return entry.Grp;
             }
-            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingLabel(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
+            internal GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>> CreateGroupIdGroupingForLongestPath(int key, System.Collections.Generic.IEnumerable<DupeModels.FileEntry> group)
             {
                 return new GroupIdGrouping<int, System.Collections.Generic.IEnumerable<DupeModels.FileEntry>>(key, group);
             }

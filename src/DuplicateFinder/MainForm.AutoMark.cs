@@ -11,7 +11,7 @@ namespace DuplicateFinder
 	public partial class
 MainForm : Forms.FormBase
 	{
-	        private void GroupDuplicates(string sortKey)
+	        private void MarkDuplicatesBySortKey(string sortKey)
 	{
 
 		if (StringTable.q6hvuxGDv1(500))

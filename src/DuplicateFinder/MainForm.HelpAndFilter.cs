@@ -197,7 +197,7 @@ namespace DuplicateFinder
             Process.Start(AppSupport.StringTable.CXtvlDkCPA(3788));
         }
 
-        private void ShowSettingsDialog(object sender, EventArgs e)
+        private void ShowAboutBox(object sender, EventArgs e)
         {
             using (Dialogs.About.SettingsDialog dialog = new Dialogs.About.SettingsDialog())
             {
@@ -260,7 +260,7 @@ namespace DuplicateFinder
             }
         }
 
-        private void ShowAboutBox(object sender, EventArgs e)
+        private void ShowLanguageEditor(object sender, EventArgs e)
         {
             using (Dialogs.LanguageEditor.AboutBox dialog = new Dialogs.LanguageEditor.AboutBox())
             {

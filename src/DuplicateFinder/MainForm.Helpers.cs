@@ -37,13 +37,13 @@ namespace DuplicateFinder {
             }
         }
 
-        private void ShowOptionsDialog(object sender, EventArgs e) {
+        private void ShowFindEmptyDialog(object sender, EventArgs e) {
             using (SettingsDialog dialog = new SettingsDialog()) {
                 dialog.ShowDialog(this);
             }
         }
 
-        private void ShowAboutDialog(object sender, EventArgs e) {
+        private void ShowHashDialog(object sender, EventArgs e) {
             using (OptionsDialog dialog = new OptionsDialog()) {
                 dialog.ShowDialog(this);
             }

@@ -831,9 +831,9 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // A click on the about item calls ShowSettingsDialog. Change this name only
+                // A click on the about item calls ShowAboutBox. Change this name only
                 // together with that method.
-                EventHandler obj = ShowSettingsDialog;
+                EventHandler obj = ShowAboutBox;
                 ToolStripMenuItem mAbout = _mAbout;
                 if(mAbout != null)
                 {

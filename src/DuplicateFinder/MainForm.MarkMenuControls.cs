@@ -22,9 +22,9 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mSelByMusic { get { return _mSelByMusic; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(UpdateMarkLabels); if (_mSelByMusic != null) _mSelByMusic.DropDownOpened -= handler; _mSelByMusic = value; if (_mSelByMusic != null) _mSelByMusic.DropDownOpened += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mMark1 { get { return _mMark1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenSelectedEntry); if (_mMark1 != null) _mMark1.Click -= handler; _mMark1 = value; if (_mMark1 != null) _mMark1.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mMark1 { get { return _mMark1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(MarkBySortOrder); if (_mMark1 != null) _mMark1.Click -= handler; _mMark1 = value; if (_mMark1 != null) _mMark1.Click += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mMark2 { get { return _mMark2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenSelectedEntry); if (_mMark2 != null) _mMark2.Click -= handler; _mMark2 = value; if (_mMark2 != null) _mMark2.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mMark2 { get { return _mMark2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(MarkBySortOrder); if (_mMark2 != null) _mMark2.Click -= handler; _mMark2 = value; if (_mMark2 != null) _mMark2.Click += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripSeparator Separator3 { get { return markSeparator3; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { markSeparator3 = value; } }
 
@@ -48,7 +48,7 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.Label lblFilter { get { return _lblFilter; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _lblFilter = value; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mEditLang { get { return _mEditLang; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowAboutBox); if (_mEditLang != null) _mEditLang.Click -= handler; _mEditLang = value; if (_mEditLang != null) _mEditLang.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mEditLang { get { return _mEditLang; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowLanguageEditor); if (_mEditLang != null) _mEditLang.Click -= handler; _mEditLang = value; if (_mEditLang != null) _mEditLang.Click += handler; } }
 
         internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel2 { get { return _TableLayoutPanel2; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _TableLayoutPanel2 = value; } }
 
@@ -58,9 +58,9 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mSelLocation { get { return _mSelLocation; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenLocationDialog); if (_mSelLocation != null) _mSelLocation.Click -= handler; _mSelLocation = value; if (_mSelLocation != null) _mSelLocation.Click += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark3 { get { return _mPathMark3; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenSelectedEntry); if (_mPathMark3 != null) _mPathMark3.Click -= handler; _mPathMark3 = value; if (_mPathMark3 != null) _mPathMark3.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark3 { get { return _mPathMark3; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(MarkBySortOrder); if (_mPathMark3 != null) _mPathMark3.Click -= handler; _mPathMark3 = value; if (_mPathMark3 != null) _mPathMark3.Click += handler; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark4 { get { return _mPathMark4; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(OpenSelectedEntry); if (_mPathMark4 != null) _mPathMark4.Click -= handler; _mPathMark4 = value; if (_mPathMark4 != null) _mPathMark4.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mPathMark4 { get { return _mPathMark4; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(MarkBySortOrder); if (_mPathMark4 != null) _mPathMark4.Click -= handler; _mPathMark4 = value; if (_mPathMark4 != null) _mPathMark4.Click += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripSeparator LocationSeparator1 { get { return _LocationSeparator1; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _LocationSeparator1 = value; } }
 
@@ -74,11 +74,11 @@ namespace DuplicateFinder
 
         internal virtual System.Windows.Forms.ToolStripMenuItem mTools { get { return _mTools; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _mTools = value; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mHash { get { return _mHash; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowAboutDialog); if (_mHash != null) _mHash.Click -= handler; _mHash = value; if (_mHash != null) _mHash.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mHash { get { return _mHash; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowHashDialog); if (_mHash != null) _mHash.Click -= handler; _mHash = value; if (_mHash != null) _mHash.Click += handler; } }
 
         internal virtual System.Windows.Forms.ToolStripSeparator ToolsSeparator { get { return _mtSep; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _mtSep = value; } }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem mFindEmpty { get { return _mFindEmpty; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowOptionsDialog); if (_mFindEmpty != null) _mFindEmpty.Click -= handler; _mFindEmpty = value; if (_mFindEmpty != null) _mFindEmpty.Click += handler; } }
+        internal virtual System.Windows.Forms.ToolStripMenuItem mFindEmpty { get { return _mFindEmpty; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { System.EventHandler handler = new System.EventHandler(ShowFindEmptyDialog); if (_mFindEmpty != null) _mFindEmpty.Click -= handler; _mFindEmpty = value; if (_mFindEmpty != null) _mFindEmpty.Click += handler; } }
 
         internal virtual System.Windows.Forms.Label lblDrag { get { return _lblDrag; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { _lblDrag = value; } }
 

@@ -269,10 +269,10 @@ namespace DuplicateFinder
         private void MarkAllDupes(object sender, EventArgs e)
         {
             // One search kind marks every entry outright. The other kinds delegate to
-            // GroupDuplicates, using a key chosen by the search kind.
+            // MarkDuplicatesBySortKey, using a key chosen by the search kind.
             if (Operators.CompareString(AppState.Searched, StringTable.GetString(1704), false) == 0)
             {
-                GroupDuplicates(StringTable.GetString(2848));
+                MarkDuplicatesBySortKey(StringTable.GetString(2848));
             }
             else if (Operators.CompareString(AppState.Searched, StringTable.GetString(2096), false) == 0)
             {
@@ -283,9 +283,9 @@ namespace DuplicateFinder
             }
             else
             {
-                GroupDuplicates(StringTable.GetString(2852));
+                MarkDuplicatesBySortKey(StringTable.GetString(2852));
             }
-            // Refresh runs on every path, including after GroupDuplicates.
+            // Refresh runs on every path, including after MarkDuplicatesBySortKey.
             Grid1.RefreshGrid();
         }
     }

@@ -154,9 +154,9 @@ namespace DuplicateFinder
 			}
 		}
 
-		private void OpenSelectedEntry(object sender, global::System.EventArgs e)
+		private void MarkBySortOrder(object sender, global::System.EventArgs e)
 		{
-			GroupDuplicates(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
+			MarkDuplicatesBySortKey(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
 		}
 	}
 }

@@ -122,17 +122,17 @@ namespace DuplicateFinder
                 // SaveResults. The null checks let the designer assign null, or make a first
                 // assignment, without failing. Because the handler is removed before it is added,
                 // assigning the same item twice still leaves exactly one subscription.
-                EventHandler obj = SaveResults;
+                EventHandler handler = SaveResults;
                 ToolStripMenuItem mnuSave = _mnuSave;
                 if(mnuSave != null)
                 {
-                    mnuSave.Click -= obj;
+                    mnuSave.Click -= handler;
                 }
                 _mnuSave = value;
                 mnuSave = _mnuSave;
                 if(mnuSave != null)
                 {
-                    mnuSave.Click += obj;
+                    mnuSave.Click += handler;
                 }
             }
         }
@@ -149,17 +149,17 @@ namespace DuplicateFinder
             {
                 // A click on the open item calls OpenResultsClick and is moved between items in
                 // the same way as save.
-                EventHandler obj = OpenResultsClick;
+                EventHandler handler = OpenResultsClick;
                 ToolStripMenuItem mnuLoad = _mnuLoad;
                 if(mnuLoad != null)
                 {
-                    mnuLoad.Click -= obj;
+                    mnuLoad.Click -= handler;
                 }
                 _mnuLoad = value;
                 mnuLoad = _mnuLoad;
                 if(mnuLoad != null)
                 {
-                    mnuLoad.Click += obj;
+                    mnuLoad.Click += handler;
                 }
             }
         }
@@ -228,17 +228,17 @@ namespace DuplicateFinder
             {
                 // A click on the close item calls ExitClick. If this is replaced with null,
                 // closing from the menu no longer runs that handler.
-                EventHandler obj = ExitClick;
+                EventHandler handler = ExitClick;
                 ToolStripMenuItem mnuClose = _mnuClose;
                 if(mnuClose != null)
                 {
-                    mnuClose.Click -= obj;
+                    mnuClose.Click -= handler;
                 }
                 _mnuClose = value;
                 mnuClose = _mnuClose;
                 if(mnuClose != null)
                 {
-                    mnuClose.Click += obj;
+                    mnuClose.Click += handler;
                 }
             }
         }
@@ -285,17 +285,17 @@ namespace DuplicateFinder
             set
             {
                 // A click on the language item calls OpenSettingsClick.
-                EventHandler obj = OpenSettingsClick;
+                EventHandler handler = OpenSettingsClick;
                 ToolStripMenuItem mLanguage = _mLanguage;
                 if(mLanguage != null)
                 {
-                    mLanguage.Click -= obj;
+                    mLanguage.Click -= handler;
                 }
                 _mLanguage = value;
                 mLanguage = _mLanguage;
                 if(mLanguage != null)
                 {
-                    mLanguage.Click += obj;
+                    mLanguage.Click += handler;
                 }
             }
         }
@@ -343,17 +343,17 @@ namespace DuplicateFinder
                 // Small, medium and large all route to ApplyGridFontSize. That handler has only
                 // the sender argument to tell which size was clicked, so a new size item must be
                 // wired the same way and be identifiable from the sender.
-                EventHandler obj = ApplyGridFontSize;
+                EventHandler handler = ApplyGridFontSize;
                 ToolStripMenuItem mSmall = _mSmall;
                 if(mSmall != null)
                 {
-                    mSmall.Click -= obj;
+                    mSmall.Click -= handler;
                 }
                 _mSmall = value;
                 mSmall = _mSmall;
                 if(mSmall != null)
                 {
-                    mSmall.Click += obj;
+                    mSmall.Click += handler;
                 }
             }
         }
@@ -368,17 +368,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = ApplyGridFontSize;
+                EventHandler handler = ApplyGridFontSize;
                 ToolStripMenuItem mMedium = _mMedium;
                 if(mMedium != null)
                 {
-                    mMedium.Click -= obj;
+                    mMedium.Click -= handler;
                 }
                 _mMedium = value;
                 mMedium = _mMedium;
                 if(mMedium != null)
                 {
-                    mMedium.Click += obj;
+                    mMedium.Click += handler;
                 }
             }
         }
@@ -391,17 +391,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = ApplyGridFontSize;
+                EventHandler handler = ApplyGridFontSize;
                 ToolStripMenuItem mLarge = _mLarge;
                 if(mLarge != null)
                 {
-                    mLarge.Click -= obj;
+                    mLarge.Click -= handler;
                 }
                 _mLarge = value;
                 mLarge = _mLarge;
                 if(mLarge != null)
                 {
-                    mLarge.Click += obj;
+                    mLarge.Click += handler;
                 }
             }
         }
@@ -435,17 +435,17 @@ namespace DuplicateFinder
                 // Auto, gigabytes, megabytes, kilobytes and bytes all share SetSizeUnit. The
                 // chosen unit has to be worked out from the sender. Adding a unit item means
                 // wiring it to this handler as well.
-                EventHandler obj = SetSizeUnit;
+                EventHandler handler = SetSizeUnit;
                 ToolStripMenuItem mnuAuto = _mnuAuto;
                 if(mnuAuto != null)
                 {
-                    mnuAuto.Click -= obj;
+                    mnuAuto.Click -= handler;
                 }
                 _mnuAuto = value;
                 mnuAuto = _mnuAuto;
                 if(mnuAuto != null)
                 {
-                    mnuAuto.Click += obj;
+                    mnuAuto.Click += handler;
                 }
             }
         }
@@ -478,17 +478,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = SetSizeUnit;
+                EventHandler handler = SetSizeUnit;
                 ToolStripMenuItem gigabytesMenuItem = _mnuGB;
                 if(gigabytesMenuItem != null)
                 {
-                    gigabytesMenuItem.Click -= obj;
+                    gigabytesMenuItem.Click -= handler;
                 }
                 _mnuGB = value;
                 gigabytesMenuItem = _mnuGB;
                 if(gigabytesMenuItem != null)
                 {
-                    gigabytesMenuItem.Click += obj;
+                    gigabytesMenuItem.Click += handler;
                 }
             }
         }
@@ -502,17 +502,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = SetSizeUnit;
+                EventHandler handler = SetSizeUnit;
                 ToolStripMenuItem megabytesMenuItem = _mnuMB;
                 if(megabytesMenuItem != null)
                 {
-                    megabytesMenuItem.Click -= obj;
+                    megabytesMenuItem.Click -= handler;
                 }
                 _mnuMB = value;
                 megabytesMenuItem = _mnuMB;
                 if(megabytesMenuItem != null)
                 {
-                    megabytesMenuItem.Click += obj;
+                    megabytesMenuItem.Click += handler;
                 }
             }
         }
@@ -526,17 +526,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = SetSizeUnit;
+                EventHandler handler = SetSizeUnit;
                 ToolStripMenuItem kilobytesMenuItem = _mnuKB;
                 if(kilobytesMenuItem != null)
                 {
-                    kilobytesMenuItem.Click -= obj;
+                    kilobytesMenuItem.Click -= handler;
                 }
                 _mnuKB = value;
                 kilobytesMenuItem = _mnuKB;
                 if(kilobytesMenuItem != null)
                 {
-                    kilobytesMenuItem.Click += obj;
+                    kilobytesMenuItem.Click += handler;
                 }
             }
         }
@@ -550,17 +550,17 @@ namespace DuplicateFinder
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = SetSizeUnit;
+                EventHandler handler = SetSizeUnit;
                 ToolStripMenuItem mnuBytes = _mnuBytes;
                 if(mnuBytes != null)
                 {
-                    mnuBytes.Click -= obj;
+                    mnuBytes.Click -= handler;
                 }
                 _mnuBytes = value;
                 mnuBytes = _mnuBytes;
                 if(mnuBytes != null)
                 {
-                    mnuBytes.Click += obj;
+                    mnuBytes.Click += handler;
                 }
             }
         }
@@ -591,17 +591,17 @@ namespace DuplicateFinder
             {
                 // A click on the preview item calls TogglePreview. The handler alone decides the
                 // new state, since nothing here reads the checked state.
-                EventHandler obj = TogglePreview;
+                EventHandler handler = TogglePreview;
                 ToolStripMenuItem mPreview = _mPreview;
                 if(mPreview != null)
                 {
-                    mPreview.Click -= obj;
+                    mPreview.Click -= handler;
                 }
                 _mPreview = value;
                 mPreview = _mPreview;
                 if(mPreview != null)
                 {
-                    mPreview.Click += obj;
+                    mPreview.Click += handler;
                 }
             }
         }
@@ -617,17 +617,17 @@ namespace DuplicateFinder
             {
                 // A click on the beep item calls ToggleBeep, following the same toggle pattern as
                 // preview.
-                EventHandler obj = ToggleBeep;
+                EventHandler handler = ToggleBeep;
                 ToolStripMenuItem mBeep = _mBeep;
                 if(mBeep != null)
                 {
-                    mBeep.Click -= obj;
+                    mBeep.Click -= handler;
                 }
                 _mBeep = value;
                 mBeep = _mBeep;
                 if(mBeep != null)
                 {
-                    mBeep.Click += obj;
+                    mBeep.Click += handler;
                 }
             }
         }
@@ -657,17 +657,17 @@ namespace DuplicateFinder
             set
             {
                 // A click on the always-on-top item calls ToggleAlwaysOnTop.
-                EventHandler obj = ToggleAlwaysOnTop;
+                EventHandler handler = ToggleAlwaysOnTop;
                 ToolStripMenuItem mAlwaysTop = _mAlwaysTop;
                 if(mAlwaysTop != null)
                 {
-                    mAlwaysTop.Click -= obj;
+                    mAlwaysTop.Click -= handler;
                 }
                 _mAlwaysTop = value;
                 mAlwaysTop = _mAlwaysTop;
                 if(mAlwaysTop != null)
                 {
-                    mAlwaysTop.Click += obj;
+                    mAlwaysTop.Click += handler;
                 }
             }
         }
@@ -699,17 +699,17 @@ namespace DuplicateFinder
             {
                 // Both mActivate and btnRegister call ShowInfoDialog, so the menu item and the
                 // register button open the same handler. Changing what one does changes the other.
-                EventHandler obj = ShowInfoDialog;
+                EventHandler handler = ShowInfoDialog;
                 ToolStripMenuItem mActivate = _mActivate;
                 if(mActivate != null)
                 {
-                    mActivate.Click -= obj;
+                    mActivate.Click -= handler;
                 }
                 _mActivate = value;
                 mActivate = _mActivate;
                 if(mActivate != null)
                 {
-                    mActivate.Click += obj;
+                    mActivate.Click += handler;
                 }
             }
         }
@@ -725,17 +725,17 @@ namespace DuplicateFinder
             {
                 // A click on the transfer item goes through ConfirmAction before anything else the
                 // handler decides to do.
-                EventHandler obj = ConfirmAction;
+                EventHandler handler = ConfirmAction;
                 ToolStripMenuItem mTransferLicense = _mTransferLicense;
                 if(mTransferLicense != null)
                 {
-                    mTransferLicense.Click -= obj;
+                    mTransferLicense.Click -= handler;
                 }
                 _mTransferLicense = value;
                 mTransferLicense = _mTransferLicense;
                 if(mTransferLicense != null)
                 {
-                    mTransferLicense.Click += obj;
+                    mTransferLicense.Click += handler;
                 }
             }
         }
@@ -750,17 +750,17 @@ namespace DuplicateFinder
             set
             {
                 // A click on the licence file item calls ImportLicenseFile.
-                EventHandler obj = ImportLicenseFile;
+                EventHandler handler = ImportLicenseFile;
                 ToolStripMenuItem mLicenseFile = _mLicenseFile;
                 if(mLicenseFile != null)
                 {
-                    mLicenseFile.Click -= obj;
+                    mLicenseFile.Click -= handler;
                 }
                 _mLicenseFile = value;
                 mLicenseFile = _mLicenseFile;
                 if(mLicenseFile != null)
                 {
-                    mLicenseFile.Click += obj;
+                    mLicenseFile.Click += handler;
                 }
             }
         }
@@ -792,17 +792,17 @@ namespace DuplicateFinder
             set
             {
                 // A click on the update item calls OnCheckUpdateClick.
-                EventHandler obj = OnCheckUpdateClick;
+                EventHandler handler = OnCheckUpdateClick;
                 ToolStripMenuItem mCheckUpdate = _mCheckUpdate;
                 if(mCheckUpdate != null)
                 {
-                    mCheckUpdate.Click -= obj;
+                    mCheckUpdate.Click -= handler;
                 }
                 _mCheckUpdate = value;
                 mCheckUpdate = _mCheckUpdate;
                 if(mCheckUpdate != null)
                 {
-                    mCheckUpdate.Click += obj;
+                    mCheckUpdate.Click += handler;
                 }
             }
         }
@@ -833,17 +833,17 @@ namespace DuplicateFinder
             {
                 // A click on the about item calls ShowAboutBox. Change this name only
                 // together with that method.
-                EventHandler obj = ShowAboutBox;
+                EventHandler handler = ShowAboutBox;
                 ToolStripMenuItem mAbout = _mAbout;
                 if(mAbout != null)
                 {
-                    mAbout.Click -= obj;
+                    mAbout.Click -= handler;
                 }
                 _mAbout = value;
                 mAbout = _mAbout;
                 if(mAbout != null)
                 {
-                    mAbout.Click += obj;
+                    mAbout.Click += handler;
                 }
             }
         }
@@ -859,17 +859,17 @@ namespace DuplicateFinder
             {
                 // This shares ShowInfoDialog with mActivate. Removing the handler here leaves the
                 // activation menu item wired.
-                EventHandler obj = ShowInfoDialog;
+                EventHandler handler = ShowInfoDialog;
                 ToolStripMenuItem btnRegister = _btnRegister;
                 if(btnRegister != null)
                 {
-                    btnRegister.Click -= obj;
+                    btnRegister.Click -= handler;
                 }
                 _btnRegister = value;
                 btnRegister = _btnRegister;
                 if(btnRegister != null)
                 {
-                    btnRegister.Click += obj;
+                    btnRegister.Click += handler;
                 }
             }
         }
@@ -904,17 +904,17 @@ namespace DuplicateFinder
                 // change to the file list triggers a new search. The handler is moved from the old
                 // control to the new one so that a replaced list stops starting searches and only
                 // the current one does.
-                FileListControl.FileListChangedHandler obj = StartAsyncOperation;
+                FileListControl.FileListChangedHandler handler = StartAsyncOperation;
                 FileListControl _CtlList = _CtlList1;
                 if (_CtlList != null)
                 {
-                    _CtlList.FileListChanged -= obj;
+                    _CtlList.FileListChanged -= handler;
                 }
                 _CtlList1 = value;
                 _CtlList = _CtlList1;
                 if (_CtlList != null)
                 {
-                    _CtlList.FileListChanged += obj;
+                    _CtlList.FileListChanged += handler;
                 }
             }
         }

@@ -103,7 +103,7 @@ namespace DuplicateFinder
 
             public static Func<FileNameGrouping<string, IEnumerable<DupeModels.FileEntry>>, bool> StringBucketFilter3;
 
-            public static Func<DupeModels.FileEntry, bool> FileFlagSelector;
+            public static Func<DupeModels.FileEntry, bool> ExcludedPatternPredicate;
 
             public static Func<DupeModels.FileEntry, DateTime> DateSelector1;
 

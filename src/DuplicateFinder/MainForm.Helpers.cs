@@ -143,7 +143,7 @@ namespace DuplicateFinder {
             return result;
         }
 
-        private bool IsFilteredPath(FileEntry entry) {
+        private bool IsInProtectedFolder(FileEntry entry) {
             // Path and file name are joined without a separator, so Path must already end with
             // one.
             return IsProtectedFolder(entry.Path + entry.FileName);

@@ -380,9 +380,9 @@ namespace DuplicateFinder
                 // there are no protected folders.
                 if (FileScanner.AppState.ProtectFolders.Count > 0 && !(Operators.CompareString(FileScanner.AppState.SearchFor, AppSupport.StringTable.Get(1700), false) == 0 & this.CtlList1.opt2.Checked))
                 {
-                    // Where is lazy, so IsFilteredPath runs only during the foreach. Setting
+                    // Where is lazy, so IsInProtectedFolder runs only during the foreach. Setting
                     // RowState to 1 flags those rows before the grid is bound.
-                    var delFold = FileScanner.AppState.DupesList.Where(this.IsFilteredPath);
+                    var delFold = FileScanner.AppState.DupesList.Where(this.IsInProtectedFolder);
                     foreach (var item in delFold)
                         item.RowState = 1;
                 }

@@ -101,14 +101,14 @@ namespace DuplicateFinder
 				{
 					List<DupeModels.FileEntry> list = FileScanner.AppState.DupesList;
 					Func<DupeModels.FileEntry, bool> predicate;
-					if (DelegateCache.FileFlagSelector != null)
+					if (DelegateCache.ExcludedPatternPredicate != null)
 					{
-						predicate = DelegateCache.FileFlagSelector;
+						predicate = DelegateCache.ExcludedPatternPredicate;
 					}
 					else
 					{
 						predicate = new Func<DupeModels.FileEntry, bool>(DelegateCache.Instance.MatchesExcludedPattern);
-						DelegateCache.FileFlagSelector = predicate;
+						DelegateCache.ExcludedPatternPredicate = predicate;
 					}
 					IEnumerable<DupeModels.FileEntry> source = list.Where(predicate);
 					IEnumerator<DupeModels.FileEntry> enumerator = null;

@@ -78,7 +78,6 @@ namespace DuplicateFinder
 
         private bool MatchesFilterPatterns(string fileName, string patterns)
         {
-            bool result;
             bool matched = false;
             string[] patternList = Strings.Split(patterns, AppSupport.StringTable.CXtvlDkCPA(3768), -1, (Constants.vbBinaryCompare));
             int index = 0;
@@ -95,8 +94,7 @@ namespace DuplicateFinder
                 index = (checked(index + 1));
             }
 
-            result = matched;
-            return result;
+            return matched;
         }
 
         private void ShowInfoDialog(object sender, EventArgs e)
@@ -199,7 +197,7 @@ namespace DuplicateFinder
             Process.Start(AppSupport.StringTable.CXtvlDkCPA(3788));
         }
 
-        private void ShowSettingsDialog(object sender, EventArgs e)
+        private void ShowAboutBox(object sender, EventArgs e)
         {
             using (Dialogs.About.SettingsDialog dialog = new Dialogs.About.SettingsDialog())
             {
@@ -262,7 +260,7 @@ namespace DuplicateFinder
             }
         }
 
-        private void ShowAboutBox(object sender, EventArgs e)
+        private void ShowLanguageEditor(object sender, EventArgs e)
         {
             using (Dialogs.LanguageEditor.AboutBox dialog = new Dialogs.LanguageEditor.AboutBox())
             {

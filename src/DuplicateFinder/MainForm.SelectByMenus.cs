@@ -9,12 +9,12 @@ namespace DuplicateFinder
 {
 	public partial class MainForm : global::Forms.FormBase
 	{
-		private void UpdateMarkLabels(object e, global::System.EventArgs g)
+		private void UpdateMarkLabels(object sender, global::System.EventArgs e)
 		{
 			bool flag = !AppSupport.StringTable.IsBlocked(492);
 			if (flag)
 			{
-				object tag = NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null);
+				object tag = NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null);
 				flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3248), TextCompare: false);
 				if (flag)
 				{
@@ -42,10 +42,10 @@ namespace DuplicateFinder
 							flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3172), TextCompare: false);
 							if (flag)
 							{
-								string Text = "";
+								string fileLabel = "";
 								try
 								{
-									Text = AppSupport.StringTable.GetString(2000) + FileScanner.AppState.GetFileNameFromPath(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(664)].Value)).ToLower() + AppSupport.StringTable.GetString(2000);
+									fileLabel = AppSupport.StringTable.GetString(2000) + FileScanner.AppState.GetFileNameFromPath(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(664)].Value)).ToLower() + AppSupport.StringTable.GetString(2000);
 								}
 								catch (System.Exception ex)
 								{
@@ -55,7 +55,7 @@ namespace DuplicateFinder
 								mSelLocation.Text = Strings.StrConv(mSelByFileName.Text, VbStrConv.ProperCase, 0);
 								mSelLocation.Tag = AppSupport.StringTable.GetString(664);
 								mPathMark1.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(204), "");
-								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), (object)Text);
+								mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(70), ""), fileLabel);
 								mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(95), "");
 								mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(96), "");
 							}
@@ -64,12 +64,12 @@ namespace DuplicateFinder
 								flag = Operators.ConditionalCompareObjectEqual(tag, AppSupport.StringTable.GetString(3184), TextCompare: false);
 								if (flag)
 								{
-									string[] array;
-									string Text2 = "";
+									string[] folderParts;
+									string folderLabel = "";
 									try
 									{
-										array = Strings.Split(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(668)].Value), AppSupport.StringTable.GetString(2264), -1, CompareMethod.Binary);
-										Text2 = AppSupport.StringTable.GetString(2000) + array[checked(((IEnumerable<string>)array).Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
+										folderParts = Strings.Split(Conversions.ToString(Grid1.dgv.SelectedRows[0].Cells[AppSupport.StringTable.GetString(668)].Value), AppSupport.StringTable.GetString(2264), -1, CompareMethod.Binary);
+										folderLabel = AppSupport.StringTable.GetString(2000) + folderParts[checked(folderParts.Count<string>() - 2)] + AppSupport.StringTable.GetString(2000);
 									}
 									catch (System.Exception ex3)
 									{
@@ -78,8 +78,8 @@ namespace DuplicateFinder
 									}
 									mSelLocation.Text = mSelByLocation.Text;
 									mSelLocation.Tag = AppSupport.StringTable.GetString(3708);
-									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), (object)Text2);
-									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), (object)Text2);
+									mPathMark1.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(68), ""), folderLabel);
+									mPathMark2.Text = string.Format(FileScanner.AppState.Lang.GetValue(Conversions.ToString(69), ""), folderLabel);
 									mPathMark3.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(97), "");
 									mPathMark4.Text = FileScanner.AppState.Lang.GetValue(Conversions.ToString(98), "");
 								}
@@ -87,28 +87,28 @@ namespace DuplicateFinder
 						}
 					}
 				}
-				mMark1.Tag = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null));
+				mMark1.Tag = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null));
 			}
 		}
 
-		private void ApplyMarkAction(object e, global::System.EventArgs g)
+		private void ApplyMarkAction(object sender, global::System.EventArgs e)
 		{
 			bool flag = !AppSupport.StringTable.IsBlocked(496);
 			if (flag)
 			{
-				string Left = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
-				if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3712), false) == 0)
+				string actionKey = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null)));
+				if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3712), false) == 0)
 				{
 					List<DupeModels.FileEntry> list = FileScanner.AppState.DupesList;
 					Func<DupeModels.FileEntry, bool> predicate;
-					if (DelegateCache.FileFlagSelector != null)
+					if (DelegateCache.ExcludedPatternPredicate != null)
 					{
-						predicate = DelegateCache.FileFlagSelector;
+						predicate = DelegateCache.ExcludedPatternPredicate;
 					}
 					else
 					{
 						predicate = new Func<DupeModels.FileEntry, bool>(DelegateCache.Instance.MatchesExcludedPattern);
-						DelegateCache.FileFlagSelector = predicate;
+						DelegateCache.ExcludedPatternPredicate = predicate;
 					}
 					IEnumerable<DupeModels.FileEntry> source = list.Where(predicate);
 					IEnumerator<DupeModels.FileEntry> enumerator = null;
@@ -134,29 +134,29 @@ namespace DuplicateFinder
 					}
 					Grid1.RefreshSummary();
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3716), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3716), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					NewLateBinding.LateSet(e, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3320) }, null, null);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
-					NewLateBinding.LateSet(e, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3232) }, null, null);
+					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3320) }, null, null);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
+					NewLateBinding.LateSet(sender, null, AppSupport.StringTable.GetString(1912), new object[1] { AppSupport.StringTable.GetString(3232) }, null, null);
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3720), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3720), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 				}
-				else if (Operators.CompareString(Left, AppSupport.StringTable.GetString(3724), false) == 0)
+				else if (Operators.CompareString(actionKey, AppSupport.StringTable.GetString(3724), false) == 0)
 				{
 					mMarkSel1.Tag = AppSupport.StringTable.GetString(3300);
-					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(e), g);
+					ApplySelectionMarks(RuntimeHelpers.GetObjectValue(sender), e);
 				}
 			}
 		}
 
-		private void OpenSelectedEntry(object e, global::System.EventArgs g)
+		private void MarkBySortOrder(object sender, global::System.EventArgs e)
 		{
-			GroupDuplicates(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(e, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
+			MarkDuplicatesBySortKey(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(mMark1.Tag, AppSupport.StringTable.GetString(392)), NewLateBinding.LateGet(sender, null, AppSupport.StringTable.GetString(1912), new object[0], null, null, null))));
 		}
 	}
 }

@@ -131,7 +131,7 @@ namespace DuplicateFinder
                     }
                 }
                 // Runs after every branch under a valid key, including a cancelled folder prompt.
-                Grid1.RefreshGrid();
+                Grid1.RefreshSummary();
             }
         }
 
@@ -182,7 +182,7 @@ namespace DuplicateFinder
                     }
                 }
 
-                Grid1.RefreshGrid();
+                Grid1.RefreshSummary();
                 result = proceed;
             }
 

@@ -111,7 +111,7 @@ namespace DuplicateFinder
                 }
             }
             // Entries are changed in place. The grid shows the new marks only after this refresh.
-            Grid1.RefreshGrid();
+            Grid1.RefreshSummary();
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace DuplicateFinder
                     }
                 }
             }
-            Grid1.RefreshGrid();
+            Grid1.RefreshSummary();
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace DuplicateFinder
                 {
                     entry.Mark = false;
                 }
-                Grid1.RefreshGrid();
+                Grid1.RefreshSummary();
             }
         }
 
@@ -263,7 +263,7 @@ namespace DuplicateFinder
                     entry.Mark = !entry.Mark;
                 }
             }
-            Grid1.RefreshGrid();
+            Grid1.RefreshSummary();
         }
 
         private void MarkAllDupes(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace DuplicateFinder
                 MarkDuplicatesBySortKey(StringTable.GetString(2852));
             }
             // Refresh runs on every path, including after MarkDuplicatesBySortKey.
-            Grid1.RefreshGrid();
+            Grid1.RefreshSummary();
         }
     }
 }

@@ -466,8 +466,6 @@ namespace GridControls
 
         internal System.Windows.Forms.DataGridView dgv => ResultsGrid;
 
-        public void RefreshGrid() => RefreshSummary();
-
         public void RefreshSummary()
         {
             var markedFiles = from r in AppState.DupesList where r.Mark select r;
